@@ -1,0 +1,26 @@
+using System;
+namespace HueDisco.AppCorePortable.ModelThemes
+{
+    /// <summary>
+    /// BaseItem is the default value (zero) for an unset ThemeType field.
+    /// </summary>
+    public enum ThemeType
+    {
+        BaseItem,
+        UserPalette,
+        Palette
+    }
+    /// <summary>
+    /// UserGenerated and Type are independent properties; nothing here ties UserPalette to
+    /// UserGenerated.
+    /// </summary>
+    public interface ThemeBaseInterface
+    {
+        ThemeType Type { get; set; }
+        string Name { get; set; }
+        int SolutionIndex { get; set; }
+        Boolean UserGenerated { get; set; }
+        string Icon { get; set; }
+        int UniqueID { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace AppComponents
+{
+    public class Test
+    {
+        public Test()
+        {
+        }
+    }
+}

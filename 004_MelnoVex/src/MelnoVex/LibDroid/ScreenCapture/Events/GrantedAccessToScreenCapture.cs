@@ -1,0 +1,6 @@
+namespace MelnoVex.LibDroid.ScreenCapture.Events
+{
+	public class GrantedAccessToScreenCapture
+	{
+	}
+}

@@ -1,0 +1,25 @@
+using MelnoVex.LibPortable.Redbus.Events;
+
+namespace ZalsatiaLib2.Events
+{
+	public class ZalsatiaEvent2:EventBase
+	{
+        public enum Flow
+        {
+            DontAllow,
+            FailedError,
+            Succeeded,
+            Retry
+        }
+        private Flow state; 
+		public Flow State
+        {
+			get{ return state;}
+		}
+
+        public ZalsatiaEvent2(Flow state )
+		{
+			this.state = state;
+		}
+	}
+}

@@ -1,0 +1,5 @@
+using MelnoVex.LibPortable.Debug;
+
+namespace MelnoVex.LibPortable.DiscoPlayerModel.Events
+{
+}

@@ -1,0 +1,18 @@
+using System;
+using System.IO;
+using System.Threading;
+using System.Timers;
+using Timer = System.Timers.Timer;
+
+namespace LibPortable_v2.BassAudioPlayerCarbon
+{
+    public interface IBassAudioPlayerCarbon : MelnoVex.LibPortable.AudioPlayerCarbon.IAudioPlayerCarbon
+    {
+        /// <summary>
+        /// This is a settable Action rather than an event, so assigning it replaces any handler
+        /// that was set before.
+        /// </summary>
+        Action OnStreamChanged { get; set; }
+        int Stream { get; set; }
+    }
+}

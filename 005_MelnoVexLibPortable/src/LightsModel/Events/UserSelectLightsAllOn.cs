@@ -1,0 +1,13 @@
+using MelnoVex.LibPortable.Debug;
+namespace MelnoVex.LibPortable.LightsModel.Events
+{
+	/// <summary>
+	/// Carries no data; the type alone is the message.
+	/// </summary>
+	public class UserSelectLightsAllOn
+	{
+		public UserSelectLightsAllOn ()
+		{
+		}
+	}
+}

@@ -1,0 +1,12 @@
+namespace Util
+{
+   /// <summary>
+   /// Holds no state yet; the constructor does nothing.
+   /// </summary>
+   public  class OriginalLightState
+    {
+        public OriginalLightState()
+        {
+        }
+    }
+}

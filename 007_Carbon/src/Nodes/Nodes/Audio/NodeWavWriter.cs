@@ -1,0 +1,161 @@
+using System;
+namespace Nodes.Nodes.Audio
+{
+	using System;
+	using System.Collections.Generic;
+	using Carbon.Nodes;
+	using Carbon.Nodes.Attributes;
+	using Carbon.Nodes.Base;
+	using Carbon.Nodes.Clocks.MIDI;
+	using Carbon.Nodes.ControlSurfaces.HID.OpenTK;
+	using Carbon.Nodes.ControlSurfaces.HID.Wiimote;
+	using Carbon.Nodes.Core.TimeLogic;
+	using Carbon.Nodes.Generators.Noise;
+	using Carbon.Nodes.Generators.Primitives;
+	using Carbon.Nodes.Git;
+	using Carbon.Nodes.Maths;
+	using Carbon.Nodes.Maths.Interpolation;
+	using Carbon.Nodes.Processors.Blends;
+	using Carbon.Nodes.Processors.Modulators;
+	using Carbon.Nodes.Signal;
+	using Carbon.Nodes.Signal.Audio;
+	using Carbon.Nodes.Signal.OHC;
+	using Carbon.Nodes.SkiaSharp;
+	using Carbon.Nodes.Time;
+	using ManagedBass;
+	using ManagedBass.Enc;
+	using MelnoVex.LibPortable.Debug;
+	using CoreSharedLibraryv2.AudioPlayer;
+	using Carbon.Nodes.Utils;
+	using Carbon.Nodes.Processors.Filters;
+	using Carbon.Nodes.Processors.Modulators.SidechainCompressor;
+	using Carbon.Nodes.Signal.Modulators;
+	using Carbon.Nodes.Signal.Effects.Dynamics;
+	using Carbon.Nodes.Maths.TrigMath;
+	using Nodes.Data;
+	using MelnoVex.LibPortable.Image;
+	using MelnoVex.LibPortable.IO;
+	using Nodes.CompoundData;
+	using MelnoVex.LibPortable.VectorMath;
+	
+	
+	using System.Net.Http;
+	using SpotifyAPI.Web;
+	using SpotifyAPI.Web.Auth;
+	using Q42.HueApi;
+	using MelnoVex.LibPortable.Math;
+	
+	/// <summary>
+	/// Records the main mixer to a file through BASS encoding. Setting Active starts or stops
+	/// recording at once.
+	/// </summary>
+	public class NodeWavWriter:BaseNode, ITick
+	{
+		private int stream;
+		private bool active = true;
+		[PropIn][PropEditor]
+		public int Stream
+		{
+			get{
+				return stream;
+			}
+			set{
+				stream = value;
+			}
+		}
+
+		[PropIn]
+		public bool Active {
+			get{
+				return active;
+			}
+			set {
+				// Every assignment restarts or stops the encoder, even when the value does not
+				// change.
+				active = value;
+				if (active == true) {
+					Start ();
+				} else {
+					Stop ();
+				}
+			}
+
+		}
+
+		private string filename = "/Users/jdoe/output.ogg";
+		[PropEditor]
+		public string Filename {
+			get{
+				return filename;
+			}
+			set{
+				filename = value;	
+			}
+		}
+
+		int mixer;
+		int encoder;
+		public NodeTickerLoop ParentTickerLoop { get; set; }
+		public NodeWavWriter()
+		{
+		}
+		public void Start()
+		{
+
+
+			// A PCM encoder with 16-bit integer output is started on the same file path as the Ogg
+			// encoder below. Its handle is not kept, so Stop never ends it.
+			ManagedBass.Enc.BassEnc.EncodeStart(Solution.MainMixerNode.Mixer, filename, EncodeFlags.PCM | EncodeFlags.ConvertFloatTo16BitInt, (ManagedBass.Enc.EncoderProcedure)null, IntPtr.Zero);
+			// Ogg at a fixed 320 kbps (min and max equal), started paused so that Active decides
+			// whether writing begins.
+			encoder = BassEnc_Ogg.Start(Solution.MainMixerNode.Mixer, "-M 320 -m 320",EncodeFlags.NoHeader | EncodeFlags.Pause | EncodeFlags.Queue,  filename);
+			Dlog.v("encoder", encoder);
+			Dlog.v("lasterror", Bass.LastError);
+
+
+			if (active) {
+				ManagedBass.Enc.BassEnc.EncodeSetPaused(encoder, false);
+			}
+		}
+		private void debugState(bool state)
+		{
+			Dlog.v("state", state);
+
+			if (state == false)
+			{
+				Dlog.v("error", Bass.LastError);
+				Console.WriteLine("Playing?");
+
+			}
+		}
+		public void Stop()
+		{
+
+			ManagedBass.Enc.BassEnc.EncodeStop(encoder);
+		}
+
+		public void Init()
+		{
+		}
+		public void OnAttach()
+		{
+			
+		}
+
+		public void EarlyUpdate()
+		{
+		}
+
+		public void Update()
+		{
+		}
+
+		public void LateUpdate()
+		{
+		}
+
+		public void OnDetach()
+		{
+		}
+	}
+}
