@@ -1,12 +1,12 @@
 using MelnoVex.LibPortable.EventBus;
-using MelnoVex.LibPortable.LightCommands.LightCmdFactory;
+using static MelnoVex.LibPortable.LightCommands.LightCmdFactory;
 using MelnoVex.LibPortable.LightCommands.SystemIkea;
 using MelnoVex.LibPortable.LightsModel.Events;
 using MelnoVex.LibPortable.LightsModel.Models;
 using MelnoVex.LibPortable.MoreApps;
 using MelnoVex.LibPortable.Services;
 using MelnoVex.LibPortable.SmartLightsConnectors;
-using MelnoVex.LibPortable.SmartLightsConnectors.SmartData;
+using static MelnoVex.LibPortable.SmartLightsConnectors.SmartData;
 using MelnoVex.LibPortable.Util;
 using Newtonsoft.Json;
 using System;

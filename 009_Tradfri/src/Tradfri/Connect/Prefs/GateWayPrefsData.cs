@@ -1,7 +1,6 @@
 namespace Tradfri.Connect.Prefs
 {
 
-    using MelnoVex.LibPortable.Logging;
 
     /// <summary>
     /// Gate way preferences data.
