@@ -1,6 +1,5 @@
 using MelnoVex.LibPortable.Debug;
 using MelnoVex.LibPortable.EventBus;
-using MelnoVex.LibPortable.EventHandlers;
 using MelnoVex.LibPortable.LightsModel;
 using System;
 using System.Net.Http;

@@ -1,7 +1,6 @@
 using MelnoVex.LibPortable.ColorTools;
 using MelnoVex.LibPortable.Debug;
 using MelnoVex.LibPortable.LightCommands.Data;
-using MelnoVex.LibPortable.MessageBox;
 using Q42.HueApi.ColorConverters;
 
 namespace MelnoVex.LibPortable.LightCommands

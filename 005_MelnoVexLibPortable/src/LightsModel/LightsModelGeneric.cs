@@ -8,7 +8,6 @@ using Q42.HueApi.Interfaces;
 using Q42.HueApi.Models.Bridge;
 using Q42.HueApi.Models.Groups;
 using MelnoVex.LibPortable.SharedPreferences;
-using MelnoVex.LibPortable.Bridge.Interfaces;
 using MelnoVex.LibPortable.Bridge.Models;
 using MelnoVex.LibPortable.Services;
 using MelnoVex.LibPortable.LightsModel.Events;

@@ -3,13 +3,13 @@ using System.Collections.Generic;
 
 namespace MelnoVex.LibPortable.ListUtils
 {
-    public class ListUtil
+    public static class ListUtil
     {
         /// <summary>
         /// Empties the passed list as it draws; callers needing the original must pass a copy. An
         /// empty list returns an empty list.
         /// </summary>
-        public static List<T> Randomize<T>(List<T> list)
+        public static List<T> Randomize<T>(this List<T> list)
         {
             var randomizedList = new List<T>();
             var rand = new Random();

@@ -77,7 +77,7 @@ namespace MelnoVex.LibPortable.SensorPollers
                     // The previous value is kept so that events fire only when presence changes,
                     // not on every poll.
                     bool oldP = sensorModel.Presence;
-                    SensorState state = (SensorState)JObject.Parse(jsonResult).GetValue("state").ToObject(typeof(SensorState));
+                    MotionSensorState state = (MotionSensorState)JObject.Parse(jsonResult).GetValue("state").ToObject(typeof(MotionSensorState));
                     Dlog.v("Presence " + SensorID + ": ", state.presence);
                     sensorModel.Presence = state.presence;
 
@@ -91,7 +91,7 @@ namespace MelnoVex.LibPortable.SensorPollers
                             if (sensorModel.MotionDetectedAutoPlayOn == true) BusProvider.Instance.Post(new FxPlayerStateEvent(FxPlayerStateEvent.State.StartFxAutoPlayer));
                             if (sensorModel.MotionDetectedAutoPlayOff == true) BusProvider.Instance.Post(new FxPlayerStateEvent(FxPlayerStateEvent.State.StopFxAutoPlayer));
                             if (sensorModel.MotionDetectedStartMood == true) BusProvider.Instance.Post(new MoodPlayerStateEvent(MoodPlayerStateEvent.State.StartMoodAutoPlayer));
-                            if (sensorModel.MotionDetectedAutoPlayOff == true) BusProvider.Instance.Post(new MoodPlayerStateEvent(MoodPlayerStateEvent.State.StopMoodAutoPlayer));
+                            if (sensorModel.MotionDetectedStopMood == true) BusProvider.Instance.Post(new MoodPlayerStateEvent(MoodPlayerStateEvent.State.StopMoodAutoPlayer));
                         }
                         else
                         {

@@ -4,7 +4,7 @@ using System.Threading.Tasks;
 using MelnoVex.LibPortable.LightCommands;
 using MelnoVex.LibPortable.LightsModel.Models;
 using MelnoVex.LibPortable.MoreApps;
-using SmartData;
+using static MelnoVex.LibPortable.SmartLightsConnectors.SmartData;
 
 namespace MelnoVex.LibPortable.SmartLightsConnectors
 {

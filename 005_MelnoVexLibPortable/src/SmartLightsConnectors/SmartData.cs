@@ -1,5 +1,4 @@
 using MelnoVex.LibPortable.LightsModel.Models;
-using MelnoVex.LibPortable.VirtualBulbs.Models;
 
 namespace MelnoVex.LibPortable.SmartLightsConnectors
 {

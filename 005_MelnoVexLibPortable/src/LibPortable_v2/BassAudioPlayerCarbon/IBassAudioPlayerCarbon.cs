@@ -4,7 +4,7 @@ using System.Threading;
 using System.Timers;
 using Timer = System.Timers.Timer;
 
-namespace LibPortable_v2.BassAudioPlayerCarbon
+namespace MelnoVex.LibPortable.AudioPlayerCarbon
 {
     public interface IBassAudioPlayerCarbon : MelnoVex.LibPortable.AudioPlayerCarbon.IAudioPlayerCarbon
     {

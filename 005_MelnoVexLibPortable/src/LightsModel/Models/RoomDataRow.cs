@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Q42.HueApi.Models.Groups;
-using MelnoVex.LibPortable.LightsModel.Enum;
 using MelnoVex.LibPortable.LightsModel.Events;
 using MelnoVex.LibPortable.Util;
 

@@ -8,14 +8,12 @@ using MelnoVex.LibPortable.LightCommands;
 using System.Threading;
 using System.Threading.Tasks;
 using Q42.HueApi;
-using Q42.HueApi.Colors.XY;
 using Q42.HueApi.Interfaces;
 using Q42.HueApi.Models.Bridge;
 using Q42.HueApi.Models.Groups;
 using Q42.HueApi.Streaming;
 
 using Q42.HueApi.ColorConverters;
-using Q42.HueApi.ColorConverters.HSB;
 using MelnoVex.LibPortable.Bridge.Models;
 using MelnoVex.LibPortable.Bridge;
 using MelnoVex.LibPortable.LightCommands.System;

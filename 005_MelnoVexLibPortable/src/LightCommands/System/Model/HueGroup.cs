@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using Newtonsoft.Json;
+using Q42.HueApi.Models.Groups;
 
 namespace MelnoVex.LibPortable.LightCommands.System.Model
 {

@@ -1,0 +1,10 @@
+namespace MelnoVex.LibPortable.Country
+{
+    /// <summary>
+    /// Platform service giving the user's country code, e.g. "NL".
+    /// </summary>
+    public interface ICountryInfo
+    {
+        string GetCode();
+    }
+}
