@@ -58,9 +58,8 @@ namespace MelnoVex.LibPortable.ColorTools
 				q = v * (1 - s * fractionalPart);
 				t = v * (1 - s * (1 - fractionalPart));
 
-				// Hue 65535 gives about 360.0 degrees, sector 6, which matches no case and leaves
-				// r, g and b at 0 (black).
-				switch (sectorNumber)
+				// Hue 65535 gives about 360.0 degrees, sector 6, which wraps to sector 0 (red).
+				switch (sectorNumber % 6)
 				{
 					case 0:
 						r = v;

@@ -1,0 +1,34 @@
+using MelnoVex.LibPortable.LightCommands;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+public class LightCommandTests
+{
+    [Fact]
+    public void HuePayloadScalesDegreesAndFractionsToBridgeUnits()
+    {
+        var cmd = new LightCmd { Hue = 180, Sat = 0.5f, Bri = 1, On = true, Transitiontime = 4 };
+
+        Assert.Equal("{\"hue\":32767,\"sat\":127,\"bri\":255,\"on\":true,\"transitiontime\":4}", LightCmdFactory.HueProcessor(cmd));
+    }
+
+    [Fact]
+    public void HueXYPayloadKeepsTheColourInsideTheLightsGamut()
+    {
+        // Pure red lies outside gamut B (LCT001), so it is moved to that gamut's red corner.
+        JObject payload = JObject.Parse(LightCmdFactory.HueProcessorXY(new LightCmd(unchecked((int)0xFFFF0000), true, 0), "LCT001"));
+
+        Assert.Equal(0.675, (double)payload["xy"][0], 3);
+        Assert.Equal(0.322, (double)payload["xy"][1], 3);
+        Assert.Equal(255, (int)payload["bri"]);
+        Assert.True((bool)payload["on"]);
+    }
+
+    [Fact]
+    public void HueXYPayloadOfAnOffCommandCarriesNoColour()
+    {
+        var cmd = new LightCmd { Hue = 0, Sat = 1, Bri = 1, On = false, Transitiontime = 2 };
+
+        Assert.Equal("{\"on\":false,\"transitiontime\":2}", LightCmdFactory.HueProcessorXY(cmd, "LCT015"));
+    }
+}
