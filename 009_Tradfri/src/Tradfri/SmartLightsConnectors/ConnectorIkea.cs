@@ -23,7 +23,7 @@ namespace Tradfri.SmartLightsConnectors
     /// </summary>
     public class ConnectorIkea : IConnector
     {
-        public SmartPlatform Type => SmartPlatform.IKEA_TRADFRI;
+        public SmartPlatform Type => SmartPlatform.Ikea;
 
         private lightsModelIkea lightsModel;
         private ConnectToGateway gateway;
@@ -98,7 +98,7 @@ namespace Tradfri.SmartLightsConnectors
             moreApps.LoadAppsAsync();
             if (OnInitLightPlatform != null)
             {
-                OnInitLightPlatform.Invoke(ApiPlatform.IKEA_TRADFRI);
+                OnInitLightPlatform.Invoke(ApiPlatform.Ikea);
             }
             else
             {
