@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using Carbon.Nodes.AppRuntime;
 using System;
 using System.Collections.Generic;
-using Carbon.Nodes.InternalUI;
 using Newtonsoft.Json;
-using MelnoVex.LibPortable.Math;
 
 namespace Nodes.Data
 {

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Carbon.Nodes.Oscillators;
-using Carbon.Nodes.Types;
 using Newtonsoft.Json;
 
 namespace Nodes.JsonConverters {

@@ -6,7 +6,6 @@ using Carbon.Nodes.Nodes.Interfaces;
 using MelnoVex.LibPortable.Debug;
 using MelnoVex.LibPortable.Redbus;
 using MelnoVex.LibPortable.SharedPreferences;
-using Nodes.Interfaces;
 using System;
 
 namespace Carbon.Nodes.AppControls

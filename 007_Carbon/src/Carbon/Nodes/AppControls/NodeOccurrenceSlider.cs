@@ -7,7 +7,6 @@ using Carbon.Nodes.Nodes.Interfaces;
 using MelnoVex.LibPortable.Debug;
 using MelnoVex.LibPortable.Redbus;
 using MelnoVex.LibPortable.Services;
-using Nodes.Interfaces;
 using Newtonsoft.Json;
 using System;
 namespace Carbon.Nodes.AppControls

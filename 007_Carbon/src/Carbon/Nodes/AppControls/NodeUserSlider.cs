@@ -9,7 +9,6 @@ using Carbon.Nodes.Time;
 using MelnoVex.LibPortable.Debug;
 using MelnoVex.LibPortable.Redbus;
 using MelnoVex.LibPortable.Services;
-using Nodes.Interfaces;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 using System;

@@ -12,8 +12,6 @@ using Carbon.Nodes.Light;
 using Carbon.Nodes.Nodes;
 using Carbon.Nodes.Nodes.AppControls.Events;
 using Carbon.Nodes.Nodes.Effects;
-using Carbon.Nodes.Nodes.Generators;
-using Carbon.Nodes.Nodes.Logic;
 using Carbon.Nodes.Time;
 using Events;
 using MelnoVex.LibPortable;
@@ -23,7 +21,6 @@ using MelnoVex.LibPortable.Redbus.Events;
 using MelnoVex.LibPortable.Services;
 using MelnoVex.LibPortable.SharedPreferences;
 using Newtonsoft.Json;
-using Nodes.AppRuntime.Events;
 using Nodes.Nodes.Audio;
 using Nodes.UIPresets;
 using Nodes.Utils;
@@ -445,6 +442,20 @@ namespace Carbon.Nodes.AppRuntime
                 State = SolutionState.Idle;
                 RedEventBus.Instance.Publish(new SolutionStoppedPlaying(Index));
             }
+        }
+
+        /// <summary>
+        /// Play and Stop under the solution's bank index; scenes with their own ticker override
+        /// these. The parameter has no default so that Stop() still means Stop(true).
+        /// </summary>
+        public virtual Task Play(int solutionIndex)
+        {
+            return Play();
+        }
+
+        public virtual void Stop(int solutionIndex)
+        {
+            Stop(true);
         }
 
         public void FadeTimeSingleItemDisableEnable(int time)

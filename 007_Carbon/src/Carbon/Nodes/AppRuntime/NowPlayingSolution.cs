@@ -5,7 +5,6 @@ using Carbon.Nodes.Nodes.AppControls.Events;
 using Events;
 using MelnoVex.LibPortable.Debug;
 using MelnoVex.LibPortable.Redbus;
-using Nodes.AppRuntime.Events;
 
 #endregion
 

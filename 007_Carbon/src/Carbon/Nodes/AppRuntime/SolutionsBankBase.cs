@@ -10,7 +10,6 @@ using Carbon.Nodes.Nodes.AppControls.Events;
 using Events;
 using MelnoVex.LibPortable.Debug;
 using MelnoVex.LibPortable.Redbus;
-using Nodes.AppRuntime;
 
 #endregion
 

@@ -4,8 +4,6 @@ namespace Carbon.Nodes.Audio
     using MelnoVex.LibPortable.AudioPlayerCarbon;
     using MelnoVex.LibPortable.Debug;
     using MelnoVex.LibPortable.Services;
-    using MelnoVex.LibPortable.Visualization3dFarm.Engines.Bubble;
-    using MelnoVex.LibPortable.Visualization3dFarm.Engines.Lines;
     using System;
     using Carbon.Nodes.Attributes;
     using Carbon.Nodes.Base;

@@ -2,7 +2,6 @@ using Carbon.Nodes.Attributes;
 using Carbon.Nodes.Base;
 using MelnoVex.LibPortable.Debug;
 using Nodes.Data;
-using Nodes.Interfaces;
 
 namespace Carbon.Nodes.Conditional
 {

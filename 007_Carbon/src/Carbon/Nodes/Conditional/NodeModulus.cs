@@ -1,6 +1,5 @@
 using Carbon.Nodes.Attributes;
 using Carbon.Nodes.Base;
-using Carbon.Nodes.Groups;
 using System;
 
 namespace Carbon.Nodes.Conditional

@@ -6,9 +6,7 @@ using System.Reflection;
 
 using Nodes;
 using Nodes.Data;
-using Nodes.Connectors;
 using Carbon.Nodes.Utils;
-using CoreSharedLibrary.Reflection;
 
 namespace Carbon.Nodes.Connectors
 {

@@ -1,7 +1,6 @@
 using System;
 using Carbon.Nodes.Attributes;
 using Carbon.Nodes.Base;
-using Carbon.Nodes.Groups;
 using Carbon.Nodes.Interfaces;
 using Carbon.Nodes.Nodes;
 using Carbon.Nodes.Time;

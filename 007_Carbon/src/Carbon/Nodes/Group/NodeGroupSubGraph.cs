@@ -4,13 +4,8 @@ using System.Linq;
 using Carbon.Nodes.Attributes;
 using Carbon.Nodes.Base;
 using Carbon.Nodes.Interfaces;
-using Carbon.Nodes.Props;
-using Carbon.Nodes.ValuePropHandler;
 using Newtonsoft.Json;
 using Nodes.Data;
-using Nodes.Interfaces;
-using Nodes.Service.GlobalContext;
-using Nodes.Service.GraphProvider;
 
 namespace Carbon.Nodes.Group
 {

@@ -126,13 +126,13 @@ namespace Carbon.Nodes.Light
             // updated false, so currentLightSystem is not switched or restarted.
             if (!LightSystem.ContainsKey(LightCmdFactory.CurrentPlatform.ToString()))
             {
-                if (LightCmdFactory.CurrentPlatform.Equals(LightCmdFactory.ApiPlatform.HueApiRest))
+                if (LightCmdFactory.CurrentPlatform.Equals(LightCmdFactory.ApiPlatform.Hue))
                 {
                     SystemHue system = new SystemHue();
                     LightSystem.Add(LightCmdFactory.CurrentPlatform.ToString(), system);
                     updated = true;
                 }
-                if (LightCmdFactory.CurrentPlatform.Equals(LightCmdFactory.ApiPlatform.IkeaApiRest))
+                if (LightCmdFactory.CurrentPlatform.Equals(LightCmdFactory.ApiPlatform.Ikea))
                 {
                     SystemIkea system = new SystemIkea();
                     LightSystem.Add(LightCmdFactory.CurrentPlatform.ToString(), system);
@@ -146,25 +146,25 @@ namespace Carbon.Nodes.Light
                     LightSystem.Add(LightCmdFactory.CurrentPlatform.ToString(), (ILightSystemInterface)system);
                     updated = true;
                 }
-                if (LightCmdFactory.CurrentPlatform.Equals(LightCmdFactory.ApiPlatform.VirtualBulbs9X16))
+                if (LightCmdFactory.CurrentPlatform.Equals(LightCmdFactory.ApiPlatform.VirtualBulbs))
                 {
                     SystemVirtualBulbs system = new SystemVirtualBulbs();
                     LightSystem.Add(LightCmdFactory.CurrentPlatform.ToString(), system);
                     updated = true;
                 }
-                if (LightCmdFactory.CurrentPlatform.Equals(LightCmdFactory.ApiPlatform.HueApiDirect))
+                if (LightCmdFactory.CurrentPlatform.Equals(LightCmdFactory.ApiPlatform.HueStreaming))
                 {
                     SystemHueStreaming system = new SystemHueStreaming();
                     LightSystem.Add(LightCmdFactory.CurrentPlatform.ToString(), system);
                     updated = true;
                 }
-                if (LightCmdFactory.CurrentPlatform.Equals(LightCmdFactory.ApiPlatform.VirtualBulbs5X5))
+                if (LightCmdFactory.CurrentPlatform.Equals(LightCmdFactory.ApiPlatform.VirtualBulbs5x5))
                 {
                     SystemVirtualBulbs5x5 system = new SystemVirtualBulbs5x5();
                     LightSystem.Add(LightCmdFactory.CurrentPlatform.ToString(), system);
                     updated = true;
                 }
-                if (LightCmdFactory.CurrentPlatform.Equals(LightCmdFactory.ApiPlatform.NanoLeafDirect))
+                if (LightCmdFactory.CurrentPlatform.Equals(LightCmdFactory.ApiPlatform.Nanoleaf))
                 {
                     SystemNanoLeaf system = new SystemNanoLeaf();
                     LightSystem.Add(LightCmdFactory.CurrentPlatform.ToString(), system);

@@ -9,11 +9,9 @@ namespace Nodes.Nodes.Audio
 	using Carbon.Nodes.Utils;
 	using Nodes.Data;
 	using ManagedBass;
-	using MelnoVex.LibPortable.Events;
 	using MelnoVex.LibPortable.VectorMath;
 
 	using CoreSharedLibraryv2.AudioPlayer;
-	using Carbon.Nodes.IO;
 	
 	/// <summary>
 	/// Node that owns one BASS mixer stream and drives its volume from a master level, a fader and

@@ -7,46 +7,19 @@ namespace Nodes.Nodes.Audio
 	using Carbon.Nodes;
 	using Carbon.Nodes.Attributes;
 	using Carbon.Nodes.Base;
-	using Carbon.Nodes.Clocks.MIDI;
-	using Carbon.Nodes.ControlSurfaces.HID.OpenTK;
-	using Carbon.Nodes.ControlSurfaces.HID.Wiimote;
-	using Carbon.Nodes.Core.TimeLogic;
-	using Carbon.Nodes.Generators.Noise;
-	using Carbon.Nodes.Generators.Primitives;
-	using Carbon.Nodes.Git;
-	using Carbon.Nodes.Maths;
-	using Carbon.Nodes.Maths.Interpolation;
-	using Carbon.Nodes.Processors.Blends;
-	using Carbon.Nodes.Processors.Modulators;
-	using Carbon.Nodes.Signal;
-	using Carbon.Nodes.Signal.Audio;
-	using Carbon.Nodes.Signal.OHC;
-	using Carbon.Nodes.SkiaSharp;
 	using Carbon.Nodes.Time;
 	using ManagedBass;
 	using ManagedBass.Enc;
 	using MelnoVex.LibPortable.Debug;
 	using CoreSharedLibraryv2.AudioPlayer;
 	using Carbon.Nodes.Utils;
-	using Carbon.Nodes.Processors.Filters;
-	using Carbon.Nodes.Processors.Modulators.SidechainCompressor;
-	using Carbon.Nodes.Signal.Modulators;
-	using Carbon.Nodes.Signal.Effects.Dynamics;
-	using Carbon.Nodes.Maths.TrigMath;
 	using Nodes.Data;
-	using MelnoVex.LibPortable.Image;
-	using MelnoVex.LibPortable.IO;
-	using Nodes.CompoundData;
 	using MelnoVex.LibPortable.VectorMath;
 
 
 	using System.Net.Http;
 	using System.Threading.Tasks;
 	using Newtonsoft.Json;
-	using SpotifyAPI.Web;
-	using SpotifyAPI.Web.Auth;
-	using Q42.HueApi;
-	using MelnoVex.LibPortable.Math;
 
 	/// <summary>
 	/// Streams the main mixer as MP3 through a local BASS encoding server on the given port.

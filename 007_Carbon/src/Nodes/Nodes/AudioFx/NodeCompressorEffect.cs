@@ -4,7 +4,6 @@ namespace Nodes.Nodes.AudioFx {
 
     using CoreSharedLibraryv2;
     using CoreSharedLibraryv2.AudioFx;
-    using CoreSharedLibraryv2.Cms;
 
     using ManagedBass;
     using ManagedBass.Fx;

@@ -1,6 +1,5 @@
 using Nodes.Data;
 using Nodes.Nodes.Multi;
-using Nodes.Nodes.UI;
 using System;
 
 namespace Nodes.Nodes.Conditional

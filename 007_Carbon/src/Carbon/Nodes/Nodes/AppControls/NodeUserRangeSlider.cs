@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Carbon.Nodes.Debugger;
 using Carbon.Nodes.Analyse;
 using Carbon.Nodes.AppControls;
 using Carbon.Nodes.Attributes;

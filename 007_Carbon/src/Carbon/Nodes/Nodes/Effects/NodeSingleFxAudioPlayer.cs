@@ -12,7 +12,6 @@ using MelnoVex.LibPortable.Debug;
 using MelnoVex.LibPortable.LightCommands;
 using MelnoVex.LibPortable.LightCommands.Data;
 using MelnoVex.LibPortable.Services;
-using Nodes.Audio;
 
 namespace Carbon.Nodes.Nodes.Effects
 {

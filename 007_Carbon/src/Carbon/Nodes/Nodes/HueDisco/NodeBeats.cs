@@ -2,14 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using MelnoVex.LibPortable.Visuals;
-using MelnoVex.LibPortable.LightDataCommon;
 using MelnoVex.LibPortable.LightCommands;
-using MelnoVex.LibPortable.View;
 using MelnoVex.LibPortable.ColorTools;
-using MelnoVex.DeviceInfo;
 
-using Carbon.Nodes.Solution;
 using Carbon.Nodes.Nodes.HueDisco.Enum;
 using Carbon.Nodes.Light;
 using Carbon.Nodes.Time;

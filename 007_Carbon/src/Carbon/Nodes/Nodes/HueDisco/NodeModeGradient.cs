@@ -3,14 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 
 using MelnoVex.LibPortable.ColorTools;
-using MelnoVex.LibPortable.View;
 using MelnoVex.LibPortable.LightCommands;
-using MelnoVex.LibPortable.Extensions;
 using MelnoVex.LibPortable.Debug;
 
 
 using Carbon.Nodes.Time;
-using Carbon.Nodes.Solution;
 using Carbon.Nodes.Light;
 using Carbon.Nodes.Nodes.HueDisco.Enum;
 using Carbon.Nodes.CompoundData;

@@ -1,4 +1,3 @@
-using Carbon.Nodes.Persistence;
 using System.Collections.Generic;
 
 namespace Carbon.Nodes.Nodes.HueDisco.Data
