@@ -13,6 +13,7 @@ namespace Carbon.Nodes.AppRuntime
     public interface ISolution
     {
         int Index { get; set; }
+        NodeGraphBase.SolutionState State { get; }
         bool StandAlone { get; set; }
         NodeMixerSolution MainMixerNode { get; set; }
         NodeTickerLoop MainTickerNode { get; set; }
