@@ -22,7 +22,8 @@ namespace ManagedBass
     {
         Volume = 2,
         Pan = 3,
-        Tempo = 0x10000
+        Tempo = 0x10000,
+        Pitch = 0x10001
     }
 
     public enum DataFlags

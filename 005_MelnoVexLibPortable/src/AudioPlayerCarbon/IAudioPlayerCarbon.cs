@@ -1,3 +1,5 @@
+using System;
+
 namespace MelnoVex.LibPortable.AudioPlayerCarbon
 {
     /// <summary>
@@ -25,5 +27,12 @@ namespace MelnoVex.LibPortable.AudioPlayerCarbon
         /// The current output level, 0-1.
         /// </summary>
         float GetNormalizedLevels();
+
+        /// <summary>
+        /// Called when the sample reaches its end.
+        /// </summary>
+        Action OnComplete { get; set; }
+
+        double GetSampleLengthInSeconds();
     }
 }

@@ -5,10 +5,10 @@ namespace MelnoVex.LibPortable.VectorMath
     /// </summary>
     public class Vector2
     {
-        public float X { get; set; }
-        public float Y { get; set; }
+        public double X { get; set; }
+        public double Y { get; set; }
 
-        public Vector2(float x, float y)
+        public Vector2(double x, double y)
         {
             X = x;
             Y = y;

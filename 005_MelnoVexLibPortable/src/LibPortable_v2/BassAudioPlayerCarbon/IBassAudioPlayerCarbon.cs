@@ -3,6 +3,7 @@ using System.IO;
 using System.Threading;
 using System.Timers;
 using Timer = System.Timers.Timer;
+using CoreSharedLibraryv2.AudioPlayer;
 
 namespace MelnoVex.LibPortable.AudioPlayerCarbon
 {
@@ -14,5 +15,6 @@ namespace MelnoVex.LibPortable.AudioPlayerCarbon
         /// </summary>
         Action OnStreamChanged { get; set; }
         int Stream { get; set; }
+        BassMixer Mixer { get; set; }
     }
 }

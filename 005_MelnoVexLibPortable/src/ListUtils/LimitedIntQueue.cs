@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace CoreSharedLibrary.ListUtils
+namespace MelnoVex.LibPortable.ListUtils
 {
     /// <summary>
     /// Keeps at most the last maxSamples whole numbers.
