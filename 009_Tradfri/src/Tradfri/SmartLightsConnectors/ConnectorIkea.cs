@@ -1,12 +1,12 @@
 using MelnoVex.LibPortable.EventBus;
-using MelnoVex.LibPortable.LightCommands.LightCmdFactory;
+using static MelnoVex.LibPortable.LightCommands.LightCmdFactory;
 using MelnoVex.LibPortable.LightCommands.SystemIkea;
 using MelnoVex.LibPortable.LightsModel.Events;
 using MelnoVex.LibPortable.LightsModel.Models;
 using MelnoVex.LibPortable.MoreApps;
 using MelnoVex.LibPortable.Services;
 using MelnoVex.LibPortable.SmartLightsConnectors;
-using MelnoVex.LibPortable.SmartLightsConnectors.SmartData;
+using static MelnoVex.LibPortable.SmartLightsConnectors.SmartData;
 using MelnoVex.LibPortable.Util;
 using Newtonsoft.Json;
 using System;
@@ -23,7 +23,7 @@ namespace Tradfri.SmartLightsConnectors
     /// </summary>
     public class ConnectorIkea : IConnector
     {
-        public SmartPlatform Type => SmartPlatform.IKEA_TRADFRI;
+        public SmartPlatform Type => SmartPlatform.Ikea;
 
         private lightsModelIkea lightsModel;
         private ConnectToGateway gateway;
@@ -98,7 +98,7 @@ namespace Tradfri.SmartLightsConnectors
             moreApps.LoadAppsAsync();
             if (OnInitLightPlatform != null)
             {
-                OnInitLightPlatform.Invoke(ApiPlatform.IKEA_TRADFRI);
+                OnInitLightPlatform.Invoke(ApiPlatform.Ikea);
             }
             else
             {
