@@ -394,6 +394,8 @@ namespace HueDisco.AppDroidNew {
             
             public const int crash_toast_text = 2131427642;
             
+            public const int custom_ip = 2131427659;
+            
             public const int dB = 2131427492;
             
             public const int debug = 2131427620;
@@ -576,6 +578,10 @@ namespace HueDisco.AppDroidNew {
             
             public const int hockeyapp_update_version_details_label = 2131427474;
             
+            public const int hue_disco_plus = 2131427660;
+            
+            public const int hue_disco_pro = 2131427661;
+            
             public const int library_name = 2131427388;
             
             public const int lights = 2131427481;
@@ -630,6 +636,8 @@ namespace HueDisco.AppDroidNew {
             
             public const int mr_user_route_category_name = 2131427348;
             
+            public const int my_favorites = 2131427662;
+            
             public const int navigation_drawer_close = 2131427488;
             
             public const int navigation_drawer_open = 2131427487;
@@ -646,6 +654,8 @@ namespace HueDisco.AppDroidNew {
             
             public const int philips_hue_bridge = 2131427618;
             
+            public const int pick_picture = 2131427663;
+            
             public const int playground = 2131427485;
             
             public const int police = 2131427648;
@@ -653,6 +663,8 @@ namespace HueDisco.AppDroidNew {
             public const int rain_drops = 2131427644;
             
             public const int retry_license = 2131427630;
+            
+            public const int save = 2131427664;
             
             public const int search_menu_title = 2131427366;
             
@@ -664,6 +676,8 @@ namespace HueDisco.AppDroidNew {
             
             public const int settings = 2131427482;
             
+            public const int settings_activity = 2131427665;
+            
             public const int status_bar_notification_info_overflow = 2131427387;
             
             public const int strobe_theme = 2131427626;
@@ -671,6 +685,8 @@ namespace HueDisco.AppDroidNew {
             public const int swipe_to_remove = 2131427617;
             
             public const int t80s_disco = 2131427646;
+            
+            public const int take_picture = 2131427666;
             
             public const int wifi_is_disabled = 2131427650;
             

@@ -5,11 +5,141 @@ namespace HueDisco.AppDroidNew {
 	
 	public partial class Resource {
 		
+		public class Animation {
+			
+			public const int abc_fade_in = 2131034112;
+			
+			public const int abc_fade_out = 2131034113;
+			
+			public const int slide_in_bottom = 2131034147;
+			
+			public const int slide_in_top = 2131034148;
+			
+			public const int slide_out_top = 2131034150;
+			
+			static Animation() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Animation() {
+			}
+		}
+		
+		public class Array {
+			
+			public const int disco_transition_styles = 2131558400;
+			
+			public const int mood_cycle_times = 2131558401;
+			
+			public const int mood_same_colors = 2131558402;
+			
+			public const int mood_transitions = 2131558403;
+			
+			public const int palette_same_colors = 2131558404;
+			
+			public const int palette_transitions = 2131558405;
+			
+			public const int sleeptimerarray = 2131558406;
+			
+			static Array() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Array() {
+			}
+		}
+		
+		public class Color {
+			
+			public const int attentionColor = 2131623936;
+			
+			public const int primaryColor = 2131623937;
+			
+			public const int progressColor = 2131623938;
+			
+			public const int progressHighlight = 2131623939;
+			
+			public const int red = 2131623940;
+			
+			static Color() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Color() {
+			}
+		}
+		
+		public class Drawable {
+			
+			public const int baseline_edit_blue = 2130837504;
+			
+			public const int baseline_edit_white = 2130837505;
+			
+			public const int bridge2012 = 2130837506;
+			
+			public const int bridge2015 = 2130837507;
+			
+			public const int circle = 2130837508;
+			
+			public const int ic_bolt_white_48dp = 2130837509;
+			
+			public const int ic_launcher = 2130837510;
+			
+			public const int ic_no_strobe_white_48dp = 2130837511;
+			
+			public const int ic_small_logo = 2130837512;
+			
+			public const int ic_speaker_white_48dp = 2130837513;
+			
+			public const int ic_stop_white_24dp = 2130837514;
+			
+			public const int ic_stop_white_48dp = 2130837515;
+			
+			public const int ic_strobe_white_48dp = 2130837516;
+			
+			public const int moonstars_32_dp = 2130837517;
+			
+			public const int round_rect = 2130837518;
+			
+			public const int slider_thumb_normal = 2130837519;
+			
+			public const int slider_thumb_pressed = 2130837520;
+			
+			public const int theme_80s_disco = 2130837521;
+			
+			public const int theme_candle_light = 2130837522;
+			
+			public const int theme_christmas_fx = 2130837523;
+			
+			public const int theme_complementary = 2130837524;
+			
+			public const int theme_gradient = 2130837525;
+			
+			public const int theme_love_shack = 2130837526;
+			
+			public const int theme_police = 2130837527;
+			
+			public const int theme_rain = 2130837528;
+			
+			public const int theme_reggae = 2130837529;
+			
+			public const int theme_sunset = 2130837530;
+			
+			static Drawable() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Drawable() {
+			}
+		}
+		
 		public class Id {
 			
 			public const int ALT = 2131361842;
 			
 			public const int BannerImage = 2131361970;
+			
+			public const int BriSlider = 2131362206;
 			
 			public const int ButtonClose = 2131361971;
 			
@@ -35,15 +165,29 @@ namespace HueDisco.AppDroidNew {
 			
 			public const int SYM = 2131361847;
 			
+			public const int SatSlider = 2131362207;
+			
 			public const int Swatch = 2131361980;
 			
 			public const int SwatchHit = 2131361981;
 			
 			public const int TextViewSecondsLeft = 2131361996;
 			
+			public const int Wheel = 2131362208;
+			
 			public const int WheelContainer = 2131361978;
 			
 			public const int action0 = 2131362160;
+			
+			public const int actionButton = 2131362209;
+			
+			public const int action_all_stop = 2131362210;
+			
+			public const int action_all_stop_lights_off = 2131362211;
+			
+			public const int action_all_stop_lights_on = 2131362212;
+			
+			public const int action_audio_start = 2131362213;
 			
 			public const int action_bar = 2131361916;
 			
@@ -61,6 +205,8 @@ namespace HueDisco.AppDroidNew {
 			
 			public const int action_camera = 2131362186;
 			
+			public const int action_colorEditor = 2131362214;
+			
 			public const int action_container = 2131362157;
 			
 			public const int action_context_bar = 2131361917;
@@ -73,6 +219,8 @@ namespace HueDisco.AppDroidNew {
 			
 			public const int action_images = 2131362187;
 			
+			public const int action_manual = 2131362215;
+			
 			public const int action_menu_divider = 2131361795;
 			
 			public const int action_menu_presenter = 2131361796;
@@ -83,7 +231,13 @@ namespace HueDisco.AppDroidNew {
 			
 			public const int action_mode_close_button = 2131361884;
 			
+			public const int action_more_bridge = 2131362216;
+			
 			public const int action_save = 2131362184;
+			
+			public const int action_send_email = 2131362217;
+			
+			public const int action_sleep_timer = 2131362218;
 			
 			public const int action_text = 2131362159;
 			
@@ -117,17 +271,25 @@ namespace HueDisco.AppDroidNew {
 			
 			public const int beginning = 2131361839;
 			
+			public const int blacklightDuringStrobe = 2131362219;
+			
 			public const int blocking = 2131361879;
 			
 			public const int bottom = 2131361853;
 			
 			public const int bottomArea = 2131362123;
 			
+			public const int bottomSheetTitleText = 2131362220;
+			
 			public const int bottom_navigation = 2131362124;
 			
 			public const int bottomsheet = 2131362030;
 			
 			public const int bpmTextView = 2131362025;
+			
+			public const int briRange = 2131362221;
+			
+			public const int briSlider = 2131362222;
 			
 			public const int bri_slider = 2131361983;
 			
@@ -137,11 +299,17 @@ namespace HueDisco.AppDroidNew {
 			
 			public const int bridgeInfoText = 2131361937;
 			
+			public const int bridgeList = 2131362223;
+			
 			public const int bridgeTitle = 2131361935;
 			
 			public const int bridge_list = 2131361991;
 			
 			public const int bridge_mac_ip = 2131361973;
+			
+			public const int bridgeicon = 2131362224;
+			
+			public const int btn_edit_theme = 2131362225;
 			
 			public const int bulbListItemSwitch = 2131362111;
 			
@@ -157,11 +325,15 @@ namespace HueDisco.AppDroidNew {
 			
 			public const int buttonCustomColor = 2131362015;
 			
+			public const int buttonCustomIP = 2131362226;
+			
 			public const int buttonCustomIp = 2131361997;
 			
 			public const int buttonDown = 2131362026;
 			
 			public const int buttonEditTheme = 2131362071;
+			
+			public const int buttonEmail = 2131362227;
 			
 			public const int buttonFindNewBridge = 2131361932;
 			
@@ -203,6 +375,18 @@ namespace HueDisco.AppDroidNew {
 			
 			public const int button_attachment = 2131362083;
 			
+			public const int button_beat_white = 2131362228;
+			
+			public const int button_black_light = 2131362229;
+			
+			public const int button_bpm_down = 2131362230;
+			
+			public const int button_bpm_up = 2131362231;
+			
+			public const int button_current_disco_theme = 2131362232;
+			
+			public const int button_custom_color = 2131362233;
+			
 			public const int button_disco = 2131362180;
 			
 			public const int button_lights = 2131362182;
@@ -211,11 +395,19 @@ namespace HueDisco.AppDroidNew {
 			
 			public const int button_moods = 2131362181;
 			
+			public const int button_new_color = 2131362234;
+			
+			public const int button_rainbow = 2131362235;
+			
 			public const int button_velsara = 2131362183;
 			
 			public const int button_refresh = 2131362089;
 			
 			public const int button_send = 2131362084;
+			
+			public const int button_tap_beats = 2131362236;
+			
+			public const int button_theme = 2131362237;
 			
 			public const int button_update = 2131362097;
 			
@@ -227,11 +419,15 @@ namespace HueDisco.AppDroidNew {
 			
 			public const int center_vertical = 2131361863;
 			
+			public const int changeSlider = 2131362238;
+			
 			public const int checkbox = 2131361907;
 			
 			public const int checkboxInOrderPick = 2131361950;
 			
 			public const int checkboxRandomPick = 2131361949;
+			
+			public const int choosethemePalette = 2131362239;
 			
 			public const int chronometer = 2131362169;
 			
@@ -240,6 +436,8 @@ namespace HueDisco.AppDroidNew {
 			public const int clip_vertical = 2131361871;
 			
 			public const int closeSheetButton = 2131361944;
+			
+			public const int close_sheet_button = 2131362240;
 			
 			public const int collapseActionView = 2131361849;
 			
@@ -254,6 +452,8 @@ namespace HueDisco.AppDroidNew {
 			public const int connectLogo = 2131361985;
 			
 			public const int connectLogoHorizontal = 2131361986;
+			
+			public const int connecting_loading = 2131362241;
 			
 			public const int container = 2131362000;
 			
@@ -275,6 +475,10 @@ namespace HueDisco.AppDroidNew {
 			
 			public const int countdownPB = 2131361994;
 			
+			public const int cp_app_theme_image = 2131362242;
+			
+			public const int cp_color_swatch = 2131362243;
+			
 			public const int custom = 2131361901;
 			
 			public const int customPanel = 2131361900;
@@ -282,6 +486,8 @@ namespace HueDisco.AppDroidNew {
 			public const int decor_content_parent = 2131361914;
 			
 			public const int default_activity_button = 2131361888;
+			
+			public const int descriptionTextView = 2131362244;
 			
 			public const int design_bottom_sheet = 2131362003;
 			
@@ -294,6 +500,20 @@ namespace HueDisco.AppDroidNew {
 			public const int design_navigation_view = 2131362007;
 			
 			public const int disableHome = 2131361824;
+			
+			public const int discoContainer = 2131362245;
+			
+			public const int dm_facebook_page = 2131362246;
+			
+			public const int dm_manual = 2131362247;
+			
+			public const int dm_send_email = 2131362248;
+			
+			public const int dm_settings = 2131362249;
+			
+			public const int dm_themes = 2131362250;
+			
+			public const int dm_tweet_to_developer = 2131362251;
 			
 			public const int drawer_layout = 2131362121;
 			
@@ -317,6 +537,14 @@ namespace HueDisco.AppDroidNew {
 			
 			public const int fab = 2131361952;
 			
+			public const int fabBpm = 2131362252;
+			
+			public const int fabDisco = 2131362253;
+			
+			public const int fabMood = 2131362254;
+			
+			public const int fabStrobe = 2131362255;
+			
 			public const int fab_BPM = 2131362125;
 			
 			public const int fab_disco = 2131362127;
@@ -339,9 +567,17 @@ namespace HueDisco.AppDroidNew {
 			
 			public const int frag_container = 2131362046;
 			
+			public const int fragmentContainer = 2131362256;
+			
+			public const int frameLayoutPanel = 2131362257;
+			
 			public const int frameView = 2131362021;
 			
 			public const int ghost_view = 2131361802;
+			
+			public const int grRange = 2131362258;
+			
+			public const int gradientRange = 2131362259;
 			
 			public const int handle = 2131362113;
 			
@@ -359,6 +595,8 @@ namespace HueDisco.AppDroidNew {
 			
 			public const int iconMic = 2131362031;
 			
+			public const int iconView = 2131362260;
+			
 			public const int icon_group = 2131362174;
 			
 			public const int ifRoom = 2131361850;
@@ -366,6 +604,8 @@ namespace HueDisco.AppDroidNew {
 			public const int image = 2131361887;
 			
 			public const int imageViewIcon = 2131362114;
+			
+			public const int imagebutton = 2131362261;
 			
 			public const int info = 2131362170;
 			
@@ -382,6 +622,8 @@ namespace HueDisco.AppDroidNew {
 			public const int italic = 2131361881;
 			
 			public const int item_touch_helper_previous_elevation = 2131361792;
+			
+			public const int iv_move_handle = 2131362262;
 			
 			public const int lNameLayout = 2131361947;
 			
@@ -404,6 +646,8 @@ namespace HueDisco.AppDroidNew {
 			public const int layoutCustomColor = 2131362022;
 			
 			public const int layoutStrobeCustomColor = 2131362064;
+			
+			public const int layout_custom_color = 2131362263;
 			
 			public const int left = 2131361865;
 			
@@ -429,6 +673,8 @@ namespace HueDisco.AppDroidNew {
 			
 			public const int logoText = 2131361987;
 			
+			public const int mainToolbar = 2131362264;
+			
 			public const int masked = 2131362179;
 			
 			public const int media_actions = 2131362163;
@@ -445,11 +691,17 @@ namespace HueDisco.AppDroidNew {
 			
 			public const int menu_middle = 2131362191;
 			
+			public const int menu_pickpicture = 2131362265;
+			
 			public const int menu_request_permission = 2131362205;
+			
+			public const int menu_save = 2131362266;
 			
 			public const int menu_send_feedback = 2131362204;
 			
 			public const int menu_stop_all = 2131362201;
+			
+			public const int menu_takepicture = 2131362267;
 			
 			public const int menu_top = 2131362188;
 			
@@ -458,6 +710,8 @@ namespace HueDisco.AppDroidNew {
 			public const int middle = 2131361841;
 			
 			public const int mini = 2131361875;
+			
+			public const int moodProgress = 2131362268;
 			
 			public const int mood_progress_imageview = 2131362129;
 			
@@ -529,7 +783,15 @@ namespace HueDisco.AppDroidNew {
 			
 			public const int nav_view = 2131362122;
 			
+			public const int navigation_dashboard = 2131362269;
+			
+			public const int navigation_discover = 2131362270;
+			
 			public const int navigation_header_container = 2131362006;
+			
+			public const int navigation_home = 2131362271;
+			
+			public const int navigation_notifications = 2131362272;
 			
 			public const int never = 2131361851;
 			
@@ -543,7 +805,15 @@ namespace HueDisco.AppDroidNew {
 			
 			public const int notification_main_column_container = 2131362165;
 			
+			public const int onoffswitch = 2131362273;
+			
+			public const int onoffswitchRoom = 2131362274;
+			
+			public const int paletteImage = 2131362275;
+			
 			public const int paletteView = 2131362020;
+			
+			public const int palette_image = 2131362276;
 			
 			public const int parallax = 2131361868;
 			
@@ -551,13 +821,25 @@ namespace HueDisco.AppDroidNew {
 			
 			public const int parent_matrix = 2131361803;
 			
+			public const int pb = 2131362277;
+			
 			public const int pin = 2131361869;
+			
+			public const int preset = 2131362278;
+			
+			public const int preset_title = 2131362279;
 			
 			public const int progress_circular = 2131361798;
 			
 			public const int progress_horizontal = 2131361799;
 			
+			public const int r_bri = 2131362280;
+			
+			public const int r_sat = 2131362281;
+			
 			public const int radio = 2131361909;
+			
+			public const int randomStrobe = 2131362282;
 			
 			public const int rangeBarBri = 2131362041;
 			
@@ -565,7 +847,15 @@ namespace HueDisco.AppDroidNew {
 			
 			public const int rangeBarSat = 2131362048;
 			
+			public const int rangebar_brightness = 2131362283;
+			
+			public const int rangebar_hue = 2131362284;
+			
+			public const int rangebar_staturation = 2131362285;
+			
 			public const int recyclerViewLights = 2131361977;
+			
+			public const int recyclerViewStarred = 2131362286;
 			
 			public const int right = 2131361866;
 			
@@ -582,6 +872,14 @@ namespace HueDisco.AppDroidNew {
 			public const int rowBulb = 2131362107;
 			
 			public const int rowSection = 2131362104;
+			
+			public const int rowSectionheader = 2131362287;
+			
+			public const int row_auto_start_disco = 2131362288;
+			
+			public const int row_auto_start_disco_after_strobe_or_bpm = 2131362289;
+			
+			public const int row_auto_start_mood = 2131362290;
 			
 			public const int sat_slider = 2131361982;
 			
@@ -631,7 +929,11 @@ namespace HueDisco.AppDroidNew {
 			
 			public const int selectbar = 2131361974;
 			
+			public const int sensSlider = 2131362291;
+			
 			public const int settingsHeader = 2131361943;
+			
+			public const int settings_header = 2131362292;
 			
 			public const int setupsolutionstext = 2131362176;
 			
@@ -661,11 +963,25 @@ namespace HueDisco.AppDroidNew {
 			
 			public const int speedSlider = 2131362063;
 			
+			public const int speed_bar = 2131362293;
+			
+			public const int spinner = 2131362294;
+			
 			public const int spinnerCycleTime = 2131362054;
 			
 			public const int spinnerMoodTransitionTime = 2131362055;
 			
 			public const int spinnerSameColor = 2131362051;
+			
+			public const int spinner_cycle_time = 2131362295;
+			
+			public const int spinner_mood_transition_time = 2131362296;
+			
+			public const int spinner_same_color = 2131362297;
+			
+			public const int spinner_same_colot = 2131362298;
+			
+			public const int spinner_transition_time = 2131362299;
 			
 			public const int split_action_bar = 2131361800;
 			
@@ -678,6 +994,8 @@ namespace HueDisco.AppDroidNew {
 			public const int start = 2131361867;
 			
 			public const int status_bar_latest_event_content = 2131362162;
+			
+			public const int strobe_StrobePaletteImageView = 2131362300;
 			
 			public const int submenuarrow = 2131361910;
 			
@@ -697,6 +1015,8 @@ namespace HueDisco.AppDroidNew {
 			
 			public const int swatchStrobeCustomColor = 2131362066;
 			
+			public const int swatch_custom_color = 2131362301;
+			
 			public const int switchAutoDisco = 2131362045;
 			
 			public const int switchAutoStartDisco = 2131361958;
@@ -708,6 +1028,12 @@ namespace HueDisco.AppDroidNew {
 			public const int switchUseBlackLight = 2131362062;
 			
 			public const int switchUseRandomStrobeMode = 2131362061;
+			
+			public const int switch_auto_start_disco = 2131362302;
+			
+			public const int switch_auto_start_disco_after_bpm_strobe = 2131362303;
+			
+			public const int switch_auto_start_mood = 2131362304;
 			
 			public const int tabMode = 2131361823;
 			
@@ -733,6 +1059,8 @@ namespace HueDisco.AppDroidNew {
 			
 			public const int textViewTitle = 2131362115;
 			
+			public const int text_bpm = 2131362305;
+			
 			public const int text_headline = 2131362091;
 			
 			public const int text_input_password_toggle = 2131362011;
@@ -747,6 +1075,8 @@ namespace HueDisco.AppDroidNew {
 			
 			public const int themeProperties = 2131361946;
 			
+			public const int themeRecyclerview = 2131362306;
+			
 			public const int themeRow = 2131362118;
 			
 			public const int themeRowCore = 2131362119;
@@ -755,7 +1085,13 @@ namespace HueDisco.AppDroidNew {
 			
 			public const int themeSelectorDropDown = 2131362047;
 			
+			public const int theme_row = 2131362307;
+			
+			public const int theme_title = 2131362308;
+			
 			public const int themesRecyclerView = 2131362067;
+			
+			public const int themeselect = 2131362309;
 			
 			public const int time = 2131362168;
 			
@@ -765,9 +1101,13 @@ namespace HueDisco.AppDroidNew {
 			
 			public const int titleDividerNoCustom = 2131361905;
 			
+			public const int titleHolder = 2131362310;
+			
 			public const int titleSpeedContainer = 2131362056;
 			
 			public const int titleStrobeCustomColor = 2131362065;
+			
+			public const int titleTextView = 2131362311;
 			
 			public const int title_template = 2131361903;
 			
@@ -802,6 +1142,8 @@ namespace HueDisco.AppDroidNew {
 			public const int transition_scene_layoutid_cache = 2131361810;
 			
 			public const int transition_transform = 2131361811;
+			
+			public const int txtTitleDesc = 2131362312;
 			
 			public const int uniform = 2131361837;
 			
@@ -951,6 +1293,10 @@ namespace HueDisco.AppDroidNew {
 			
 			public const int activity_color_editor = 2130968603;
 			
+			public const int activity_main = 2130968678;
+			
+			public const int activity_no_license = 2130968679;
+			
 			public const int activity_nolicense = 2130968604;
 			
 			public const int activity_settings = 2130968605;
@@ -959,9 +1305,19 @@ namespace HueDisco.AppDroidNew {
 			
 			public const int bridge_select_bridge_item = 2130968607;
 			
+			public const int brigelistitem = 2130968680;
+			
+			public const int bulblistitem = 2130968681;
+			
 			public const int bulbs = 2130968608;
 			
 			public const int color_picker = 2130968609;
+			
+			public const int colorBarRow = 2130968682;
+			
+			public const int ColorEditorLayout = 2130968683;
+			
+			public const int ColorPicker = 2130968684;
 			
 			public const int Connect = 2130968610;
 			
@@ -995,6 +1351,10 @@ namespace HueDisco.AppDroidNew {
 			
 			public const int drawer_nav_header = 2130968625;
 			
+			public const int fr_palette = 2130968685;
+			
+			public const int fr_palette_proc = 2130968686;
+			
 			public const int fragment_beats = 2130968626;
 			
 			public const int fragment_bulbs = 2130968627;
@@ -1009,11 +1369,15 @@ namespace HueDisco.AppDroidNew {
 			
 			public const int fragment_mood_gradient = 2130968632;
 			
+			public const int fragment_mood_manager_container = 2130968687;
+			
 			public const int fragment_mood_palette = 2130968633;
 			
 			public const int fragment_mood_proc = 2130968634;
 			
 			public const int fragment_velsara = 2130968635;
+			
+			public const int FragmentLayoutDisco = 2130968688;
 			
 			public const int fragment_strobe = 2130968636;
 			
@@ -1038,6 +1402,12 @@ namespace HueDisco.AppDroidNew {
 			public const int item_hueapp = 2130968646;
 			
 			public const int item_theme_column = 2130968647;
+			
+			public const int layout_FragmentStrobe = 2130968689;
+			
+			public const int layout_FragmentVelsara = 2130968690;
+			
+			public const int layout_SubFragmentVelsaRa = 2130968691;
 			
 			public const int Main = 2130968648;
 			
@@ -1097,6 +1467,8 @@ namespace HueDisco.AppDroidNew {
 			
 			public const int support_simple_spinner_dropdown_item = 2130968676;
 			
+			public const int templateslistitem = 2130968692;
+			
 			public const int tooltip = 2130968677;
 			
 			static Layout() {
@@ -1109,6 +1481,8 @@ namespace HueDisco.AppDroidNew {
 		
 		public class Menu {
 			
+			public const int AddColourToolbar = 2131820549;
+			
 			public const int bottom_navigation_main = 2131820544;
 			
 			public const int color_editor = 2131820545;
@@ -1116,6 +1490,8 @@ namespace HueDisco.AppDroidNew {
 			public const int drawer_menu = 2131820546;
 			
 			public const int home = 2131820547;
+			
+			public const int main = 2131820550;
 			
 			public const int popup_menu = 2131820548;
 			
@@ -1148,6 +1524,32 @@ namespace HueDisco.AppDroidNew {
 			}
 			
 			private Raw() {
+			}
+		}
+		
+		public class Styleable {
+			
+			public static int[] SliderImageRange = new int[] {
+					2130771968,
+					2130771969,
+					2130771970,
+					2130771971,
+					2130771972,
+					2130771973};
+			
+			public const int SliderImageRange_clipForeground = 1;
+			
+			public const int SliderImageRange_foregroundImage = 5;
+			
+			public const int SliderImageRange_isLevelBar = 2;
+			
+			public const int SliderImageRange_isRangeBar = 0;
+			
+			static Styleable() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Styleable() {
 			}
 		}
 	}
