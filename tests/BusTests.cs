@@ -41,7 +41,7 @@ public class BusTests
     [Fact]
     public void EventTokenListEndsItsRedEventBusSubscriptions()
     {
-        MemoryPrefs.Register();
+        Platform.Setup();
         var control = new CustomPresetVolumeControl("Rain", "rain", 0.2f, 1f, 0.8f, false);
         var changed = new List<string>();
         var tokens = new EventTokenList();

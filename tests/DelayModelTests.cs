@@ -7,7 +7,7 @@ public class DelayModelTests
     [Fact]
     public void OutputDeviceSetsTheLatencyAddedToLightCommands()
     {
-        MemoryPrefs.Register();
+        Platform.Setup();
         var model = new DelayModel("DelayTest");
         try
         {

@@ -224,8 +224,8 @@ namespace Android.App
 
 		public Application(IntPtr javaReference, JniHandleOwnership transfer) { }
 
-		/// <summary>The running application, as on Android.</summary>
-		public static Android.Content.Context Context => Host.App;
+		/// <summary>The running application, as on Android; before any is started, a plain one (as Android makes when the app names none).</summary>
+		public static Android.Content.Context Context => Host.App ?? (Host.App = new Application());
 
 		public virtual void OnCreate() { }
 

@@ -417,8 +417,10 @@ namespace MelnoVex.LibPortable.Bridge
 
 	public class LocatorHttp
 	{
-		public readonly String ReachablTestURL = "https://discovery.meethue.com/";
-		public readonly String URL = "https://discovery.meethue.com/";
+		// The discovery service's address is a setting (HUE_DISCOVERY_URL), this machine by default.
+		private static readonly String DiscoveryURL = Environment.GetEnvironmentVariable("HUE_DISCOVERY_URL") ?? "http://127.0.0.1/";
+		public readonly String ReachablTestURL = DiscoveryURL;
+		public readonly String URL = DiscoveryURL;
 
 		public async Task<Dictionary<String,HueBridgeDevice>> LocateBridgesAsync(TimeSpan timeout)
 		{

@@ -13,7 +13,16 @@ namespace MelnoVex.LibPortable.Bridge.Events
             AuthenticationFailed,
             BridgeConnected,
             BridgeConnectError,
-            BridgeNotFound
+            BridgeNotFound,
+            // The names the connect screen and AppCore read, each the state BridgeConnect posts
+            // for it.
+            INIT = AuthenticationRequired,
+            DEVICE_NOT_PREREGISTERED = AuthenticationFailed,
+            AUTHENTICATED = BridgeConnected,
+            CONNECT_ERROR = BridgeConnectError,
+            BRIDGE_NOT_FOUND = BridgeNotFound,
+            WIFI_NOT_ENABLED = NoWifi,
+            LOADED = BridgeConnected
         }
 
         public State CurrentState { get; private set; }

@@ -1,0 +1,135 @@
+using System.Linq;
+using System.Threading.Tasks;
+using HueBridge;
+using MelnoVex.LibPortable.Bridge;
+using MelnoVex.LibPortable.Bridge.Events;
+using MelnoVex.LibPortable.Bridge.Models;
+using MelnoVex.LibPortable.Bridge.Preferences;
+using MelnoVex.LibPortable.EventBus;
+using MelnoVex.LibPortable.LightCommands;
+using MelnoVex.LibPortable.LightCommands.System;
+using MelnoVex.LibPortable.LightsModel;
+using MelnoVex.LibPortable.LightsModel.Events;
+using Xunit;
+
+/// <summary>
+/// The bridge connection and lights model as AppCore builds them, and a bridge stand-in that
+/// they pair with once (its link button is pressed).
+/// </summary>
+public static class Hue
+{
+    public static readonly HueBridgeStandIn Bridge = new HueBridgeStandIn("127.0.0.70", linkButtonPressed: true) { Out = null };
+    public static BridgeConnect Connect;
+    public static LightsModelGeneric Model;
+
+    public static void Created()
+    {
+        Platform.Setup();
+        if (Connect != null) return;
+        Connect = new BridgeConnect("HueDiscoV3", "SomeDevice");
+        Model = new LightsModelGeneric("disco", true, "discoAGroup", true, true, true);
+    }
+
+    /// <summary>Pairs with the shared stand-in unless it is the connected bridge, then loads its lights as AppCore does.</summary>
+    public static void Connected()
+    {
+        Created();
+        if (BridgeModel.ip == Bridge.Host) return;
+        Bridge.Start();
+        using (var events = new BusRecorder())
+        {
+            BusProvider.Instance.Post(new ConnectToIP(Bridge.Host));
+            events.WaitFor<BridgeStateEvent>(e => e.CurrentState == BridgeStateEvent.State.AUTHENTICATED, 10000);
+        }
+        Model.applyLoadedLightsToModel(Connect.getLightsAsBulbDataRows().Result).Wait();
+        SystemHue.bridge = Connect;
+        SystemHue.lightsModel = Model;
+    }
+
+    /// <summary>The lights of each bridge group with that name: "1,2,3", "|"-separated when there are several.</summary>
+    public static string GroupLights(string name) =>
+        string.Join("|", Bridge.GroupIds(name).Select(id => string.Join(",", Bridge.Group(id)["lights"].Select(l => (string)l))));
+}
+
+public class BridgeTests
+{
+    [Fact]
+    public void ScanFindsTheBridgePairingStoresItsKeyAndTheNextStartConnectsWithIt()
+    {
+        Hue.Created();
+        using (var bridge = new HueBridgeStandIn("127.0.0.71") { Out = null })
+        {
+            bridge.Start();
+            using (var events = new BusRecorder())
+            {
+                BusProvider.Instance.Post(new StartFindNewBridgeEvent { UseSsdp = false });
+                Assert.Contains(events.WaitFor<AccessPointsFoundEvent>(e => true, 20000).Bridges, b => b.Ip == bridge.Host);
+
+                BusProvider.Instance.Post(new ConnectToIP(bridge.Host));
+                events.WaitFor<AuthenticateButtonNotPressed>(e => e.iterationPass == 2);
+                bridge.PressLinkButton();
+                events.WaitFor<BridgeStateEvent>(e => e.CurrentState == BridgeStateEvent.State.AUTHENTICATED);
+
+                Assert.Equal(new[] { 1, 2 }, events.Of<AuthenticateButtonNotPressed>().Select(e => e.iterationPass).Take(2));
+                Assert.Equal(new[] { BridgeStateEvent.State.INIT, BridgeStateEvent.State.AUTHENTICATED }, events.Of<BridgeStateEvent>().Select(e => e.CurrentState));
+                Assert.Equal(bridge.Host, BrigeSharedPreferences.Instance.LastConnectedIPAddress);
+                Assert.Equal(BridgeModel.username, BrigeSharedPreferences.Instance.ApiKey);
+            }
+            using (var events = new BusRecorder())
+            {
+                BusProvider.Instance.Post(new StartBridgeConnectFlow());
+                events.WaitFor<BridgeStateEvent>(e => e.CurrentState == BridgeStateEvent.State.AUTHENTICATED);
+
+                Assert.Equal(BridgeStateEvent.State.ConnectToStoredBridge, events.Of<BridgeStateEvent>()[0].CurrentState);
+                Assert.Empty(events.Of<AuthenticateButtonNotPressed>());
+                Assert.Single(bridge.Changes, c => c.Contains("new user"));
+            }
+        }
+    }
+
+    [Fact]
+    public void PairingWhereNoBridgeAnswersEndsInTheErrorState()
+    {
+        Hue.Created();
+        using (var events = new BusRecorder())
+        {
+            BusProvider.Instance.Post(new ConnectToIP("127.0.0.79"));
+            var end = events.WaitFor<BridgeStateEvent>(e => e.CurrentState != BridgeStateEvent.State.INIT, 40000);
+
+            Assert.Equal(BridgeStateEvent.State.DEVICE_NOT_PREREGISTERED, end.CurrentState);
+        }
+    }
+
+    [Fact]
+    public void LightsModelLoadsLightsAndRoomsAndKeepsTheSelectionInItsGroupAndPrefs()
+    {
+        Hue.Connected();
+        Assert.Equal(new[] { "Hue color lamp 1", "Hue color lamp 2", "Hue color lamp 3" }, Hue.Model.AllLights.Select(l => l.name));
+        Assert.Contains(Hue.Model.Rooms, r => r.Name == "Living room");
+        Assert.Equal("1,2,3", Hue.GroupLights("discoAGroup"));
+
+        BusProvider.Instance.Post(new UserToggledBulbState(0));
+        Assert.True(Platform.WaitUntil(() => Hue.GroupLights("discoAGroup") == "2,3"));
+        Hue.Model.Save();
+        var reloaded = new LightsModelGeneric("disco", false, "discoAGroup", false, false);
+        reloaded.destroy();
+        Assert.Equal(new[] { "2", "3" }, reloaded.SelectedLightsIndentifiers);
+
+        BusProvider.Instance.Post(new UserSelectLightsAllOff());
+        Assert.True(Platform.WaitUntil(() => Hue.GroupLights("discoAGroup") == ""));
+        BusProvider.Instance.Post(new UserSelectLightsAllOn());
+        Assert.True(Platform.WaitUntil(() => Hue.GroupLights("discoAGroup") == "1,2,3"));
+    }
+
+    [Fact]
+    public async Task SystemHueSendsALightCommandToItsLight()
+    {
+        Hue.Connected();
+        var hue = new SystemHue();
+        hue.SystemStart();
+
+        await hue.ExecuteLightCmd(new LightCmd { Action = "sl", LightIdentifier = "3", Hue = 240, Sat = 1, Bri = 1, Transitiontime = 0 });
+
+        Assert.True(Platform.WaitUntil(() => Hue.Bridge.IsOn("3") && (int)Hue.Bridge.LightState("3")["hue"] == 43690));
+    }
+}
