@@ -108,8 +108,6 @@ namespace Android.App
 
 		protected virtual void OnPause() => Callbacks(c => c.OnActivityPaused(this));
 
-		protected virtual void OnStop() => Callbacks(c => c.OnActivityStopped(this));
-
 		protected virtual void OnDestroy() => Callbacks(c => c.OnActivityDestroyed(this));
 
 		protected virtual void OnSaveInstanceState(Bundle outState) => Callbacks(c => c.OnActivitySaveInstanceState(this, outState));
@@ -190,7 +188,7 @@ namespace Android.App
 			if (!IsFinishing)
 				OnSaveInstanceState(new Bundle());
 			Fragments(Android.Support.V4.App.Fragment.ViewCreated);
-			OnStop();
+			Callbacks(c => c.OnActivityStopped(this));
 			State = Stage.Created;
 		}
 
@@ -280,8 +278,11 @@ namespace Android.App
 
 		public virtual void OnTaskRemoved(Intent rootIntent) { }
 
+		/// <summary>A new id replaces the service's earlier foreground notification, as on Android.</summary>
 		public void StartForeground(int id, Notification notification)
 		{
+			if (ForegroundId != 0 && ForegroundId != id)
+				Host.CancelNotification(ForegroundId);
 			ForegroundId = id;
 			Host.Notify(id, notification);
 		}

@@ -61,7 +61,7 @@ namespace Android.Content
 	{
 		internal ComponentName(string className) { ClassName = className; }
 
-		public string ClassName { get; }
+		internal string ClassName { get; }
 	}
 
 	public sealed class ContentResolver : Java.Lang.Object { }
@@ -142,7 +142,7 @@ namespace Android.Content
 			if (Type != null) parts.Add("type=" + Type);
 			foreach (var e in Extras.Entries)
 				parts.Add(e.Key.Substring(e.Key.LastIndexOf('.') + 1) + "=" + (e.Value is string[] a ? string.Join(",", a) : e.Value));
-			return string.Join(" ", parts);
+			return string.Join(" ", parts).Replace("\n", "\\n");
 		}
 	}
 

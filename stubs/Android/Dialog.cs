@@ -15,9 +15,9 @@ namespace Android.App
 	{
 		public Dialog(Context context) { Context = context; }
 
-		public Context Context { get; }
+		internal Context Context { get; }
 
-		public bool IsShowing { get; private set; }
+		internal bool IsShowing { get; private set; }
 
 		internal bool Cancelable = true;
 
@@ -32,8 +32,14 @@ namespace Android.App
 
 		internal virtual void Build(LinearLayout window) { }
 
+		/// <summary>Shows the dialog on the main thread (posted there when called from another).</summary>
 		public void Show()
 		{
+			if (!Android.OS.Looper.MainLooper.IsCurrentThread)
+			{
+				Host.PostMain(Show);
+				return;
+			}
 			if (IsShowing)
 				return;
 			Owner = Context as Activity ?? Host.TopActivity ?? throw new InvalidOperationException("Unable to add window -- no activity is shown");
@@ -46,6 +52,11 @@ namespace Android.App
 
 		public void Dismiss()
 		{
+			if (!Android.OS.Looper.MainLooper.IsCurrentThread)
+			{
+				Host.PostMain(Dismiss);
+				return;
+			}
 			if (!IsShowing)
 				return;
 			IsShowing = false;

@@ -17,7 +17,7 @@ namespace Android.Graphics
 
 		public static Color ParseColor(string colorString) => new Color(AppResources.ParseColor(colorString));
 
-		public int ToArgb() => argb;
+		internal int ToArgb() => argb;
 
 		public static implicit operator int(Color color) => color.argb;
 	}

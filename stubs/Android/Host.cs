@@ -208,7 +208,8 @@ namespace Android.StandIn
 				}
 				Frame();
 				text.Append("== ").Append(activity.GetType().Name).Append(" ==\n");
-				Describe(activity.Decor, 0, text);
+				foreach (var view in activity.Decor.ShownChildren)
+					Describe(view, 0, text);
 				foreach (var dialog in activity.Dialogs)
 				{
 					text.Append("-- ").Append(dialog.GetType().Name).Append(" --\n");

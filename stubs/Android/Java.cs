@@ -10,8 +10,6 @@ namespace Java.Lang
 	{
 		public Object() { }
 
-		public Object(IntPtr handle, Android.Runtime.JniHandleOwnership transfer) { }
-
 		public Class Class => new Class(GetType());
 
 		public void Dispose()
@@ -34,10 +32,6 @@ namespace Java.Lang
 		public Integer(int value) { this.value = value; }
 
 		public int IntValue() => value;
-
-		public override bool Equals(object obj) => obj is Integer other && other.value == value;
-
-		public override int GetHashCode() => value;
 
 		public override string ToString() => value.ToString(CultureInfo.InvariantCulture);
 	}

@@ -26,7 +26,7 @@ namespace Android.OS
 
 		public static Looper MainLooper { get; private set; }
 
-		public static Looper MyLooper() => current;
+		internal static Looper MyLooper() => current;
 
 		/// <summary>Milliseconds since the host started, the clock of every delayed message.</summary>
 		internal static long Now => clock.ElapsedMilliseconds;
@@ -75,6 +75,8 @@ namespace Android.OS
 		void Loop()
 		{
 			current = this;
+			// As in Xamarin.Android, an await begun on the main thread resumes on it.
+			SynchronizationContext.SetSynchronizationContext(new LooperContext(this));
 			while (true)
 			{
 				Action run;
@@ -101,6 +103,17 @@ namespace Android.OS
 				}
 			}
 		}
+	}
+
+	sealed class LooperContext : SynchronizationContext
+	{
+		readonly Looper looper;
+
+		internal LooperContext(Looper looper) { this.looper = looper; }
+
+		public override void Post(SendOrPostCallback d, object state) => looper.Post(() => d(state), 0);
+
+		public override SynchronizationContext CreateCopy() => this;
 	}
 
 	public class Handler : Java.Lang.Object

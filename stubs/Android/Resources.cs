@@ -15,11 +15,11 @@ namespace Android.Content.Res
 {
 	public sealed class Resources : Java.Lang.Object
 	{
-		public Android.Util.DisplayMetrics DisplayMetrics { get; } = new Android.Util.DisplayMetrics { Density = 3f, WidthPixels = 1080, HeightPixels = 1920 };
+		public Android.Util.DisplayMetrics DisplayMetrics { get; } = new Android.Util.DisplayMetrics { Density = 3f };
 
 		public string GetString(int id) => AppResources.Value(AppResources.Name("String", id), "string");
 
-		public string[] GetStringArray(int id) => AppResources.Array(AppResources.Name("Array", id)).Select(AppResources.Resolve).ToArray();
+		internal string[] GetStringArray(int id) => AppResources.Array(AppResources.Name("Array", id)).Select(AppResources.Resolve).ToArray();
 
 		public int GetColor(int id) => AppResources.ParseColor(AppResources.Value(AppResources.Name("Color", id), "color"));
 

@@ -9,8 +9,6 @@ namespace Android.Runtime
 	public enum JniHandleOwnership
 	{
 		DoNotTransfer = 0,
-		TransferLocalRef = 1,
-		TransferGlobalRef = 2,
 	}
 
 	/// <summary>Marks a parameter whose int values came from a Java enum; nothing checks it here.</summary>
@@ -22,8 +20,6 @@ namespace Android.Runtime
 		public RaiseThrowableEventArgs(Exception exception) { Exception = exception; }
 
 		public Exception Exception { get; }
-
-		public bool Handled { get; set; }
 	}
 
 	/// <summary>Raised by the main looper when app code throws on it (an app crash on a device).</summary>
@@ -65,10 +61,6 @@ namespace Android.Util
 	public sealed class DisplayMetrics : Java.Lang.Object
 	{
 		public float Density { get; internal set; }
-
-		public int WidthPixels { get; internal set; }
-
-		public int HeightPixels { get; internal set; }
 	}
 
 	/// <summary>Logcat: written to standard error, so the printed screens stay readable.</summary>

@@ -33,7 +33,7 @@ namespace Android.Support.V4.App
 
 		public bool IsAdded => Manager != null && Manager.Added.Contains(this);
 
-		public Android.Views.View View { get; internal set; }
+		internal Android.Views.View View;
 
 		public FragmentManager ChildFragmentManager => children ??= new FragmentManager(Manager?.Activity, this);
 
@@ -49,31 +49,21 @@ namespace Android.Support.V4.App
 
 		public virtual Android.Views.View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) => null;
 
-		public virtual void OnStart() { }
-
 		public virtual void OnResume() { }
 
 		public virtual void OnPause() { }
 
-		public virtual void OnStop() { }
-
 		public virtual void OnDestroyView() { }
-
-		public virtual void OnDestroy() { }
-
-		public virtual void OnDetach() { }
 	}
 
 	/// <summary>Its dialog is made when the fragment gets its view, shown when it starts; dismissing it removes the fragment.</summary>
 	public class DialogFragment : Fragment
 	{
-		public Android.App.Dialog Dialog { get; internal set; }
+		internal Android.App.Dialog Dialog;
 
 		public virtual Android.App.Dialog OnCreateDialog(Bundle savedInstanceState) => new Android.App.Dialog(Activity);
 
 		public int Show(FragmentTransaction transaction, string tag) => transaction.Add(this, tag).Commit();
-
-		public void Dismiss() => Dialog?.Dismiss();
 	}
 
 	public class FragmentTransaction : Java.Lang.Object
@@ -231,7 +221,6 @@ namespace Android.Support.V4.App
 						f.Children?.DispatchState(Fragment.ViewCreated);
 						break;
 					case Fragment.ViewCreated:
-						f.OnStart();
 						f.State = Fragment.Started;
 						f.Children?.DispatchState(Fragment.Started);
 						(f as DialogFragment)?.Dialog?.Show();
@@ -252,7 +241,6 @@ namespace Android.Support.V4.App
 						break;
 					case Fragment.Started:
 						f.Children?.DispatchState(Fragment.ViewCreated);
-						f.OnStop();
 						f.State = Fragment.ViewCreated;
 						break;
 					case Fragment.ViewCreated:
@@ -267,8 +255,6 @@ namespace Android.Support.V4.App
 					case Fragment.Created:
 						f.Children?.DispatchState(Fragment.Initializing);
 						f.ForgetChildren();
-						f.OnDestroy();
-						f.OnDetach();
 						f.Manager = null;
 						f.State = Fragment.Initializing;
 						break;
@@ -319,32 +305,17 @@ namespace Android.Support.V4.Widget
 	/// <summary>Its first child is the content; the others are drawers, shown only while it is open.</summary>
 	public class DrawerLayout : ViewGroup
 	{
-		IDrawerListener listener;
-
 		public DrawerLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
 
-		internal bool IsOpen { get; private set; }
+		internal bool IsOpen { get; set; }
 
-		public void SetDrawerListener(IDrawerListener listener) => this.listener = listener;
+		public void SetDrawerListener(IDrawerListener listener) { }
 
-		public void CloseDrawers() => SetOpen(false);
-
-		internal void SetOpen(bool open)
-		{
-			if (open == IsOpen)
-				return;
-			IsOpen = open;
-			var drawer = GetChildAt(1);
-			if (open) listener?.OnDrawerOpened(drawer); else listener?.OnDrawerClosed(drawer);
-		}
+		public void CloseDrawers() => IsOpen = false;
 
 		internal override IEnumerable<Android.Views.View> ShownChildren => base.ShownChildren.Where(c => IsOpen || c == GetChildAt(0));
 
-		public interface IDrawerListener
-		{
-			void OnDrawerClosed(Android.Views.View drawerView);
-			void OnDrawerOpened(Android.Views.View drawerView);
-		}
+		public interface IDrawerListener { }
 	}
 }
 

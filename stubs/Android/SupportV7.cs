@@ -54,14 +54,10 @@ namespace Android.Support.V7.App
 	{
 		public ActionBarDrawerToggle(Android.App.Activity activity, DrawerLayout drawerLayout, Android.Support.V7.Widget.Toolbar toolbar, int openDrawerContentDescRes, int closeDrawerContentDescRes)
 		{
-			toolbar.NavigationHandler = () => drawerLayout.SetOpen(!drawerLayout.IsOpen);
+			toolbar.NavigationHandler = () => drawerLayout.IsOpen = !drawerLayout.IsOpen;
 		}
 
 		public void SyncState() { }
-
-		public void OnDrawerClosed(View drawerView) { }
-
-		public void OnDrawerOpened(View drawerView) { }
 	}
 }
 
@@ -148,6 +144,8 @@ namespace Android.Support.V7.Widget
 		public void SetItemAnimator(ItemAnimator animator) { }
 
 		internal View Row(int position) => position >= 0 && position < holders.Count ? holders[position].ItemView : null;
+
+		internal ViewHolder Holder(int position) => holders[position];
 
 		internal ViewHolder HolderAt(float y) => holders.FirstOrDefault(h => y >= h.ItemView.Top && y < h.ItemView.Top + h.ItemView.Height);
 
@@ -239,11 +237,9 @@ namespace Android.Support.V7.Widget
 		{
 			protected ViewHolder(View itemView) { ItemView = itemView; }
 
-			public View ItemView { get; }
+			internal View ItemView { get; }
 
 			public int LayoutPosition { get; internal set; } = -1;
-
-			public int AdapterPosition => LayoutPosition;
 
 			public bool IsRecyclable { get; set; } = true;
 		}
@@ -302,9 +298,14 @@ namespace Android.Support.V7.Widget.Helper
 					return dragging != null;
 				case MotionEventActions.Move:
 					lastX = e.GetX();
-					var target = recycler.HolderAt(e.GetY());
-					if (dragging != null && target != null && target != dragging)
-						callback.OnMove(recycler, dragging, target);
+					// The dragged row passes the rows between, one OnMove each, as a finger does.
+					int to = recycler.HolderAt(e.GetY())?.LayoutPosition ?? -1;
+					while (dragging != null && to >= 0 && dragging.LayoutPosition != to)
+					{
+						int from = dragging.LayoutPosition;
+						if (!callback.OnMove(recycler, dragging, recycler.Holder(from + Math.Sign(to - from))) || dragging.LayoutPosition == from)
+							break;
+					}
 					return dragging != null || touched != null;
 				default:
 					touches++;
@@ -312,7 +313,10 @@ namespace Android.Support.V7.Widget.Helper
 						&& (callback.GetMovementFlags(recycler, touched) >> 8 & (e.GetX() > downX ? Right | End : Left | Start)) != 0)
 						callback.OnSwiped(touched, e.GetX() > downX ? End : Start);
 					if (dragging != null)
+					{
+						callback.OnSelectedChanged(null, ActionStateIdle);
 						callback.ClearView(recycler, dragging);
+					}
 					bool handled = dragging != null || touched != null;
 					dragging = touched = null;
 					return handled;

@@ -302,13 +302,13 @@ namespace Android.Views
 			children.Insert(index < 0 ? children.Count : index, child);
 		}
 
-		public void RemoveView(View child)
+		internal void RemoveView(View child)
 		{
 			if (children.Remove(child))
 				child.SetParent(null);
 		}
 
-		public void RemoveAllViews()
+		internal void RemoveAllViews()
 		{
 			foreach (var child in children.ToList())
 				RemoveView(child);

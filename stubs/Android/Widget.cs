@@ -153,7 +153,7 @@ namespace Android.Widget
 			Progress = int.Parse(AttributeSet.Get(attrs, "progress") ?? "0", CultureInfo.InvariantCulture);
 		}
 
-		public int Max { get; set; }
+		internal int Max { get; set; }
 
 		public int Progress { get; set; }
 
@@ -324,7 +324,7 @@ namespace Android.Widget
 
 		public Spinner(Context context, IAttributeSet attrs) : base(context, attrs) { }
 
-		public int SelectedItemPosition { get; private set; }
+		internal int SelectedItemPosition { get; private set; }
 
 		public event EventHandler<ItemSelectedEventArgs> ItemSelected;
 
