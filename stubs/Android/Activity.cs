@@ -42,8 +42,6 @@ namespace Android.App
 
 		internal Stage State = Stage.New;
 		internal readonly List<Dialog> Dialogs = new List<Dialog>();
-		internal Activity ResultTo;
-		internal int RequestCode = -1;
 		internal Menu OptionsMenu;
 		internal Android.Support.V4.App.FragmentManager SupportFragments;
 		FragmentManager fragmentManager;

@@ -54,7 +54,7 @@ namespace Android.StandIn
 					byId.TryAdd(id, f.Name);
 				}
 			}
-			string valuesDir = Path.Combine(dir, "values");
+			string valuesDir = dir == null ? null : Path.Combine(dir, "values");
 			if (!Directory.Exists(valuesDir))
 				return;
 			foreach (var file in Directory.GetFiles(valuesDir, "*.xml"))

@@ -64,7 +64,7 @@ namespace Android.StandIn
 		static readonly Dictionary<Type, Service> services = new Dictionary<Type, Service>();
 		static readonly Dictionary<int, Notification> notifications = new Dictionary<int, Notification>();
 		static readonly HashSet<string> channels = new HashSet<string>();
-		static readonly Android.Graphics.Bitmap frame = Android.Graphics.Bitmap.CreateBitmap(1080, 1920, Android.Graphics.Bitmap.Config.Argb8888);
+		static Android.Graphics.Bitmap frame;
 		static Exception crash;
 		static int startId;
 
@@ -247,6 +247,7 @@ namespace Android.StandIn
 		/// <summary>Lays out and draws the top window, as a frame on a device would.</summary>
 		static void Frame()
 		{
+			frame ??= Android.Graphics.Bitmap.CreateBitmap(1080, 1920, Android.Graphics.Bitmap.Config.Argb8888);
 			var canvas = new Android.Graphics.Canvas(frame);
 			var activity = TopActivity;
 			foreach (var window in new View[] { activity?.Decor }.Concat(activity?.Dialogs.Select(d => (View)d.Window) ?? new View[0]).Where(w => w != null))
@@ -343,39 +344,40 @@ namespace Android.StandIn
 			if (existing != null && (clearTop || (singleTop && existing == top)))
 			{
 				foreach (var above in activities.SkipWhile(a => a != existing).Skip(1).Reverse().ToList())
-					Remove(above);
+					Remove(above, false);
 				if (singleTop)
 				{
 					existing.PerformNewIntent(intent);
+					existing.PerformStart();
+					existing.PerformResume();
 					return;
 				}
-				Remove(existing);
+				Remove(existing, false);
 				top = TopActivity;
 			}
 			top?.PerformPause();
 			var activity = (Activity)Activator.CreateInstance(type);
 			activity.Intent = intent;
-			if (requestCode >= 0)
-			{
-				activity.ResultTo = caller;
-				activity.RequestCode = requestCode;
-			}
 			activities.Add(activity);
 			activity.PerformCreate();
-			activity.PerformStart();
-			activity.PerformResume();
+			// One that finishes in OnCreate is never started, as on Android.
+			if (!activity.IsFinishing)
+			{
+				activity.PerformStart();
+				activity.PerformResume();
+			}
 			top?.PerformStop();
 		}
 
 		/// <summary>Pops a finished activity; the one below comes back before the popped one stops.</summary>
-		internal static void Remove(Activity activity)
+		internal static void Remove(Activity activity, bool resumeNext = true)
 		{
 			if (!activities.Contains(activity))
 				return;
 			bool wasTop = activity == TopActivity;
 			activity.PerformPause();
 			activities.Remove(activity);
-			if (wasTop && TopActivity != null)
+			if (resumeNext && wasTop && TopActivity != null)
 			{
 				TopActivity.PerformStart();
 				TopActivity.PerformResume();

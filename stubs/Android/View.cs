@@ -68,6 +68,8 @@ namespace Android.Views
 			if (value == "wrap_content")
 				return ViewGroup.LayoutParams.WrapContent;
 			string number = new string(value.TakeWhile(c => char.IsDigit(c) || c == '.' || c == '-').ToArray());
+			if (number.Length == 0)
+				return otherwise;
 			float scale = value.EndsWith("px", StringComparison.Ordinal) ? 1 : Resources.DisplayMetrics.Density;
 			return (int)(float.Parse(number, CultureInfo.InvariantCulture) * scale);
 		}

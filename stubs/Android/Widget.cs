@@ -346,6 +346,6 @@ namespace Android.Widget
 				Post(() => { if (!reported) Select(SelectedItemPosition); });
 		}
 
-		internal override string Describe() => (GetChildAt(SelectedItemPosition) as TextView)?.Describe() ?? "";
+		internal override string Describe() => (GetChildAt(SelectedItemPosition) as TextView)?.Describe();
 	}
 }
