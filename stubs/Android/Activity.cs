@@ -220,8 +220,8 @@ namespace Android.App
 
 		public Application(IntPtr javaReference, JniHandleOwnership transfer) { }
 
-		/// <summary>The running application, as on Android.</summary>
-		public static Android.Content.Context Context => Host.App;
+		/// <summary>The running application; before Host.Start a plain one, as every process has.</summary>
+		public static Android.Content.Context Context => Host.App ??= new Application();
 
 		public virtual void OnCreate() { }
 

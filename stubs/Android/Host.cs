@@ -101,7 +101,7 @@ namespace Android.StandIn
 		public static void Stop()
 		{
 			var looper = Looper.MainLooper;
-			if (looper == null || App == null)
+			if (looper == null || looper.Quitting)
 				return;
 			crash = null;
 			try { Do(() => { foreach (var s in services.Values.ToList()) s.OnTaskRemoved(null); }); }
@@ -282,7 +282,9 @@ namespace Android.StandIn
 		static void Do(Action action)
 		{
 			ThrowIfCrashed();
-			var looper = Looper.MainLooper ?? throw new InvalidOperationException("the host is not started");
+			var looper = Looper.MainLooper;
+			if (looper == null || looper.Quitting)
+				throw new InvalidOperationException("the host is not started");
 			if (looper.IsCurrentThread)
 			{
 				action();

@@ -33,6 +33,8 @@ namespace Android.OS
 
 		internal bool IsCurrentThread => Thread.CurrentThread == thread;
 
+		internal bool Quitting => quit;
+
 		internal static Looper StartMain()
 		{
 			MainLooper?.Quit();
@@ -41,10 +43,13 @@ namespace Android.OS
 			return MainLooper;
 		}
 
+		/// <summary>After Quit, messages are dropped, as a dead looper's are.</summary>
 		internal void Post(Action run, long delayMillis)
 		{
 			lock (gate)
 			{
+				if (quit)
+					return;
 				long when = Now + System.Math.Max(0, delayMillis);
 				int i = queue.Count;
 				while (i > 0 && queue[i - 1].When > when)

@@ -99,9 +99,18 @@ namespace Android.Widget
 		public CheckBox(Context context, IAttributeSet attrs) : base(context, attrs) { }
 	}
 
+	/// <summary>Shows android:textOn or android:textOff by its state.</summary>
 	public class ToggleButton : CompoundButton
 	{
-		public ToggleButton(Context context, IAttributeSet attrs) : base(context, attrs) { }
+		readonly string textOn, textOff;
+
+		public ToggleButton(Context context, IAttributeSet attrs) : base(context, attrs)
+		{
+			textOn = AppResources.Resolve(AttributeSet.Get(attrs, "textOn")) ?? "ON";
+			textOff = AppResources.Resolve(AttributeSet.Get(attrs, "textOff")) ?? "OFF";
+		}
+
+		internal override string Describe() => (Checked ? "[x] \"" + textOn : "[ ] \"" + textOff) + "\"";
 	}
 
 	public class ImageView : View
