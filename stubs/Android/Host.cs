@@ -13,8 +13,9 @@
 //   Host.Back();  Host.Wait(500);                     // back key; let time pass on the looper
 //   Console.Write(Host.Screen());                     // the shown views: id name, type, text — one line each
 //   Host.Stop();                                      // the user swipes the app away: services get OnTaskRemoved
-// Also: Touch(id, action, x, y) with x and y as fractions of the view's size, TapNotification(id,
-// action title or null), Run(action) on the main thread, TopActivity, Notifications.
+// Also: Touch(id, action, x, y[, occurrence]) with x and y as fractions of the view's size (a
+// RecyclerView's rows are dragged and swiped this way), TapNotification(id, action title or null),
+// Run(action) on the main thread, TopActivity, Notifications (id → its printed line).
 // Every call waits until the main looper has nothing due; a crash on it is rethrown by the next call.
 // Dialogs show their views with the platform ids: title, message, select_dialog_listview, custom,
 // button1 (positive), button2 (negative), button3 (neutral).

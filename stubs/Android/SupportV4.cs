@@ -70,14 +70,11 @@ namespace Android.Support.V4.App
 	{
 		readonly FragmentManager manager;
 		internal readonly List<(int Container, Fragment Fragment)> Adds = new List<(int, Fragment)>();
-		internal bool BackStack;
+		// The fragments that a replace took out, noted when it runs, for popping it.
+		internal readonly List<(int Container, Fragment Fragment)> Removed = new List<(int, Fragment)>();
+		internal bool Replaces, BackStack;
 
 		internal FragmentTransaction(FragmentManager manager) { this.manager = manager; }
-
-		/// <summary>Removed fragments, filled when the transaction runs, for popping it.</summary>
-		internal readonly List<(int Container, Fragment Fragment)> Removed = new List<(int, Fragment)>();
-
-		internal bool Replaces;
 
 		public FragmentTransaction Add(Fragment fragment, string tag)
 		{
