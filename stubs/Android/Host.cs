@@ -13,8 +13,9 @@
 //   Host.Back();  Host.Wait(500);                     // back key; let time pass on the looper
 //   Console.Write(Host.Screen());                     // the shown views: id name, type, text — one line each
 //   Host.Stop();                                      // the user swipes the app away: services get OnTaskRemoved
-// Also: Touch(id, action, x, y) with x and y as fractions of the view's size, TapNotification(id,
-// action title or null), Run(action) on the main thread, TopActivity, Notifications.
+// Also: Touch(id, action, x, y[, occurrence]) with x and y as fractions of the view's size (a
+// RecyclerView's rows are dragged and swiped this way), TapNotification(id, action title or null),
+// Run(action) on the main thread, TopActivity, Notifications (id → its printed line).
 // Every call waits until the main looper has nothing due; a crash on it is rethrown by the next call.
 // Dialogs show their views with the platform ids: title, message, select_dialog_listview, custom,
 // button1 (positive), button2 (negative), button3 (neutral).
@@ -64,7 +65,7 @@ namespace Android.StandIn
 		static readonly Dictionary<Type, Service> services = new Dictionary<Type, Service>();
 		static readonly Dictionary<int, Notification> notifications = new Dictionary<int, Notification>();
 		static readonly HashSet<string> channels = new HashSet<string>();
-		static readonly Android.Graphics.Bitmap frame = Android.Graphics.Bitmap.CreateBitmap(1080, 1920, Android.Graphics.Bitmap.Config.Argb8888);
+		static Android.Graphics.Bitmap frame;
 		static Exception crash;
 		static int startId;
 
@@ -101,7 +102,7 @@ namespace Android.StandIn
 		public static void Stop()
 		{
 			var looper = Looper.MainLooper;
-			if (looper == null || App == null)
+			if (looper == null || looper.Quitting)
 				return;
 			crash = null;
 			try { Do(() => { foreach (var s in services.Values.ToList()) s.OnTaskRemoved(null); }); }
@@ -208,7 +209,8 @@ namespace Android.StandIn
 				}
 				Frame();
 				text.Append("== ").Append(activity.GetType().Name).Append(" ==\n");
-				Describe(activity.Decor, 0, text);
+				foreach (var view in activity.Decor.ShownChildren)
+					Describe(view, 0, text);
 				foreach (var dialog in activity.Dialogs)
 				{
 					text.Append("-- ").Append(dialog.GetType().Name).Append(" --\n");
@@ -246,6 +248,7 @@ namespace Android.StandIn
 		/// <summary>Lays out and draws the top window, as a frame on a device would.</summary>
 		static void Frame()
 		{
+			frame ??= Android.Graphics.Bitmap.CreateBitmap(1080, 1920, Android.Graphics.Bitmap.Config.Argb8888);
 			var canvas = new Android.Graphics.Canvas(frame);
 			var activity = TopActivity;
 			foreach (var window in new View[] { activity?.Decor }.Concat(activity?.Dialogs.Select(d => (View)d.Window) ?? new View[0]).Where(w => w != null))
@@ -280,7 +283,9 @@ namespace Android.StandIn
 		static void Do(Action action)
 		{
 			ThrowIfCrashed();
-			var looper = Looper.MainLooper ?? throw new InvalidOperationException("the host is not started");
+			var looper = Looper.MainLooper;
+			if (looper == null || looper.Quitting)
+				throw new InvalidOperationException("the host is not started");
 			if (looper.IsCurrentThread)
 			{
 				action();
@@ -342,39 +347,40 @@ namespace Android.StandIn
 			if (existing != null && (clearTop || (singleTop && existing == top)))
 			{
 				foreach (var above in activities.SkipWhile(a => a != existing).Skip(1).Reverse().ToList())
-					Remove(above);
+					Remove(above, false);
 				if (singleTop)
 				{
 					existing.PerformNewIntent(intent);
+					existing.PerformStart();
+					existing.PerformResume();
 					return;
 				}
-				Remove(existing);
+				Remove(existing, false);
 				top = TopActivity;
 			}
 			top?.PerformPause();
 			var activity = (Activity)Activator.CreateInstance(type);
 			activity.Intent = intent;
-			if (requestCode >= 0)
-			{
-				activity.ResultTo = caller;
-				activity.RequestCode = requestCode;
-			}
 			activities.Add(activity);
 			activity.PerformCreate();
-			activity.PerformStart();
-			activity.PerformResume();
+			// One that finishes in OnCreate is never started, as on Android.
+			if (!activity.IsFinishing)
+			{
+				activity.PerformStart();
+				activity.PerformResume();
+			}
 			top?.PerformStop();
 		}
 
 		/// <summary>Pops a finished activity; the one below comes back before the popped one stops.</summary>
-		internal static void Remove(Activity activity)
+		internal static void Remove(Activity activity, bool resumeNext = true)
 		{
 			if (!activities.Contains(activity))
 				return;
 			bool wasTop = activity == TopActivity;
 			activity.PerformPause();
 			activities.Remove(activity);
-			if (wasTop && TopActivity != null)
+			if (resumeNext && wasTop && TopActivity != null)
 			{
 				TopActivity.PerformStart();
 				TopActivity.PerformResume();

@@ -26,12 +26,14 @@ namespace Android.OS
 
 		public static Looper MainLooper { get; private set; }
 
-		public static Looper MyLooper() => current;
+		internal static Looper MyLooper() => current;
 
 		/// <summary>Milliseconds since the host started, the clock of every delayed message.</summary>
 		internal static long Now => clock.ElapsedMilliseconds;
 
 		internal bool IsCurrentThread => Thread.CurrentThread == thread;
+
+		internal bool Quitting => quit;
 
 		internal static Looper StartMain()
 		{
@@ -41,10 +43,13 @@ namespace Android.OS
 			return MainLooper;
 		}
 
+		/// <summary>After Quit, messages are dropped, as a dead looper's are.</summary>
 		internal void Post(Action run, long delayMillis)
 		{
 			lock (gate)
 			{
+				if (quit)
+					return;
 				long when = Now + System.Math.Max(0, delayMillis);
 				int i = queue.Count;
 				while (i > 0 && queue[i - 1].When > when)
@@ -75,6 +80,8 @@ namespace Android.OS
 		void Loop()
 		{
 			current = this;
+			// As in Xamarin.Android, an await begun on the main thread resumes on it.
+			SynchronizationContext.SetSynchronizationContext(new LooperContext(this));
 			while (true)
 			{
 				Action run;
@@ -101,6 +108,17 @@ namespace Android.OS
 				}
 			}
 		}
+	}
+
+	sealed class LooperContext : SynchronizationContext
+	{
+		readonly Looper looper;
+
+		internal LooperContext(Looper looper) { this.looper = looper; }
+
+		public override void Post(SendOrPostCallback d, object state) => looper.Post(() => d(state), 0);
+
+		public override SynchronizationContext CreateCopy() => this;
 	}
 
 	public class Handler : Java.Lang.Object

@@ -68,6 +68,8 @@ namespace Android.Views
 			if (value == "wrap_content")
 				return ViewGroup.LayoutParams.WrapContent;
 			string number = new string(value.TakeWhile(c => char.IsDigit(c) || c == '.' || c == '-').ToArray());
+			if (number.Length == 0)
+				return otherwise;
 			float scale = value.EndsWith("px", StringComparison.Ordinal) ? 1 : Resources.DisplayMetrics.Density;
 			return (int)(float.Parse(number, CultureInfo.InvariantCulture) * scale);
 		}
@@ -302,13 +304,13 @@ namespace Android.Views
 			children.Insert(index < 0 ? children.Count : index, child);
 		}
 
-		public void RemoveView(View child)
+		internal void RemoveView(View child)
 		{
 			if (children.Remove(child))
 				child.SetParent(null);
 		}
 
-		public void RemoveAllViews()
+		internal void RemoveAllViews()
 		{
 			foreach (var child in children.ToList())
 				RemoveView(child);

@@ -99,9 +99,18 @@ namespace Android.Widget
 		public CheckBox(Context context, IAttributeSet attrs) : base(context, attrs) { }
 	}
 
+	/// <summary>Shows android:textOn or android:textOff by its state.</summary>
 	public class ToggleButton : CompoundButton
 	{
-		public ToggleButton(Context context, IAttributeSet attrs) : base(context, attrs) { }
+		readonly string textOn, textOff;
+
+		public ToggleButton(Context context, IAttributeSet attrs) : base(context, attrs)
+		{
+			textOn = AppResources.Resolve(AttributeSet.Get(attrs, "textOn")) ?? "ON";
+			textOff = AppResources.Resolve(AttributeSet.Get(attrs, "textOff")) ?? "OFF";
+		}
+
+		internal override string Describe() => (Checked ? "[x] \"" + textOn : "[ ] \"" + textOff) + "\"";
 	}
 
 	public class ImageView : View
@@ -153,7 +162,7 @@ namespace Android.Widget
 			Progress = int.Parse(AttributeSet.Get(attrs, "progress") ?? "0", CultureInfo.InvariantCulture);
 		}
 
-		public int Max { get; set; }
+		internal int Max { get; set; }
 
 		public int Progress { get; set; }
 
@@ -324,7 +333,7 @@ namespace Android.Widget
 
 		public Spinner(Context context, IAttributeSet attrs) : base(context, attrs) { }
 
-		public int SelectedItemPosition { get; private set; }
+		internal int SelectedItemPosition { get; private set; }
 
 		public event EventHandler<ItemSelectedEventArgs> ItemSelected;
 
@@ -346,6 +355,6 @@ namespace Android.Widget
 				Post(() => { if (!reported) Select(SelectedItemPosition); });
 		}
 
-		internal override string Describe() => (GetChildAt(SelectedItemPosition) as TextView)?.Describe() ?? "";
+		internal override string Describe() => (GetChildAt(SelectedItemPosition) as TextView)?.Describe();
 	}
 }
