@@ -42,8 +42,6 @@ namespace Android.App
 
 		internal Stage State = Stage.New;
 		internal readonly List<Dialog> Dialogs = new List<Dialog>();
-		internal Activity ResultTo;
-		internal int RequestCode = -1;
 		internal Menu OptionsMenu;
 		internal Android.Support.V4.App.FragmentManager SupportFragments;
 		FragmentManager fragmentManager;
@@ -107,8 +105,6 @@ namespace Android.App
 		protected virtual void OnResume() => Callbacks(c => c.OnActivityResumed(this));
 
 		protected virtual void OnPause() => Callbacks(c => c.OnActivityPaused(this));
-
-		protected virtual void OnStop() => Callbacks(c => c.OnActivityStopped(this));
 
 		protected virtual void OnDestroy() => Callbacks(c => c.OnActivityDestroyed(this));
 
@@ -190,7 +186,7 @@ namespace Android.App
 			if (!IsFinishing)
 				OnSaveInstanceState(new Bundle());
 			Fragments(Android.Support.V4.App.Fragment.ViewCreated);
-			OnStop();
+			Callbacks(c => c.OnActivityStopped(this));
 			State = Stage.Created;
 		}
 
@@ -224,8 +220,8 @@ namespace Android.App
 
 		public Application(IntPtr javaReference, JniHandleOwnership transfer) { }
 
-		/// <summary>The running application, as on Android; before any is started, a plain one (as Android makes when the app names none).</summary>
-		public static Android.Content.Context Context => Host.App ?? (Host.App = new Application());
+		/// <summary>The running application; before Host.Start a plain one, as every process has.</summary>
+		public static Android.Content.Context Context => Host.App ??= new Application();
 
 		public virtual void OnCreate() { }
 
@@ -280,8 +276,11 @@ namespace Android.App
 
 		public virtual void OnTaskRemoved(Intent rootIntent) { }
 
+		/// <summary>A new id replaces the service's earlier foreground notification, as on Android.</summary>
 		public void StartForeground(int id, Notification notification)
 		{
+			if (ForegroundId != 0 && ForegroundId != id)
+				Host.CancelNotification(ForegroundId);
 			ForegroundId = id;
 			Host.Notify(id, notification);
 		}
