@@ -1,7 +1,7 @@
 using System.Linq;
 using System.Threading.Tasks;
 using HueBridge;
-using MelnoVex.LibPortable.Bridge;
+using HueDisco.AppCorePortable;
 using MelnoVex.LibPortable.Bridge.Events;
 using MelnoVex.LibPortable.Bridge.Models;
 using MelnoVex.LibPortable.Bridge.Preferences;
@@ -10,27 +10,32 @@ using MelnoVex.LibPortable.LightCommands;
 using MelnoVex.LibPortable.LightCommands.System;
 using MelnoVex.LibPortable.LightsModel;
 using MelnoVex.LibPortable.LightsModel.Events;
+using MelnoVex.LibPortable.Services;
+using MelnoVex.LibPortable.SleepTimer;
 using Xunit;
 
 /// <summary>
-/// The bridge connection and lights model as AppCore builds them, and a bridge stand-in that
-/// they pair with once (its link button is pressed).
+/// AppCore as the app starts it (the platform services first, then OnCreate), and a bridge
+/// stand-in that it pairs with (its link button is pressed).
 /// </summary>
 public static class Hue
 {
     public static readonly HueBridgeStandIn Bridge = new HueBridgeStandIn("127.0.0.70", linkButtonPressed: true) { Out = null };
-    public static BridgeConnect Connect;
-    public static LightsModelGeneric Model;
+    public static readonly SleepTimerService SleepTimer = new SleepTimerService();
+    private static bool created;
+
+    public static LightsModelGeneric Model => AppCore.Instance.LightModel;
 
     public static void Created()
     {
         Platform.Setup();
-        if (Connect != null) return;
-        Connect = new BridgeConnect("HueDiscoV3", "SomeDevice");
-        Model = new LightsModelGeneric("disco", true, "discoAGroup", true, true, true);
+        if (created) return;
+        created = true;
+        ServiceLocator.Register<ISleepTimerEventExecuter>(SleepTimer);
+        AppCore.Instance.OnCreate(AppCore.ANDROID);
     }
 
-    /// <summary>Pairs with the shared stand-in unless it is the connected bridge, then loads its lights as AppCore does.</summary>
+    /// <summary>Pairs with the shared stand-in unless it is the connected bridge, and waits for AppCore to load its lights.</summary>
     public static void Connected()
     {
         Created();
@@ -39,16 +44,21 @@ public static class Hue
         using (var events = new BusRecorder())
         {
             BusProvider.Instance.Post(new ConnectToIP(Bridge.Host));
-            events.WaitFor<BridgeStateEvent>(e => e.CurrentState == BridgeStateEvent.State.AUTHENTICATED, 10000);
+            LightsLoaded(events);
         }
-        Model.applyLoadedLightsToModel(Connect.getLightsAsBulbDataRows().Result).Wait();
-        SystemHue.bridge = Connect;
-        SystemHue.lightsModel = Model;
     }
+
+    /// <summary>AppCore posts LightsLoadedInModel after the model's own, once SystemHue has the model.</summary>
+    public static void LightsLoaded(BusRecorder events) =>
+        Assert.True(Platform.WaitUntil(() => events.Of<LightsLoadedInModel>().Count >= 2, 10000));
 
     /// <summary>The lights of each bridge group with that name: "1,2,3", "|"-separated when there are several.</summary>
     public static string GroupLights(string name) =>
         string.Join("|", Bridge.GroupIds(name).Select(id => string.Join(",", Bridge.Group(id)["lights"].Select(l => (string)l))));
+
+    /// <summary>Waits until the model's active group on the bridge holds these lights.</summary>
+    public static bool Selected(string lights) =>
+        Platform.WaitUntil(() => GroupLights("discoAGroup") == lights && (lights == "" || Bridge.GroupIds("discoAGroup").Contains(Model.GetActiveGroupID())));
 }
 
 public class BridgeTests
@@ -69,7 +79,9 @@ public class BridgeTests
                 events.WaitFor<AuthenticateButtonNotPressed>(e => e.iterationPass == 2);
                 bridge.PressLinkButton();
                 events.WaitFor<BridgeStateEvent>(e => e.CurrentState == BridgeStateEvent.State.AUTHENTICATED);
+                Hue.LightsLoaded(events);
 
+                Assert.Equal(3, events.Of<LightsLoadedInModel>().Last().NewLights.Count);
                 Assert.Equal(new[] { 1, 2 }, events.Of<AuthenticateButtonNotPressed>().Select(e => e.iterationPass).Take(2));
                 Assert.Equal(new[] { BridgeStateEvent.State.INIT, BridgeStateEvent.State.AUTHENTICATED }, events.Of<BridgeStateEvent>().Select(e => e.CurrentState));
                 Assert.Equal(bridge.Host, BrigeSharedPreferences.Instance.LastConnectedIPAddress);
@@ -83,6 +95,7 @@ public class BridgeTests
                 Assert.Equal(BridgeStateEvent.State.ConnectToStoredBridge, events.Of<BridgeStateEvent>()[0].CurrentState);
                 Assert.Empty(events.Of<AuthenticateButtonNotPressed>());
                 Assert.Single(bridge.Changes, c => c.Contains("new user"));
+                Hue.LightsLoaded(events);
             }
         }
     }
@@ -106,19 +119,19 @@ public class BridgeTests
         Hue.Connected();
         Assert.Equal(new[] { "Hue color lamp 1", "Hue color lamp 2", "Hue color lamp 3" }, Hue.Model.AllLights.Select(l => l.name));
         Assert.Contains(Hue.Model.Rooms, r => r.Name == "Living room");
-        Assert.Equal("1,2,3", Hue.GroupLights("discoAGroup"));
+        Assert.True(Hue.Selected("1,2,3"));
 
         BusProvider.Instance.Post(new UserToggledBulbState(0));
-        Assert.True(Platform.WaitUntil(() => Hue.GroupLights("discoAGroup") == "2,3"));
-        Hue.Model.Save();
+        Assert.True(Hue.Selected("2,3"));
+        AppCore.Instance.OnPause();
         var reloaded = new LightsModelGeneric("disco", false, "discoAGroup", false, false);
         reloaded.destroy();
         Assert.Equal(new[] { "2", "3" }, reloaded.SelectedLightsIndentifiers);
 
         BusProvider.Instance.Post(new UserSelectLightsAllOff());
-        Assert.True(Platform.WaitUntil(() => Hue.GroupLights("discoAGroup") == ""));
+        Assert.True(Hue.Selected(""));
         BusProvider.Instance.Post(new UserSelectLightsAllOn());
-        Assert.True(Platform.WaitUntil(() => Hue.GroupLights("discoAGroup") == "1,2,3"));
+        Assert.True(Hue.Selected("1,2,3"));
     }
 
     [Fact]

@@ -14,14 +14,14 @@ public class BusTests
     public void SubscribeMethodReceivesPostedEventOfItsIdUntilUnregistered()
     {
         var executer = new RecordingSleepTimerExecuter();
-        var receiver = new SleepTimerReceiver("DiscoSleepTimer") { Executor = executer };
+        var receiver = new SleepTimerReceiver("BusTestTimer") { Executor = executer };
 
-        BusProvider.Instance.Post(new StartSleepTimerEvent(60000, "DiscoSleepTimer"));
+        BusProvider.Instance.Post(new StartSleepTimerEvent(60000, "BusTestTimer"));
         BusProvider.Instance.Post(new StartSleepTimerEvent(60000, "OtherTimer"));
         receiver.Dispose();
-        BusProvider.Instance.Post(new StartSleepTimerEvent(60000, "DiscoSleepTimer"));
+        BusProvider.Instance.Post(new StartSleepTimerEvent(60000, "BusTestTimer"));
 
-        Assert.Equal(new[] { "start DiscoSleepTimer" }, executer.Calls);
+        Assert.Equal(new[] { "start BusTestTimer" }, executer.Calls);
     }
 
     [Fact]

@@ -13,6 +13,8 @@ namespace HueDisco.AppCorePortable.Models
     /// </summary>
     public class VelsaRaModel
     {
+        // The list's address is a setting (APP_LIST_URL), this machine by default.
+        private static readonly string AppListUrl = Environment.GetEnvironmentVariable("APP_LIST_URL") ?? "http://127.0.0.1:8090/velsara/index_hue_apps_ios_droid.json";
         private bool dataLoaded = false;
         private List<HueApp> HueApps = new List<HueApp>();
 
@@ -25,8 +27,8 @@ namespace HueDisco.AppCorePortable.Models
         {
             if (!this.dataLoaded)
             {
-                string data = await AppCore.Instance.Http.getAsync("http://apps.example/velsara/index_hue_apps_ios_droid.json");
-                Dlog.v("Data:", "http://apps.example/velsara/index_hue_apps_ios_droid.json");
+                string data = await AppCore.Instance.Http.getAsync(AppListUrl);
+                Dlog.v("Data:", AppListUrl);
                 Dlog.v("Data:", data);
                 // A null response leaves the list empty, so the next call tries the download
                 // again.
