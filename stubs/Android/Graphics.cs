@@ -146,6 +146,12 @@ namespace Android.Graphics
 				sk.DrawRect(rect.ToSk(), p);
 		}
 
+		public void DrawArc(RectF oval, float startAngle, float sweepAngle, bool useCenter, Paint paint)
+		{
+			using (var p = paint.ToSk())
+				sk.DrawArc(oval.ToSk(), startAngle, sweepAngle, useCenter, p);
+		}
+
 		public void DrawBitmap(Bitmap bitmap, Rect src, RectF dst, Paint paint) => sk.DrawBitmap(bitmap.Sk, src.ToSk(), dst.ToSk());
 
 		public void DrawBitmap(Bitmap bitmap, Rect src, Rect dst, Paint paint) => sk.DrawBitmap(bitmap.Sk, src.ToSk(), dst.ToSk());
@@ -185,13 +191,13 @@ namespace Android.Graphics.Drawables
 {
 	public abstract class Drawable : Java.Lang.Object
 	{
-		internal SkiaSharp.SKRect Bounds;
+		public Rect Bounds { get; set; } = new Rect(0, 0, 0, 0);
 
 		public virtual int IntrinsicWidth => -1;
 
 		public virtual int IntrinsicHeight => -1;
 
-		public void SetBounds(int left, int top, int right, int bottom) => Bounds = new SkiaSharp.SKRect(left, top, right, bottom);
+		public void SetBounds(int left, int top, int right, int bottom) => Bounds = new Rect(left, top, right, bottom);
 
 		public abstract void Draw(Canvas canvas);
 	}
@@ -218,6 +224,6 @@ namespace Android.Graphics.Drawables
 
 		public void SetColor(int argb) => color = argb;
 
-		public override void Draw(Canvas canvas) => canvas.Fill(Bounds, color, Oval);
+		public override void Draw(Canvas canvas) => canvas.Fill(Bounds.ToSk(), color, Oval);
 	}
 }

@@ -7,7 +7,6 @@ using Android.Widget;
 using Android.Support.Design.Widget;
 using Com.Lilarcor.Cheeseknife;
 using MelnoVex.LibPortable.EventBus;
-using MelnoVex.LibPortable.SettingsAccess;
 using Android.Content.PM;
 using HueDisco.AppCorePortable;
 using HueDisco.AppCorePortable.Models;

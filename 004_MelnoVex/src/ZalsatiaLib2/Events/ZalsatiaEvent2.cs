@@ -9,7 +9,10 @@ namespace ZalsatiaLib2.Events
             DontAllow,
             FailedError,
             Succeeded,
-            Retry
+            Retry,
+            OK = Succeeded,
+            CONFIG_FAIL = FailedError,
+            DONT_ALLOW = DontAllow
         }
         private Flow state; 
 		public Flow State

@@ -7,7 +7,6 @@ using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Widget;
 using MelnoVex.LibPortable.Debug;
-using HueDisco.AppDroidNew.SimpleClasses;
 using HueDisco.AppDroidNew.Utils;
 using Android.Graphics.Drawables;
 using HueDisco.AppDroidNew.UserViews;
@@ -20,6 +19,7 @@ using Android.Graphics.Drawables.Shapes;
 
 namespace HueDisco.AppDroidNew.Adapters
 {
+	using Events = global::Events;
 	/// <summary>
 	/// Holds the editable palette; every change notifies the list view and publishes a PaletteEvent
 	/// so the rest of the app can react.

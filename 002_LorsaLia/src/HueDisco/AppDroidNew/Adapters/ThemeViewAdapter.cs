@@ -4,19 +4,15 @@ using Android.Content;
 using Android.Views;
 using Android.Widget;
 using HueDisco.AppCorePortable;
-using HueDisco.AppCorePortable.DataInterfaces;
 using HueDisco.AppCorePortable.ModelThemes;
-using HueDisco.AppDroidNew.Bulbs.Ui;
 using MelnoVex.LibPortable.Bridge.Models;
 using MelnoVex.LibPortable.Debug;
 using MelnoVex.LibPortable.EventBus;
-using MelnoVex.LibPortable.Rx;
 using Android.Support.V7.Widget;
 using Android.Graphics;
 using Square.Picasso;
 using Android.Graphics.Drawables;
 using Java.Net;
-using HueDisco.AppDroidNew.Dialogs.CustomTheme;
 using Android.App;
 
 namespace HueDisco.AppDroidNew.Adapters

@@ -15,6 +15,7 @@ using Carbon.Nodes.Mappers;
 
 namespace HueDisco.AppDroidNew.Fragments
 {
+	using Events = global::Events;
 
 	/// <summary>
 	/// Sheet fragment for the beat-reaction controls. Node wiring happens in OnResume and is undone

@@ -14,8 +14,6 @@ using Carbon.Nodes.Light;
 using Carbon.Nodes.Mappers;
 using Carbon.Nodes.Mathf;
 using Carbon.Nodes.Nodes.Audio;
-using Carbon.Nodes.Sound.Bass;
-using ColoursLibraryPortable.ModelThemes;
 using HueDisco.AppCorePortable;
 using HueDisco.AppCorePortable.ModelThemes;
 using HueDisco.AppDroidNew;
@@ -23,10 +21,8 @@ using HueDisco.AppDroidNew.UserViews;
 using LorsaLia.Carbon;
 
 using MelnoVex.LibPortable.Debug;
-using MelnoVex.LibPortable.Logging;
 using MelnoVex.LibPortable.Redbus;
 using Com.Lilarcor.Cheeseknife;
-using Carbon.UserControlsBindings;
 using static Carbon.Nodes.Light.NodeLightCommandProducerTime;
 
 namespace HueDisco.AppDroidNew.Fragments {

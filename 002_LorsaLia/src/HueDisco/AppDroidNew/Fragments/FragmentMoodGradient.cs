@@ -13,6 +13,7 @@ using Com.Lilarcor.Cheeseknife;
 
 namespace HueDisco.AppDroidNew.Fragments
 {
+	using Events = global::Events;
 	/// <summary>
 	/// Sheet that edits the mood gradient player of one solution, chosen by the SolutionIndex
 	/// argument.

@@ -14,7 +14,6 @@ using Android.Views;
 using System;
 using HueDisco.AppDroidNew.UserViews;
 using Android.OS;
-using Calypso.AppCorePortable.Models;
 using HueDisco.AppCorePortable.Models;
 using HueDisco.AppDroidNew.Fragments;
 using Square.Picasso;

@@ -11,7 +11,6 @@ using System;
 using HueDisco.AppDroidNew.UserViews;
 using System.Threading.Tasks;
 using Android.OS;
-using Calypso.AppCorePortable.Models;
 using HueDisco.AppCorePortable.Models;
 using HueDisco.AppDroidNew.Fragments;
 using Square.Picasso;

@@ -3,10 +3,8 @@ using Android.App;
 using Android.Content;
 using Android.OS;
 using Android.Widget;
-using HueDisco.DroidGlue;
 using MelnoVex.LibPortable.Debug;
 using MelnoVex.LibPortable.Redbus;
-using MelnoVex.LibPortable.ServiceNotification;
 
 namespace HueDisco.AppDroidNew.SleepTimer
 {

@@ -46,6 +46,16 @@ namespace Carbon.Nodes.Utils
         }
 
         /// <summary>
+        /// The same text with its first letter upper case: "my theme" gives "My theme".
+        /// </summary>
+        public static string CapitalizeFirstLetter(this string text)
+        {
+            if (string.IsNullOrEmpty(text))
+                return text;
+            return char.ToUpper(text[0]) + text.Substring(1);
+        }
+
+        /// <summary>
         /// Finds a public instance property by name, the most derived declaration first, so a
         /// property that hides an inherited one of the same name is not ambiguous. Returns null
         /// when no property has that name.
