@@ -3,7 +3,7 @@ using Android.OS;
 using Carbon.Nodes.AppRuntime;
 using Carbon.Nodes.AppRuntime.Events;
 using MelnoVex.LibPortable.Redbus;
-using ALRARIX.AppDroidNew.PresetEffectsPlayer;
+using HueDisco.AppDroidNew.PresetEffectsPlayer;
 using System;
 namespace LorsaLia.Carbon
 {

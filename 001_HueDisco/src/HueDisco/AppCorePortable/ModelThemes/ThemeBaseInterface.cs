@@ -8,7 +8,13 @@ namespace HueDisco.AppCorePortable.ModelThemes
     {
         BaseItem,
         UserPalette,
-        Palette
+        Palette,
+        // The names the screens test, each pair naming both kinds of ThemeUserPalette.
+        UserAmbient = Palette,
+        UserDefined_ColorList = Palette,
+        UserDefined_Features = UserPalette,
+        ColourLoversPalette = Palette,
+        BeatPalette = UserPalette
     }
     /// <summary>
     /// UserGenerated and Type are independent properties; nothing here ties UserPalette to

@@ -14,7 +14,7 @@ namespace Carbon.Nodes.Light
     /// </summary>
     public class NodeLightCommandProducerTime : NodeBaseTick
     {
-        public enum TransitionTypes { Smooth, Medium, Snap, Mix, TransitionMinMax };
+        public enum TransitionTypes { Smooth, Medium, Snap, Mix, TransitionMinMax, SlowRandom = Smooth, MedRandom = Medium, FastRandom = Mix, HypeRandom = Snap };
         bool operational = false;
         long lastPlayedTime;
         long timeUntilNextEvent;
