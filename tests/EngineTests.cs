@@ -1,0 +1,132 @@
+using System;
+using System.Diagnostics;
+using System.Threading;
+using System.Threading.Tasks;
+using Carbon.Nodes.AppControls;
+using Carbon.Nodes.AppRuntime;
+using Carbon.Nodes.Color;
+using Carbon.Nodes.Connectors;
+using Carbon.Nodes.Generators;
+using Carbon.Nodes.Light;
+using Carbon.Nodes.Mathf;
+using Carbon.Nodes.Time;
+using HueBridge;
+using MelnoVex.LibPortable.Bridge;
+using MelnoVex.LibPortable.Bridge.Events;
+using MelnoVex.LibPortable.Bridge.Models;
+using MelnoVex.LibPortable.EventBus;
+using MelnoVex.LibPortable.LightCommands;
+using MelnoVex.LibPortable.LightCommands.System;
+using MelnoVex.LibPortable.LightsModel;
+using MelnoVex.LibPortable.Services;
+using MelnoVex.LibPortable.SharedPreferences;
+using Xunit;
+
+public class EngineTests
+{
+    [Fact]
+    public async Task GraphSendsLightCommandsWhilePlayingAndNoneAfterStop()
+    {
+        HueBridgeStandIn bridge = PairedBridge.Get();
+        var graph = new NodeGraphBase { Index = 60 };
+        var loop = new NodeTickerLoop();
+        var platform = new NodeLightPlatform { Platform = LightCmdFactory.ApiPlatform.Hue };
+        var sinus = new NodeSinusTime();
+        var color = new NodeColorHSB { S = 1, B = 1 };
+        var random = new NodeRandomSlider { Min = 0.05f, Max = 0.05f };
+        var producer = new NodeLightCommandProducerTime { Actions = "r" };
+        foreach (var node in new Carbon.Nodes.Interfaces.INode[] { loop, platform, sinus, color, random, producer })
+            graph.AddNode(node);
+        loop.Attach(platform);
+        loop.Attach(sinus);
+        loop.Attach(producer);
+        new OneWayLink(sinus, "Out", color, "H");
+        new OneWayLink(color, "Color", producer, "Color");
+        new OneWayLink(random, "Ref", producer, "IRndProvider");
+
+        int before = bridge.StateCommandCount;
+        Task playing = graph.Play();
+        Assert.True(Wait.Until(() => bridge.StateCommandCount >= before + 3));
+        graph.Stop(false);
+        await playing;
+        Thread.Sleep(200);
+        int stopped = bridge.StateCommandCount;
+        Thread.Sleep(500);
+        Assert.Equal(stopped, bridge.StateCommandCount);
+    }
+
+    [Fact]
+    public void OneWayLinkCarriesAChangedValueToTheInPort()
+    {
+        var add = new NodeAddFloat { A = 1 };
+        var multiply = new NodeMultiplyFloat { B = 2 };
+        new OneWayLink(add, "Out", multiply, "A");
+
+        add.B = 2;
+
+        Assert.Equal(3, multiply.A);
+        Assert.Equal(6, multiply.Out);
+    }
+
+    [Fact]
+    public void UserSliderValueIsKeptUnderItsPrefsGuidAndReadBack()
+    {
+        MemoryPrefs.Register();
+        var slider = new NodeUserSlider { Name = "Kept Slider", PrefsGuidID = "Nkept" };
+        slider.Activate();
+        slider.UserValue = 0.3f;
+        Assert.Equal(0.3f, ServiceLocator.Resolve<PrefsSectionInterface>().getSharedPreferences("PNkept", 0).getFloat(slider.VariableName, 0));
+        slider.Destroy();
+
+        var again = new NodeUserSlider { Name = "Kept Slider", PrefsGuidID = "Nkept" };
+        again.Activate();
+        Assert.Equal(0.3f, again.UserValue);
+        Assert.Equal(0.3f, again.Out);
+        again.Destroy();
+
+        var other = new NodeUserSlider { Name = "Kept Slider", PrefsGuidID = "Nother", DefaultStartValue = 0.7f };
+        other.Activate();
+        Assert.Equal(0.7f, other.UserValue);
+        other.Destroy();
+    }
+}
+
+public static class Wait
+{
+    public static bool Until(Func<bool> condition, int ms = 5000)
+    {
+        var clock = Stopwatch.StartNew();
+        while (!condition())
+        {
+            if (clock.ElapsedMilliseconds > ms) return false;
+            Thread.Sleep(10);
+        }
+        return true;
+    }
+}
+
+/// <summary>
+/// A bridge stand-in on its own loopback address, paired the way the program pairs (ConnectToIP,
+/// link button pressed) and with its lights loaded into the lights model that SystemHue uses, as
+/// AppCore does once the bridge is connected. Shared by every test that sends light commands.
+/// </summary>
+public static class PairedBridge
+{
+    static HueBridgeStandIn bridge;
+
+    public static HueBridgeStandIn Get()
+    {
+        if (bridge != null) return bridge;
+        MemoryPrefs.Register();
+        bridge = new HueBridgeStandIn("127.0.0.60", linkButtonPressed: true) { Out = null };
+        bridge.Start();
+        var connect = new BridgeConnect("HueDiscoV3", "SomeDevice");
+        BusProvider.Instance.Post(new ConnectToIP(bridge.Host));
+        Assert.True(Wait.Until(() => BridgeModel.IsConnected && BridgeModel.ip == bridge.Host && connect.currentClient != null, 15000));
+        var lights = new LightsModelGeneric("disco", true, "discoAGroup", true, true, true);
+        lights.applyLoadedLightsToModel(connect.getLightsAsBulbDataRows().Result).Wait();
+        SystemHue.bridge = connect;
+        SystemHue.lightsModel = lights;
+        return bridge;
+    }
+}
