@@ -2,6 +2,7 @@
 // Intent, ComponentName, ContentResolver and the small enums and event args the program names.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using Android.Content.PM;
 using Android.Content.Res;
@@ -21,7 +22,8 @@ namespace Android.Content
 
 		public Resources Resources => Host.Resources;
 
-		public AssetManager Assets => Host.Assets;
+		// Before the host starts (a test's own context), the assets folder setting.
+		public AssetManager Assets => Host.Assets ?? new AssetManager(Host.AssetsDir ?? Path.Combine(Host.ResourcesDir ?? ".", "..", "Assets"));
 
 		public string PackageName => Host.Package.Name;
 

@@ -137,6 +137,7 @@ namespace HueDisco.AppCorePortable
         private void setupComponents()
         {
             nowPlaying = new NowPlayingSolution();
+            nowPlaying.SolutionsBankBase = LorsaLia.Carbon.SolutionsBank.Instance;
 
             // we listen to ourselves for our own events
             BusProvider.Instance.Register(this);

@@ -3,35 +3,14 @@ using System.Threading.Tasks;
 using System.Collections.Generic;
 using Carbon.Nodes.Base;
 using Carbon.Nodes.Generators;
-using Carbon.Nodes.Math;
-using Carbon.Nodes.ValueRange;
 using Carbon.Nodes.Connectors;
 using Carbon.Nodes.Time;
-using Carbon.Nodes.Synth;
-using Carbon.Nodes.Manipulation;
-using Carbon.Nodes.Logic;
 using Carbon.Nodes.Visualize;
-using Carbon.Nodes.Spin;
-using Carbon.Nodes.StatMath;
-using Carbon.Nodes.Vector;
-using Carbon.Nodes.Data;
 using Carbon.Nodes.Events;
-using Carbon.Nodes.Level;
 using Carbon.Nodes.Color;
 using Carbon.Nodes.Light;
 using Carbon.Nodes.Nodes.HueDisco;
-using Carbon.Nodes.ProceduralNodes.UVTexturing;
-using Carbon.Nodes.Screen;
-using Carbon.Nodes.Tween;
-using Carbon.Nodes.Springs;
-using Carbon.Nodes.Input;
-using Carbon.Nodes.Toggles;
-using Carbon.Nodes.Sensor;
-using Carbon.Nodes.Streams;
-using Carbon.Nodes.Bass;
-using Carbon.Nodes.General;
 using Carbon.Nodes.AppRuntime;
-using Carbon.Nodes.ValueDebugging;
 using MelnoVex.LibPortable.Redbus;
 
 
@@ -78,7 +57,7 @@ AddNode(TimeLoop12);
 // Selects the Hue platform for light commands.
 var nlp_1 = new NodeLightPlatform
  {
-Platform = MelnoVex.LibPortable.LightCommands.LightCmdFactory.ApiPlatform.HUE};
+Platform = MelnoVex.LibPortable.LightCommands.LightCmdFactory.ApiPlatform.Hue};
 nlp_1.Name = "Light Platform";
 nlp_1.Tag = "";
 nlp_1.Category = "";
@@ -99,7 +78,7 @@ Active = true
 ,HueMin = 0f
 ,HueMax = 1f
 ,S = 1f
-,BeatMode = global::Carbon.Nodes.Nodes.HueDisco.Enum.BeatTypes.Round
+,BeatMode = global::Carbon.Nodes.Nodes.HueDisco.Enum.BeatTypes.Theme
 ,Priority = 10};
 mb_2.Name = "BPM Beats";
 mb_2.Tag = "";

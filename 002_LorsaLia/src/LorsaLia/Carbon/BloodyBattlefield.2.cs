@@ -1,16 +1,8 @@
-using CoreSharedLibraryv2.SDKModels;
-using Carbon.Nodes.AppMath;
-using Carbon.Nodes.Generic;
-using Carbon.Nodes.Transformations;
 using Carbon.Nodes.Filters;
 using Carbon.Nodes.Time;
 using Carbon.Nodes.AppControls;
 using Carbon.Nodes.Audio;
-using Carbon.Nodes.Visual;
-using Carbon.Nodes.Render;
 using Carbon.Nodes.AppRuntime;
-using Carbon.Nodes.On_Off;
-using Carbon.Nodes.Strings;
 using CoreSharedLibraryv2;
 
 namespace LorsaLia.Carbon

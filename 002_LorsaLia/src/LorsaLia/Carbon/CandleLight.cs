@@ -27,7 +27,7 @@ var LightPlatform4 = new global::Carbon.Nodes.Light.NodeLightPlatform() { Platfo
 AddNode(LightPlatform4);
 // Transitions ease in and out. TransitionMin is 0 and TransitionMax comes from the Speed chain
 // below, so the transition window shrinks as Speed rises.
-var ColorToLightCmdTime18 = new global::Carbon.Nodes.Light.NodeLightCommandProducerTime() { OnChange = true, Active = true, SetOffCommand = false, TransitionMin = 0, Actions = "r,r,a,r,r,r,r,r,a,r,r,a", Priority = 1, LifeSpan = 0, CurrentlyPlaying = 0, DiscardLowerPriorityKeysWhenPlaying = false, TransitionType = global::Carbon.Nodes.Light.NodeLightCommandProducerTime.TransitionTypes.Easeinout, Name = "Color 2 LightCmd Time", Tag = "", Category = "", PublicVariable = false, ExportToAndroid = true, ExportToIOS = true };
+var ColorToLightCmdTime18 = new global::Carbon.Nodes.Light.NodeLightCommandProducerTime() { OnChange = true, Active = true, SetOffCommand = false, TransitionMin = 0, Actions = "r,r,a,r,r,r,r,r,a,r,r,a", Priority = 1, LifeSpan = 0, CurrentlyPlaying = 0, DiscardLowerPriorityKeysWhenPlaying = false, TransitionType = global::Carbon.Nodes.Light.NodeLightCommandProducerTime.TransitionTypes.Smooth, Name = "Color 2 LightCmd Time", Tag = "", Category = "", PublicVariable = false, ExportToAndroid = true, ExportToIOS = true };
 AddNode(ColorToLightCmdTime18);
 // The gradient is sampled at the Lerp output ("Select"). Only the hue of the sampled colour
 // reaches the lights, because ColorToHSB26 passes just H into ColorHSB25; the gradient's own

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Carbon.Hues.Scenes.Carbon.IceAge;
-using Plugin.InAppBilling;
 
 namespace LorsaLia.Carbon
 {

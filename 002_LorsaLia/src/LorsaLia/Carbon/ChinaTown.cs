@@ -1,26 +1,6 @@
 namespace LorsaLia.Carbon
 {
     using global::Carbon.Nodes.AppRuntime;
-    using global::Carbon.Nodes.Core;
-    using global::Carbon.Nodes.Core.API;
-    using global::Carbon.Nodes.Core.Audio;
-    using global::Carbon.Nodes.Core.Collections;
-    using global::Carbon.Nodes.Core.EventArgs;
-    using global::Carbon.Nodes.Core.FileCache;
-    using global::Carbon.Nodes.Core.HTTP;
-    using global::Carbon.Nodes.Core.Input;
-    using global::Carbon.Nodes.Core.Rendering;
-    using global::Carbon.Nodes.Core.Time;
-    using global::Carbon.Nodes.Core.Translation;
-    using global::Carbon.Nodes.Core.Visual;
-    using global::Carbon.Nodes.Core.Visual.Alerts;
-    using global::Carbon.Nodes.Core.Visual.Buttons;
-    using global::Carbon.Nodes.Core.Visual.Widgets;
-    using global::Carbon.Nodes.UI;
-    using global::Carbon.Nodes.UI.Nodes;
-    using global::Carbon.Nodes.UI.Widgets;
-    using Microsoft.AppCenter;
-    using Microsoft.AppCenter.Crashes;
     using Newtonsoft.Json;
     using Nodes;
     using Nodes.JsonConverters;

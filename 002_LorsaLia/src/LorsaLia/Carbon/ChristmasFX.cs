@@ -38,7 +38,7 @@ namespace LorsaLia.Carbon {
 			TimeLoop10.ExportToIOS = (bool)true;
 			AddNode(TimeLoop10);
 			var LightPlatform1 = new global::Carbon.Nodes.Light.NodeLightPlatform();
-			LightPlatform1.Platform = MelnoVex.LibPortable.LightCommands.LightCmdFactory.ApiPlatform.HueBridge;
+			LightPlatform1.Platform = MelnoVex.LibPortable.LightCommands.LightCmdFactory.ApiPlatform.Hue;
 			LightPlatform1.Name = "Light Platform";
 			LightPlatform1.Tag = "";
 			LightPlatform1.Category = "";
@@ -69,7 +69,7 @@ namespace LorsaLia.Carbon {
 			ColorLightCmdTime1.LifeSpan = 0;
 			ColorLightCmdTime1.CurrentlyPlaying = 0;
 			ColorLightCmdTime1.DiscardLowerPriorityKeysWhenPlaying = (bool)false;
-			ColorLightCmdTime1.TransitionType = global::Carbon.Nodes.Light.NodeLightCommandProducerTime.TransitionTypes.Overshoot;
+			ColorLightCmdTime1.TransitionType = global::Carbon.Nodes.Light.NodeLightCommandProducerTime.TransitionTypes.Snap;
 			ColorLightCmdTime1.Name = "Color 2 LightCmd Time";
 			ColorLightCmdTime1.Tag = "";
 			ColorLightCmdTime1.Category = "";

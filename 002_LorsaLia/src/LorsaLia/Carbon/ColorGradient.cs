@@ -33,7 +33,7 @@ namespace LorsaLia.Carbon {
 			TimeLoop2.ExportToIOS = (bool)true;
 			AddNode(TimeLoop2);
 			var LightPlatform1 = new global::Carbon.Nodes.Light.NodeLightPlatform();
-			LightPlatform1.Platform = MelnoVex.LibPortable.LightCommands.LightCmdFactory.ApiPlatform.HueBridge;
+			LightPlatform1.Platform = MelnoVex.LibPortable.LightCommands.LightCmdFactory.ApiPlatform.Hue;
 			LightPlatform1.Name = "Light Platform";
 			LightPlatform1.Tag = "";
 			LightPlatform1.Category = "";
@@ -49,8 +49,8 @@ namespace LorsaLia.Carbon {
 			ShowMoodGradient1.ColorRangeHue = Newtonsoft.Json.JsonConvert.DeserializeObject<global::Carbon.Nodes.CompoundData.RangeFloatValue>("{\n  \"Min\": 9.855821,\n  \"Max\": 360.0\n}");
 			ShowMoodGradient1.B = 1.0f;
 			ShowMoodGradient1.S = 1.0f;
-			ShowMoodGradient1.SameColorMode = global::Carbon.Nodes.Nodes.HueDisco.Enum.SameColorEnum.All;
-			ShowMoodGradient1.TransitionMode = global::Carbon.Nodes.Nodes.HueDisco.Enum.TransitionTypeEnum.Sync;
+			ShowMoodGradient1.SameColorMode = global::Carbon.Nodes.Nodes.HueDisco.Enum.SameColorEnum.Always;
+			ShowMoodGradient1.TransitionMode = global::Carbon.Nodes.Nodes.HueDisco.Enum.TransitionTypeEnum.Normal;
 			ShowMoodGradient1.CycleTime = 10;
 			ShowMoodGradient1.Complementary = (bool)false;
 			ShowMoodGradient1.Name = "Mood Gradient";

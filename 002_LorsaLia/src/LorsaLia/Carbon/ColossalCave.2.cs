@@ -1,12 +1,7 @@
 using Carbon;
-using Carbon.Input;
-using Carbon.Math;
-using Carbon.Math.Ease;
 using Carbon.Nodes;
 using Carbon.Nodes.AppControls;
 using Carbon.Nodes.AppRuntime;
-using Carbon.Nodes.Composition;
-using Carbon.Nodes.Location;
 using Carbon.Nodes.Time;
 
 namespace LorsaLia.Carbon

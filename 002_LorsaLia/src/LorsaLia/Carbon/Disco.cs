@@ -9,7 +9,6 @@ namespace LorsaLia.Carbon {
     using global::Carbon.Nodes.Color;
     using global::Carbon.Nodes.Conditional;
     using global::Carbon.Nodes.Connectors;
-    using global::Carbon.Nodes.Core;
     using global::Carbon.Nodes.Filters;
     using global::Carbon.Nodes.Generators;
     using global::Carbon.Nodes.Interfaces;
@@ -17,9 +16,7 @@ namespace LorsaLia.Carbon {
     using global::Carbon.Nodes.Mappers;
     using global::Carbon.Nodes.Mathf;
     using global::Carbon.Nodes.Nodes.Audio;
-    using global::Carbon.Nodes.Nodes.Color;
     using global::Carbon.Nodes.Nodes.HueDisco;
-    using global::Carbon.Nodes.Nodes.Mathf;
     using global::Carbon.Nodes.Nodes.Time;
     using global::Carbon.Nodes.Time;
     using global::Carbon.Nodes.Visualize;
@@ -27,7 +24,7 @@ namespace LorsaLia.Carbon {
     using MelnoVex.LibPortable.LightCommands;
     using MelnoVex.LibPortable.Redbus;
     using Newtonsoft.Json;
-    using LorsaLia.Carbon.Events;
+    using Events;
     
     
     /// <summary>
@@ -130,7 +127,7 @@ namespace LorsaLia.Carbon {
             HiHit.CurrentlyPlaying = 0;
             // Lets a big hit take over from LowHit and the sweep while it plays.
             HiHit.DiscardLowerPriorityKeysWhenPlaying = true;
-            HiHit.TransitionType = NodeLightCommandProducerTime.TransitionTypes.SmoothTransition;
+            HiHit.TransitionType = NodeLightCommandProducerTime.TransitionTypes.Smooth;
             HiHit.Name = "hiHit";
             HiHit.Tag = "Player";
             HiHit.Category = "";
@@ -182,7 +179,7 @@ namespace LorsaLia.Carbon {
             LowHit.LifeSpan = 0;
             LowHit.CurrentlyPlaying = 0;
             LowHit.DiscardLowerPriorityKeysWhenPlaying = false;
-            LowHit.TransitionType = NodeLightCommandProducerTime.TransitionTypes.SmoothTransition;
+            LowHit.TransitionType = NodeLightCommandProducerTime.TransitionTypes.Smooth;
             LowHit.Name = "lowHit";
             LowHit.Tag = "Player";
             LowHit.Category = "";
@@ -377,7 +374,7 @@ namespace LorsaLia.Carbon {
             nodeLightCommandProducerTime1.LifeSpan = 0;
             nodeLightCommandProducerTime1.CurrentlyPlaying = 0;
             nodeLightCommandProducerTime1.DiscardLowerPriorityKeysWhenPlaying = false;
-            nodeLightCommandProducerTime1.TransitionType = NodeLightCommandProducerTime.TransitionTypes.FlickerOn;
+            nodeLightCommandProducerTime1.TransitionType = NodeLightCommandProducerTime.TransitionTypes.Snap;
             nodeLightCommandProducerTime1.Name = "Sweep Light Producer";
             nodeLightCommandProducerTime1.Tag = "";
             nodeLightCommandProducerTime1.Category = "";
@@ -412,7 +409,7 @@ namespace LorsaLia.Carbon {
             nodeColorSwatchInteger3.PublicVariable = false;
             this.AddNode(nodeColorSwatchInteger3);
             // Alpha 0.5 smooths change values quickly.
-            LowPassChange.Alpha = 0.5D;
+            LowPassChange.Alpha = 0.5F;
             LowPassChange.Name = "LowPassChange";
             LowPassChange.Tag = "";
             LowPassChange.Category = "";
@@ -561,7 +558,7 @@ namespace LorsaLia.Carbon {
             this.AddNode(nodeInverseFloat1);
             NodeLowPass nodeLowPass1 = new NodeLowPass();
             // Alpha 0.05 smooths heavily; this node is fed only by nodeInverseFloat1.
-            nodeLowPass1.Alpha = 0.05D;
+            nodeLowPass1.Alpha = 0.05F;
             nodeLowPass1.Name = "Low Pass";
             nodeLowPass1.Tag = "";
             nodeLowPass1.Category = "";
@@ -745,7 +742,7 @@ namespace LorsaLia.Carbon {
             NodeLowPass nodeLowPass2 = new NodeLowPass();
             // LowPassDb: a smoothed loudness level. It is compared with DbSlider to open or close
             // every hit and the sweep.
-            nodeLowPass2.Alpha = 0.5D;
+            nodeLowPass2.Alpha = 0.5F;
             nodeLowPass2.Name = "LowPassDb";
             nodeLowPass2.Tag = "";
             nodeLowPass2.Category = "";
@@ -774,7 +771,7 @@ namespace LorsaLia.Carbon {
             NodeLowPass nodeLowPass3 = new NodeLowPass();
             // Alpha 0.01 smooths the clamped dB heavily. The result is only printed, after 100 is
             // added.
-            nodeLowPass3.Alpha = 0.01D;
+            nodeLowPass3.Alpha = 0.01F;
             nodeLowPass3.Name = "Low Pass";
             nodeLowPass3.Tag = "";
             nodeLowPass3.Category = "";
@@ -1344,7 +1341,7 @@ namespace LorsaLia.Carbon {
             nodeStrobe1.StrobePositionMode = LightsPositionTypes.AllCenter;
             nodeStrobe1.Priority = 20;
             nodeStrobe1.DiscardLowerPriorityKeysWhenPlaying = true;
-            nodeStrobe1.StrobeMode = global::Carbon.Nodes.Nodes.HueDisco.Enum.StrobeTypes.None;
+            nodeStrobe1.StrobeMode = global::Carbon.Nodes.Nodes.HueDisco.Enum.StrobeTypes.White;
             nodeStrobe1.Name = "Stroboscope";
             nodeStrobe1.Tag = "";
             nodeStrobe1.Category = "";
@@ -1370,7 +1367,7 @@ namespace LorsaLia.Carbon {
             NodeLowPass nodeLowPass4 = new NodeLowPass();
             // Alpha 0.06 gives a slow envelope of the change signal for the strobe and for the
             // Perlin speed.
-            nodeLowPass4.Alpha = 0.06D;
+            nodeLowPass4.Alpha = 0.06F;
             nodeLowPass4.Name = "Low Pass";
             nodeLowPass4.Tag = "";
             nodeLowPass4.Category = "";

@@ -2,19 +2,11 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Collections.Generic;
 using System.ComponentModel;
-using CoreSharedv2.LibPortable.PortableDataFile;
 using Carbon.Nodes;
-using Carbon.Nodes.ConnectorPoints;
 using Carbon.Nodes.Connectors;
-using Carbon.Nodes.ExpressionHolder;
-using Carbon.Nodes.InOutFlow;
 using Carbon.Nodes.Interfaces;
-using Carbon.Nodes.NodeExtensions.NumberUtilities;
-using Carbon.Nodes.NodeExtensions.VariableTypes;
-using Carbon.Nodes.UserVariables;
 using Carbon.Nodes.AppRuntime;
 using Carbon.Nodes.Base;
-using Carbon.Nodes.InOutFlow.Base;
 using Carbon.Nodes.Nodes.Effects;
 using Carbon.Nodes.Generators;
 using Carbon.Nodes.Mappers;
@@ -25,29 +17,14 @@ using Carbon.Nodes.Nodes.Visualize;
 using Carbon.Nodes.Visualize;
 using Carbon.Nodes.Events;
 using Carbon.Nodes.Time;
-using Nodes.Nodes.Effects;
-using Nodes.Nodes.Events;
 using Nodes.Nodes.Audio;
-using Nodes.Mathf;
-using Nodes.Conditional;
-using Nodes.Generators;
-using Nodes.Nodes.Visualize;
 using Nodes.Nodes.Time;
-using LibPortable;
-using Nodes.Mappers;
-using Nodes.Nodes.Animator;
 using Nodes;
-using Carbon.Nodes.Logging;
 using MelnoVex.LibPortable;
-using Carbon.Nodes.Nodes.Viewers;
 using Nodes.Nodes.Easing;
-using Nodes.Light;
-using Carbon.Nodes.Workspace;
-using Carbon.Nodes.Windows;
 using System.Drawing;
 using Carbon.Nodes.Color;
 using MelnoVex.LibPortable.LightCommands;
-using Carbon.Nodes.Vibe;
 using Carbon.Nodes.Nodes;
 
 namespace LorsaLia.Carbon
@@ -69,7 +46,7 @@ namespace LorsaLia.Carbon
 			TimeLoop15.ExportToAndroid = true;
 			TimeLoop15.ExportToIOS = true;
 			AddNode(TimeLoop15);
-			INodeEffectsPlayer NodeAutoEffectsPlayer30 = new NodeAutoEffectsPlayer();
+			var NodeAutoEffectsPlayer30 = new NodeAutoEffectsPlayer();
 			NodeAutoEffectsPlayer30.PrefsGuidID = "N53148639e2cd4197952d76dd48e818d3";
 			NodeAutoEffectsPlayer30.MixerVolume = 1;
 			NodeAutoEffectsPlayer30.FadeTime = 0;
@@ -108,7 +85,7 @@ namespace LorsaLia.Carbon
 			Peaceful.ExportToAndroid = true;
 			Peaceful.ExportToIOS = true;
 			AddNode(Peaceful);
-			INodeEffectsPool NodeEffectsPool27 = new NodeEffectsPool();
+			var NodeEffectsPool27 = new NodeEffectsPool();
 			NodeEffectsPool27.PrefsGuidID = "N22fd9be518324296a13c27fa2701d120";
 			NodeEffectsPool27.FxList = Newtonsoft.Json.JsonConvert.DeserializeObject<List<global::Carbon.Nodes.Nodes.Effects.Data.FxPoolItem>>("[{\"ResourceName\":\"music5\",\"Extension\":\"wav\",\"VolumeStartMin\":1.0,\"VolumeStartMax\":1.0,\"PanStartMin\":0.0,\"PanStartMax\":0.0,\"Weight\":1,\"FilePath\":\"music5.ogg\",\"FxFilePath\":\"\",\"fxFileData\":{\"Version\":\"1.0\",\"Name\":\"\",\"Keys\":[]}},{\"ResourceName\":\"music12\",\"Extension\":\"wav\",\"VolumeStartMin\":1.0,\"VolumeStartMax\":1.0,\"PanStartMin\":0.0,\"PanStartMax\":0.0,\"Weight\":1,\"FilePath\":\"music12.ogg\",\"FxFilePath\":\"\",\"fxFileData\":{\"Version\":\"1.0\",\"Name\":\"\",\"Keys\":[]}},{\"ResourceName\":\"music13\",\"Extension\":\"wav\",\"VolumeStartMin\":1.0,\"VolumeStartMax\":1.0,\"PanStartMin\":0.0,\"PanStartMax\":0.0,\"Weight\":1,\"FilePath\":\"music13.ogg\",\"FxFilePath\":\"\",\"fxFileData\":{\"Version\":\"1.0\",\"Name\":\"\",\"Keys\":[]}}]");
 			NodeEffectsPool27.ProvideRandom = true;
@@ -145,7 +122,7 @@ namespace LorsaLia.Carbon
 			MUSICPEACEFUL1.ExportToAndroid = true;
 			MUSICPEACEFUL1.ExportToIOS = true;
 			AddNode(MUSICPEACEFUL1);
-			INodeEffectsPlayer NodeAutoEffectsPlayer31 = new NodeAutoEffectsPlayer();
+			var NodeAutoEffectsPlayer31 = new NodeAutoEffectsPlayer();
 			NodeAutoEffectsPlayer31.PrefsGuidID = "N08d94f89e9e04ef2ad56d288d92675fe";
 			NodeAutoEffectsPlayer31.MixerVolume = 1;
 			NodeAutoEffectsPlayer31.FadeTime = 0;
@@ -184,7 +161,7 @@ namespace LorsaLia.Carbon
 			Eerie.ExportToAndroid = true;
 			Eerie.ExportToIOS = true;
 			AddNode(Eerie);
-			INodeEffectsPool NodeEffectsPool28 = new NodeEffectsPool();
+			var NodeEffectsPool28 = new NodeEffectsPool();
 			NodeEffectsPool28.PrefsGuidID = "N52a19faa85b3470f94026d2369f32724";
 			NodeEffectsPool28.FxList = Newtonsoft.Json.JsonConvert.DeserializeObject<List<global::Carbon.Nodes.Nodes.Effects.Data.FxPoolItem>>("[{\"ResourceName\":\"music82\",\"Extension\":\"wav\",\"VolumeStartMin\":1.0,\"VolumeStartMax\":1.0,\"PanStartMin\":0.0,\"PanStartMax\":0.0,\"Weight\":1,\"FilePath\":\"music82.ogg\",\"FxFilePath\":\"\",\"fxFileData\":{\"Version\":\"1.0\",\"Name\":\"\",\"Keys\":[]}},{\"ResourceName\":\"music83\",\"Extension\":\"wav\",\"VolumeStartMin\":1.0,\"VolumeStartMax\":1.0,\"PanStartMin\":0.0,\"PanStartMax\":0.0,\"Weight\":1,\"FilePath\":\"music83.ogg\",\"FxFilePath\":\"\",\"fxFileData\":{\"Version\":\"1.0\",\"Name\":\"\",\"Keys\":[]}},{\"ResourceName\":\"music54\",\"Extension\":\"wav\",\"VolumeStartMin\":1.0,\"VolumeStartMax\":1.0,\"PanStartMin\":0.0,\"PanStartMax\":0.0,\"Weight\":1,\"FilePath\":\"music54.ogg\",\"FxFilePath\":\"\",\"fxFileData\":{\"Version\":\"1.0\",\"Name\":\"\",\"Keys\":[]}}]");
 			NodeEffectsPool28.ProvideRandom = true;
@@ -232,7 +209,7 @@ namespace LorsaLia.Carbon
 			UserOwnsScene14.ExportToAndroid = true;
 			UserOwnsScene14.ExportToIOS = true;
 			AddNode(UserOwnsScene14);
-			INodeEffectsPlayer NodeAutoEffectsPlayer29 = new NodeAutoEffectsPlayer();
+			var NodeAutoEffectsPlayer29 = new NodeAutoEffectsPlayer();
 			NodeAutoEffectsPlayer29.PrefsGuidID = "N59978477438340a1943cbd990cdd8db3";
 			NodeAutoEffectsPlayer29.MixerVolume = 1;
 			NodeAutoEffectsPlayer29.FadeTime = 0;
@@ -268,7 +245,7 @@ namespace LorsaLia.Carbon
 			Wings.ExportToAndroid = true;
 			Wings.ExportToIOS = true;
 			AddNode(Wings);
-			INodeEffectsPool NodeEffectsPool29 = new NodeEffectsPool();
+			var NodeEffectsPool29 = new NodeEffectsPool();
 			NodeEffectsPool29.PrefsGuidID = "N7019a99d414b47539f82db9e1d8bb47f";
 			NodeEffectsPool29.FxList = Newtonsoft.Json.JsonConvert.DeserializeObject<List<global::Carbon.Nodes.Nodes.Effects.Data.FxPoolItem>>("[{\"ResourceName\":\"dragonfly1\",\"Extension\":\"wav\",\"VolumeStartMin\":1.0,\"VolumeStartMax\":1.0,\"PanStartMin\":0.0,\"PanStartMax\":0.0,\"Weight\":1,\"FilePath\":\"dragonfly1.ogg\",\"FxFilePath\":\"\",\"fxFileData\":{\"Version\":\"1.0\",\"Name\":\"\",\"Keys\":[]}},{\"ResourceName\":\"dragonfly2\",\"Extension\":\"wav\",\"VolumeStartMin\":1.0,\"VolumeStartMax\":1.0,\"PanStartMin\":0.0,\"PanStartMax\":0.0,\"Weight\":1,\"FilePath\":\"dragonfly2.ogg\",\"FxFilePath\":\"\",\"fxFileData\":{\"Version\":\"1.0\",\"Name\":\"\",\"Keys\":[]}}]");
 			NodeEffectsPool29.ProvideRandom = true;
@@ -305,7 +282,7 @@ namespace LorsaLia.Carbon
 			Variation182.ExportToAndroid = true;
 			Variation182.ExportToIOS = true;
 			AddNode(Variation182);
-			INodePerlinTimeBased NodePerlinTimeBased24 = new NodePerlinTimeBased();
+			var NodePerlinTimeBased24 = new NodePerlinTimeBased();
 			NodePerlinTimeBased24.PrefsGuidID = "N2358b4e6141840cba418e0cb0ea20391";
 			NodePerlinTimeBased24.Frequency = 20;
 			NodePerlinTimeBased24.Offset = 32285;
@@ -319,7 +296,7 @@ namespace LorsaLia.Carbon
 			NodePerlinTimeBased24.ExportToAndroid = true;
 			NodePerlinTimeBased24.ExportToIOS = true;
 			AddNode(NodePerlinTimeBased24);
-			INodeMapFromToRange NodeMapFromToRange25 = new NodeMapFromToRange();
+			var NodeMapFromToRange25 = new NodeMapFromToRange();
 			NodeMapFromToRange25.PrefsGuidID = "N6dd3d67c337140788306a342c61bb6ed";
 			NodeMapFromToRange25.FromMax = 1;
 			NodeMapFromToRange25.FromMin = 0;
@@ -332,7 +309,7 @@ namespace LorsaLia.Carbon
 			NodeMapFromToRange25.ExportToAndroid = true;
 			NodeMapFromToRange25.ExportToIOS = true;
 			AddNode(NodeMapFromToRange25);
-			INodeAddFloat NodeAddFloat23 = new NodeAddFloat();
+			var NodeAddFloat23 = new NodeAddFloat();
 			NodeAddFloat23.PrefsGuidID = "Nb8b9fcec0e6b4b4eab12a871b7042d2f";
 			NodeAddFloat23.Name = "VolinB";
 			NodeAddFloat23.Tag = "";
@@ -341,7 +318,7 @@ namespace LorsaLia.Carbon
 			NodeAddFloat23.ExportToAndroid = true;
 			NodeAddFloat23.ExportToIOS = true;
 			AddNode(NodeAddFloat23);
-			INodeClampFloat NodeClampFloat21 = new NodeClampFloat();
+			var NodeClampFloat21 = new NodeClampFloat();
 			NodeClampFloat21.PrefsGuidID = "Ne01e493fcbff4c259c797816f874bdfa";
 			NodeClampFloat21.ClampMax = 1;
 			NodeClampFloat21.ClampMin = 0;
@@ -352,7 +329,7 @@ namespace LorsaLia.Carbon
 			NodeClampFloat21.ExportToAndroid = true;
 			NodeClampFloat21.ExportToIOS = true;
 			AddNode(NodeClampFloat21);
-			INodeConditionalFloat NodeConditionalFloat23 = new NodeConditionalFloat();
+			var NodeConditionalFloat23 = new NodeConditionalFloat();
 			NodeConditionalFloat23.PrefsGuidID = "N1ff717b9a3034921959c1747eb1e07f7";
 			NodeConditionalFloat23.A = 0.01f;
 			NodeConditionalFloat23.Name = "VolinB";
@@ -362,7 +339,7 @@ namespace LorsaLia.Carbon
 			NodeConditionalFloat23.ExportToAndroid = true;
 			NodeConditionalFloat23.ExportToIOS = true;
 			AddNode(NodeConditionalFloat23);
-			INodeMultiplyFloat NodeMultiplyFloat29 = new NodeMultiplyFloat();
+			var NodeMultiplyFloat29 = new NodeMultiplyFloat();
 			NodeMultiplyFloat29.PrefsGuidID = "N1be71f94fe7d480192618082d27ef0da";
 			NodeMultiplyFloat29.Name = "VolOut";
 			NodeMultiplyFloat29.Tag = "";
@@ -371,7 +348,7 @@ namespace LorsaLia.Carbon
 			NodeMultiplyFloat29.ExportToAndroid = true;
 			NodeMultiplyFloat29.ExportToIOS = true;
 			AddNode(NodeMultiplyFloat29);
-			INodeEffectsPlayer NodeAutoEffectsPlayer32 = new NodeAutoEffectsPlayer();
+			var NodeAutoEffectsPlayer32 = new NodeAutoEffectsPlayer();
 			NodeAutoEffectsPlayer32.PrefsGuidID = "N08116f3e62604f04b8337b22956a528e";
 			NodeAutoEffectsPlayer32.MixerVolume = 1;
 			NodeAutoEffectsPlayer32.FadeTime = 0;
@@ -407,7 +384,7 @@ namespace LorsaLia.Carbon
 			Breath.ExportToAndroid = true;
 			Breath.ExportToIOS = true;
 			AddNode(Breath);
-			INodeEffectsPool NodeEffectsPool30 = new NodeEffectsPool();
+			var NodeEffectsPool30 = new NodeEffectsPool();
 			NodeEffectsPool30.PrefsGuidID = "N7ecf7aa398ac47fb8c91861260680cf5";
 			NodeEffectsPool30.FxList = Newtonsoft.Json.JsonConvert.DeserializeObject<List<global::Carbon.Nodes.Nodes.Effects.Data.FxPoolItem>>("[{\"ResourceName\":\"dragon1\",\"Extension\":\"wav\",\"VolumeStartMin\":1.0,\"VolumeStartMax\":1.0,\"PanStartMin\":0.0,\"PanStartMax\":0.0,\"Weight\":1,\"FilePath\":\"dragon1.ogg\",\"FxFilePath\":\"\",\"fxFileData\":{\"Version\":\"1.0\",\"Name\":\"\",\"Keys\":[]}},{\"ResourceName\":\"dragon2\",\"Extension\":\"wav\",\"VolumeStartMin\":1.0,\"VolumeStartMax\":1.0,\"PanStartMin\":0.0,\"PanStartMax\":0.0,\"Weight\":1,\"FilePath\":\"dragon2.ogg\",\"FxFilePath\":\"\",\"fxFileData\":{\"Version\":\"1.0\",\"Name\":\"\",\"Keys\":[]}},{\"ResourceName\":\"monster8\",\"Extension\":\"m4a\",\"VolumeStartMin\":1.0,\"VolumeStartMax\":1.0,\"PanStartMin\":0.0,\"PanStartMax\":0.0,\"Weight\":1,\"FilePath\":\"monster8.ogg\",\"FxFilePath\":\"\",\"fxFileData\":{\"Version\":\"1.0\",\"Name\":\"\",\"Keys\":[]}},{\"ResourceName\":\"monster9\",\"Extension\":\"m4a\",\"VolumeStartMin\":1.0,\"VolumeStartMax\":1.0,\"PanStartMin\":0.0,\"PanStartMax\":0.0,\"Weight\":1,\"FilePath\":\"monster9.ogg\",\"FxFilePath\":\"\",\"fxFileData\":{\"Version\":\"1.0\",\"Name\":\"\",\"Keys\":[]}},{\"ResourceName\":\"monster16\",\"Extension\":\"m4a\",\"VolumeStartMin\":1.0,\"VolumeStartMax\":1.0,\"PanStartMin\":0.0,\"PanStartMax\":0.0,\"Weight\":1,\"FilePath\":\"monster16.ogg\",\"FxFilePath\":\"\",\"fxFileData\":{\"Version\":\"1.0\",\"Name\":\"\",\"Keys\":[]}},{\"ResourceName\":\"monster20\",\"Extension\":\"m4a\",\"VolumeStartMin\":1.0,\"VolumeStartMax\":1.0,\"PanStartMin\":0.0,\"PanStartMax\":0.0,\"Weight\":1,\"FilePath\":\"monster20.ogg\",\"FxFilePath\":\"\",\"fxFileData\":{\"Version\":\"1.0\",\"Name\":\"\",\"Keys\":[]}},{\"ResourceName\":\"dragon10\",\"Extension\":\"wav\",\"VolumeStartMin\":1.0,\"VolumeStartMax\":1.0,\"PanStartMin\":0.0,\"PanStartMax\":0.0,\"Weight\":1,\"FilePath\":\"dragon10.ogg\",\"FxFilePath\":\"\",\"fxFileData\":{\"Version\":\"1.0\",\"Name\":\"\",\"Keys\":[]}}]");
 			NodeEffectsPool30.ProvideRandom = true;
@@ -459,7 +436,7 @@ namespace LorsaLia.Carbon
 			Variation183.ExportToAndroid = true;
 			Variation183.ExportToIOS = true;
 			AddNode(Variation183);
-			INodePerlinTimeBased NodePerlinTimeBased25 = new NodePerlinTimeBased();
+			var NodePerlinTimeBased25 = new NodePerlinTimeBased();
 			NodePerlinTimeBased25.PrefsGuidID = "Na02ea595a47346abad4f01e6d19fd968";
 			NodePerlinTimeBased25.Frequency = 20;
 			NodePerlinTimeBased25.Offset = 18661;
@@ -473,7 +450,7 @@ namespace LorsaLia.Carbon
 			NodePerlinTimeBased25.ExportToAndroid = true;
 			NodePerlinTimeBased25.ExportToIOS = true;
 			AddNode(NodePerlinTimeBased25);
-			INodeMapFromToRange NodeMapFromToRange26 = new NodeMapFromToRange();
+			var NodeMapFromToRange26 = new NodeMapFromToRange();
 			NodeMapFromToRange26.PrefsGuidID = "N83f0df4b4e28429cadad12d56cda4ace";
 			NodeMapFromToRange26.FromMax = 1;
 			NodeMapFromToRange26.FromMin = 0;
@@ -486,7 +463,7 @@ namespace LorsaLia.Carbon
 			NodeMapFromToRange26.ExportToAndroid = true;
 			NodeMapFromToRange26.ExportToIOS = true;
 			AddNode(NodeMapFromToRange26);
-			INodeAddFloat NodeAddFloat24 = new NodeAddFloat();
+			var NodeAddFloat24 = new NodeAddFloat();
 			NodeAddFloat24.PrefsGuidID = "N09f4b9674dae419281e08766dbff9f93";
 			NodeAddFloat24.Name = "VolinB";
 			NodeAddFloat24.Tag = "";
@@ -495,7 +472,7 @@ namespace LorsaLia.Carbon
 			NodeAddFloat24.ExportToAndroid = true;
 			NodeAddFloat24.ExportToIOS = true;
 			AddNode(NodeAddFloat24);
-			INodeClampFloat NodeClampFloat22 = new NodeClampFloat();
+			var NodeClampFloat22 = new NodeClampFloat();
 			NodeClampFloat22.PrefsGuidID = "N504b85055a264a6e9c3b7412b9800601";
 			NodeClampFloat22.ClampMax = 1;
 			NodeClampFloat22.ClampMin = 0;
@@ -506,7 +483,7 @@ namespace LorsaLia.Carbon
 			NodeClampFloat22.ExportToAndroid = true;
 			NodeClampFloat22.ExportToIOS = true;
 			AddNode(NodeClampFloat22);
-			INodeConditionalFloat NodeConditionalFloat24 = new NodeConditionalFloat();
+			var NodeConditionalFloat24 = new NodeConditionalFloat();
 			NodeConditionalFloat24.PrefsGuidID = "Nae9f81bab434439f85f1f245e23a9e0f";
 			NodeConditionalFloat24.A = 0.01f;
 			NodeConditionalFloat24.Name = "VolinB";
@@ -516,7 +493,7 @@ namespace LorsaLia.Carbon
 			NodeConditionalFloat24.ExportToAndroid = true;
 			NodeConditionalFloat24.ExportToIOS = true;
 			AddNode(NodeConditionalFloat24);
-			INodeMultiplyFloat NodeMultiplyFloat30 = new NodeMultiplyFloat();
+			var NodeMultiplyFloat30 = new NodeMultiplyFloat();
 			NodeMultiplyFloat30.PrefsGuidID = "N76364430047b4cffb636ff6ef1d5bdf1";
 			NodeMultiplyFloat30.Name = "VolOut";
 			NodeMultiplyFloat30.Tag = "";
@@ -525,7 +502,7 @@ namespace LorsaLia.Carbon
 			NodeMultiplyFloat30.ExportToAndroid = true;
 			NodeMultiplyFloat30.ExportToIOS = true;
 			AddNode(NodeMultiplyFloat30);
-			INodeMapFromToRange NodeMapFromToRange27 = new NodeMapFromToRange();
+			var NodeMapFromToRange27 = new NodeMapFromToRange();
 			NodeMapFromToRange27.PrefsGuidID = "N0a0bf4796b814e869267268a9d556d5e";
 			NodeMapFromToRange27.FromMax = 1;
 			NodeMapFromToRange27.FromMin = 0;
@@ -538,7 +515,7 @@ namespace LorsaLia.Carbon
 			NodeMapFromToRange27.ExportToAndroid = true;
 			NodeMapFromToRange27.ExportToIOS = true;
 			AddNode(NodeMapFromToRange27);
-			INodePerlinTimeBased NodePerlinTimeBased26 = new NodePerlinTimeBased();
+			var NodePerlinTimeBased26 = new NodePerlinTimeBased();
 			NodePerlinTimeBased26.PrefsGuidID = "Na38daf8eec934c34b061675a65b2ae4e";
 			NodePerlinTimeBased26.Frequency = 8;
 			NodePerlinTimeBased26.Offset = 27652;
@@ -553,7 +530,7 @@ namespace LorsaLia.Carbon
 			NodePerlinTimeBased26.ExportToAndroid = true;
 			NodePerlinTimeBased26.ExportToIOS = true;
 			AddNode(NodePerlinTimeBased26);
-			INodeEffectsPlayer NodeAutoEffectsPlayer33 = new NodeAutoEffectsPlayer();
+			var NodeAutoEffectsPlayer33 = new NodeAutoEffectsPlayer();
 			NodeAutoEffectsPlayer33.PrefsGuidID = "Nb3f54d56980a480bab7fa353b8084fc3";
 			NodeAutoEffectsPlayer33.MixerVolume = 1;
 			NodeAutoEffectsPlayer33.FadeTime = 0;
@@ -590,7 +567,7 @@ namespace LorsaLia.Carbon
 			Attack.ExportToAndroid = true;
 			Attack.ExportToIOS = true;
 			AddNode(Attack);
-			INodeEffectsPool NodeEffectsPool31 = new NodeEffectsPool();
+			var NodeEffectsPool31 = new NodeEffectsPool();
 			NodeEffectsPool31.PrefsGuidID = "Nba74639e38ea45038bcff1311d9c1011";
 			NodeEffectsPool31.FxList = Newtonsoft.Json.JsonConvert.DeserializeObject<List<global::Carbon.Nodes.Nodes.Effects.Data.FxPoolItem>>("[{\"ResourceName\":\"music85\",\"Extension\":\"wav\",\"VolumeStartMin\":1.0,\"VolumeStartMax\":1.0,\"PanStartMin\":0.0,\"PanStartMax\":0.0,\"Weight\":1,\"FilePath\":\"music85.ogg\",\"FxFilePath\":\"\",\"fxFileData\":{\"Version\":\"1.0\",\"Name\":\"\",\"Keys\":[]}},{\"ResourceName\":\"music84\",\"Extension\":\"wav\",\"VolumeStartMin\":1.0,\"VolumeStartMax\":1.0,\"PanStartMin\":0.0,\"PanStartMax\":0.0,\"Weight\":1,\"FilePath\":\"music84.ogg\",\"FxFilePath\":\"\",\"fxFileData\":{\"Version\":\"1.0\",\"Name\":\"\",\"Keys\":[]}},{\"ResourceName\":\"music87\",\"Extension\":\"wav\",\"VolumeStartMin\":1.0,\"VolumeStartMax\":1.0,\"PanStartMin\":0.0,\"PanStartMax\":0.0,\"Weight\":1,\"FilePath\":\"music87.ogg\",\"FxFilePath\":\"\",\"fxFileData\":{\"Version\":\"1.0\",\"Name\":\"\",\"Keys\":[]}}]");
 			NodeEffectsPool31.ProvideRandom = true;
@@ -627,7 +604,7 @@ namespace LorsaLia.Carbon
 			MUSICATTACK.ExportToAndroid = true;
 			MUSICATTACK.ExportToIOS = true;
 			AddNode(MUSICATTACK);
-			INodeEffectsPlayer NodeAutoEffectsPlayer34 = new NodeAutoEffectsPlayer();
+			var NodeAutoEffectsPlayer34 = new NodeAutoEffectsPlayer();
 			NodeAutoEffectsPlayer34.PrefsGuidID = "N68c6ae28e35f47af9121ed7ef3e12ac1";
 			NodeAutoEffectsPlayer34.MixerVolume = 1;
 			NodeAutoEffectsPlayer34.FadeTime = 0;
@@ -663,7 +640,7 @@ namespace LorsaLia.Carbon
 			Flying.ExportToAndroid = true;
 			Flying.ExportToIOS = true;
 			AddNode(Flying);
-			INodeEffectsPool NodeEffectsPool32 = new NodeEffectsPool();
+			var NodeEffectsPool32 = new NodeEffectsPool();
 			NodeEffectsPool32.PrefsGuidID = "Naa3d3677231c4f3095ada29252228029";
 			NodeEffectsPool32.FxList = Newtonsoft.Json.JsonConvert.DeserializeObject<List<global::Carbon.Nodes.Nodes.Effects.Data.FxPoolItem>>("[{\"ResourceName\":\"dragon6\",\"Extension\":\"wav\",\"VolumeStartMin\":1.0,\"VolumeStartMax\":1.0,\"PanStartMin\":0.0,\"PanStartMax\":0.0,\"Weight\":1,\"FilePath\":\"dragon6.ogg\",\"FxFilePath\":\"\",\"fxFileData\":{\"Version\":\"1.0\",\"Name\":\"\",\"Keys\":[]}},{\"ResourceName\":\"dragon7\",\"Extension\":\"wav\",\"VolumeStartMin\":1.0,\"VolumeStartMax\":1.0,\"PanStartMin\":0.0,\"PanStartMax\":0.0,\"Weight\":1,\"FilePath\":\"dragon7.ogg\",\"FxFilePath\":\"\",\"fxFileData\":{\"Version\":\"1.0\",\"Name\":\"\",\"Keys\":[]}},{\"ResourceName\":\"dragon8\",\"Extension\":\"wav\",\"VolumeStartMin\":1.0,\"VolumeStartMax\":1.0,\"PanStartMin\":0.0,\"PanStartMax\":0.0,\"Weight\":1,\"FilePath\":\"dragon8.ogg\",\"FxFilePath\":\"\",\"fxFileData\":{\"Version\":\"1.0\",\"Name\":\"\",\"Keys\":[]}},{\"ResourceName\":\"dragon9\",\"Extension\":\"wav\",\"VolumeStartMin\":1.0,\"VolumeStartMax\":1.0,\"PanStartMin\":0.0,\"PanStartMax\":0.0,\"Weight\":1,\"FilePath\":\"dragon9.ogg\",\"FxFilePath\":\"\",\"fxFileData\":{\"Version\":\"1.0\",\"Name\":\"\",\"Keys\":[]}}]");
 			NodeEffectsPool32.ProvideRandom = true;
@@ -715,7 +692,7 @@ namespace LorsaLia.Carbon
 			Variation184.ExportToAndroid = true;
 			Variation184.ExportToIOS = true;
 			AddNode(Variation184);
-			INodePerlinTimeBased NodePerlinTimeBased27 = new NodePerlinTimeBased();
+			var NodePerlinTimeBased27 = new NodePerlinTimeBased();
 			NodePerlinTimeBased27.PrefsGuidID = "Ncd44f731168d4fe0a32196cd55e8cd87";
 			NodePerlinTimeBased27.Frequency = 17;
 			NodePerlinTimeBased27.Offset = 50346;
@@ -729,7 +706,7 @@ namespace LorsaLia.Carbon
 			NodePerlinTimeBased27.ExportToAndroid = true;
 			NodePerlinTimeBased27.ExportToIOS = true;
 			AddNode(NodePerlinTimeBased27);
-			INodeMapFromToRange NodeMapFromToRange28 = new NodeMapFromToRange();
+			var NodeMapFromToRange28 = new NodeMapFromToRange();
 			NodeMapFromToRange28.PrefsGuidID = "N17222501a8ab4cc19bebc28a06aeee55";
 			NodeMapFromToRange28.FromMax = 1;
 			NodeMapFromToRange28.FromMin = 0;
@@ -742,7 +719,7 @@ namespace LorsaLia.Carbon
 			NodeMapFromToRange28.ExportToAndroid = true;
 			NodeMapFromToRange28.ExportToIOS = true;
 			AddNode(NodeMapFromToRange28);
-			INodeAddFloat NodeAddFloat25 = new NodeAddFloat();
+			var NodeAddFloat25 = new NodeAddFloat();
 			NodeAddFloat25.PrefsGuidID = "N9e19e907a6564ae3b9e6bc5fdd066bd6";
 			NodeAddFloat25.Name = "VolinB";
 			NodeAddFloat25.Tag = "";
@@ -751,7 +728,7 @@ namespace LorsaLia.Carbon
 			NodeAddFloat25.ExportToAndroid = true;
 			NodeAddFloat25.ExportToIOS = true;
 			AddNode(NodeAddFloat25);
-			INodeClampFloat NodeClampFloat23 = new NodeClampFloat();
+			var NodeClampFloat23 = new NodeClampFloat();
 			NodeClampFloat23.PrefsGuidID = "N31aa5277b11d405e88d9a56627312c7f";
 			NodeClampFloat23.ClampMax = 1;
 			NodeClampFloat23.ClampMin = 0;
@@ -762,7 +739,7 @@ namespace LorsaLia.Carbon
 			NodeClampFloat23.ExportToAndroid = true;
 			NodeClampFloat23.ExportToIOS = true;
 			AddNode(NodeClampFloat23);
-			INodeConditionalFloat NodeConditionalFloat25 = new NodeConditionalFloat();
+			var NodeConditionalFloat25 = new NodeConditionalFloat();
 			NodeConditionalFloat25.PrefsGuidID = "Nc1dc0c0cfa4a439e90ac6991c90cb4fb";
 			NodeConditionalFloat25.A = 0.01f;
 			NodeConditionalFloat25.Name = "VolinB";
@@ -772,7 +749,7 @@ namespace LorsaLia.Carbon
 			NodeConditionalFloat25.ExportToAndroid = true;
 			NodeConditionalFloat25.ExportToIOS = true;
 			AddNode(NodeConditionalFloat25);
-			INodeMultiplyFloat NodeMultiplyFloat31 = new NodeMultiplyFloat();
+			var NodeMultiplyFloat31 = new NodeMultiplyFloat();
 			NodeMultiplyFloat31.PrefsGuidID = "N5b9bc60483c6474dbe5d2003ba7a1a1c";
 			NodeMultiplyFloat31.Name = "VolOut";
 			NodeMultiplyFloat31.Tag = "";
@@ -781,7 +758,7 @@ namespace LorsaLia.Carbon
 			NodeMultiplyFloat31.ExportToAndroid = true;
 			NodeMultiplyFloat31.ExportToIOS = true;
 			AddNode(NodeMultiplyFloat31);
-			INodeEffectsPlayer NodeAutoEffectsPlayer35 = new NodeAutoEffectsPlayer();
+			var NodeAutoEffectsPlayer35 = new NodeAutoEffectsPlayer();
 			NodeAutoEffectsPlayer35.PrefsGuidID = "Nab47a4779f334e1c9cf9a3cc5e3f540f";
 			NodeAutoEffectsPlayer35.MixerVolume = 1;
 			NodeAutoEffectsPlayer35.FadeTime = 0;
@@ -817,7 +794,7 @@ namespace LorsaLia.Carbon
 			Fireballs.ExportToAndroid = true;
 			Fireballs.ExportToIOS = true;
 			AddNode(Fireballs);
-			INodeEffectsPool NodeEffectsPool33 = new NodeEffectsPool();
+			var NodeEffectsPool33 = new NodeEffectsPool();
 			NodeEffectsPool33.PrefsGuidID = "Ne7320c067dbc42ddb5493c32c0528352";
 			NodeEffectsPool33.FxList = Newtonsoft.Json.JsonConvert.DeserializeObject<List<global::Carbon.Nodes.Nodes.Effects.Data.FxPoolItem>>("[{\"ResourceName\":\"fireball2\",\"Extension\":\"wav\",\"VolumeStartMin\":1.0,\"VolumeStartMax\":1.0,\"PanStartMin\":0.0,\"PanStartMax\":0.0,\"Weight\":1,\"FilePath\":\"fireball2.ogg\",\"FxFilePath\":\"\",\"fxFileData\":{\"Version\":\"1.0\",\"Name\":\"\",\"Keys\":[]}},{\"ResourceName\":\"fireball3\",\"Extension\":\"wav\",\"VolumeStartMin\":1.0,\"VolumeStartMax\":1.0,\"PanStartMin\":0.0,\"PanStartMax\":0.0,\"Weight\":1,\"FilePath\":\"fireball3.ogg\",\"FxFilePath\":\"\",\"fxFileData\":{\"Version\":\"1.0\",\"Name\":\"\",\"Keys\":[]}},{\"ResourceName\":\"fireball4\",\"Extension\":\"wav\",\"VolumeStartMin\":1.0,\"VolumeStartMax\":1.0,\"PanStartMin\":0.0,\"PanStartMax\":0.0,\"Weight\":1,\"FilePath\":\"fireball4.ogg\",\"FxFilePath\":\"\",\"fxFileData\":{\"Version\":\"1.0\",\"Name\":\"\",\"Keys\":[]}},{\"ResourceName\":\"fireball6\",\"Extension\":\"wav\",\"VolumeStartMin\":1.0,\"VolumeStartMax\":1.0,\"PanStartMin\":0.0,\"PanStartMax\":0.0,\"Weight\":1,\"FilePath\":\"fireball6.ogg\",\"FxFilePath\":\"\",\"fxFileData\":{\"Version\":\"1.0\",\"Name\":\"\",\"Keys\":[]}},{\"ResourceName\":\"fireball7\",\"Extension\":\"wav\",\"VolumeStartMin\":1.0,\"VolumeStartMax\":1.0,\"PanStartMin\":0.0,\"PanStartMax\":0.0,\"Weight\":1,\"FilePath\":\"fireball7.ogg\",\"FxFilePath\":\"\",\"fxFileData\":{\"Version\":\"1.0\",\"Name\":\"\",\"Keys\":[]}},{\"ResourceName\":\"fireball8\",\"Extension\":\"wav\",\"VolumeStartMin\":1.0,\"VolumeStartMax\":1.0,\"PanStartMin\":0.0,\"PanStartMax\":0.0,\"Weight\":1,\"FilePath\":\"fireball8.ogg\",\"FxFilePath\":\"\",\"fxFileData\":{\"Version\":\"1.0\",\"Name\":\"\",\"Keys\":[]}}]");
 			NodeEffectsPool33.ProvideRandom = true;
@@ -869,7 +846,7 @@ namespace LorsaLia.Carbon
 			Variation185.ExportToAndroid = true;
 			Variation185.ExportToIOS = true;
 			AddNode(Variation185);
-			INodePerlinTimeBased NodePerlinTimeBased28 = new NodePerlinTimeBased();
+			var NodePerlinTimeBased28 = new NodePerlinTimeBased();
 			NodePerlinTimeBased28.PrefsGuidID = "Ncc3e3476aadf446c948eb026b3b6b4f1";
 			NodePerlinTimeBased28.Frequency = 20;
 			NodePerlinTimeBased28.Offset = 12141;
@@ -883,7 +860,7 @@ namespace LorsaLia.Carbon
 			NodePerlinTimeBased28.ExportToAndroid = true;
 			NodePerlinTimeBased28.ExportToIOS = true;
 			AddNode(NodePerlinTimeBased28);
-			INodeMapFromToRange NodeMapFromToRange29 = new NodeMapFromToRange();
+			var NodeMapFromToRange29 = new NodeMapFromToRange();
 			NodeMapFromToRange29.PrefsGuidID = "Ndb046f6465f843fcb31c830f32595fec";
 			NodeMapFromToRange29.FromMax = 1;
 			NodeMapFromToRange29.FromMin = 0;
@@ -896,7 +873,7 @@ namespace LorsaLia.Carbon
 			NodeMapFromToRange29.ExportToAndroid = true;
 			NodeMapFromToRange29.ExportToIOS = true;
 			AddNode(NodeMapFromToRange29);
-			INodeAddFloat NodeAddFloat26 = new NodeAddFloat();
+			var NodeAddFloat26 = new NodeAddFloat();
 			NodeAddFloat26.PrefsGuidID = "N97e863fa67c243d69e42de4341074641";
 			NodeAddFloat26.Name = "VolinB";
 			NodeAddFloat26.Tag = "";
@@ -905,7 +882,7 @@ namespace LorsaLia.Carbon
 			NodeAddFloat26.ExportToAndroid = true;
 			NodeAddFloat26.ExportToIOS = true;
 			AddNode(NodeAddFloat26);
-			INodeClampFloat NodeClampFloat24 = new NodeClampFloat();
+			var NodeClampFloat24 = new NodeClampFloat();
 			NodeClampFloat24.PrefsGuidID = "N177de2ee4ec54507a40e9a70ed6347c0";
 			NodeClampFloat24.ClampMax = 1;
 			NodeClampFloat24.ClampMin = 0;
@@ -916,7 +893,7 @@ namespace LorsaLia.Carbon
 			NodeClampFloat24.ExportToAndroid = true;
 			NodeClampFloat24.ExportToIOS = true;
 			AddNode(NodeClampFloat24);
-			INodeConditionalFloat NodeConditionalFloat26 = new NodeConditionalFloat();
+			var NodeConditionalFloat26 = new NodeConditionalFloat();
 			NodeConditionalFloat26.PrefsGuidID = "Nf4a991b877bb4b4babd4c065cc3b91d1";
 			NodeConditionalFloat26.A = 0.01f;
 			NodeConditionalFloat26.Name = "VolinB";
@@ -926,7 +903,7 @@ namespace LorsaLia.Carbon
 			NodeConditionalFloat26.ExportToAndroid = true;
 			NodeConditionalFloat26.ExportToIOS = true;
 			AddNode(NodeConditionalFloat26);
-			INodeMultiplyFloat NodeMultiplyFloat32 = new NodeMultiplyFloat();
+			var NodeMultiplyFloat32 = new NodeMultiplyFloat();
 			NodeMultiplyFloat32.PrefsGuidID = "N43272743749a46e7b83fe631f138c95f";
 			NodeMultiplyFloat32.Name = "VolOut";
 			NodeMultiplyFloat32.Tag = "";
@@ -935,7 +912,7 @@ namespace LorsaLia.Carbon
 			NodeMultiplyFloat32.ExportToAndroid = true;
 			NodeMultiplyFloat32.ExportToIOS = true;
 			AddNode(NodeMultiplyFloat32);
-			INodeMapFromToRange NodeMapFromToRange30 = new NodeMapFromToRange();
+			var NodeMapFromToRange30 = new NodeMapFromToRange();
 			NodeMapFromToRange30.PrefsGuidID = "Ne157e1554ebd4d1cb3ca4e1005377a45";
 			NodeMapFromToRange30.FromMax = 1;
 			NodeMapFromToRange30.FromMin = 0;
@@ -948,7 +925,7 @@ namespace LorsaLia.Carbon
 			NodeMapFromToRange30.ExportToAndroid = true;
 			NodeMapFromToRange30.ExportToIOS = true;
 			AddNode(NodeMapFromToRange30);
-			INodePerlinTimeBased NodePerlinTimeBased29 = new NodePerlinTimeBased();
+			var NodePerlinTimeBased29 = new NodePerlinTimeBased();
 			NodePerlinTimeBased29.PrefsGuidID = "N37ec4181411340f4bfe7130a130bee27";
 			NodePerlinTimeBased29.Frequency = 8;
 			NodePerlinTimeBased29.Offset = 28382;
@@ -963,7 +940,7 @@ namespace LorsaLia.Carbon
 			NodePerlinTimeBased29.ExportToAndroid = true;
 			NodePerlinTimeBased29.ExportToIOS = true;
 			AddNode(NodePerlinTimeBased29);
-			INodeEffectsPlayer NodeSingleShotEffectsPlayer5 = new NodeSingleShotEffectsPlayer();
+			var NodeSingleShotEffectsPlayer5 = new NodeSingleShotEffectsPlayer();
 			NodeSingleShotEffectsPlayer5.PrefsGuidID = "N2e7e2a834c2e40289734125fe392460e";
 			NodeSingleShotEffectsPlayer5.MixerVolume = 1;
 			NodeSingleShotEffectsPlayer5.Active = true;
@@ -984,7 +961,7 @@ namespace LorsaLia.Carbon
 			NodeSingleShotEffectsPlayer5.ExportToAndroid = true;
 			NodeSingleShotEffectsPlayer5.ExportToIOS = true;
 			AddNode(NodeSingleShotEffectsPlayer5);
-			INodeEffectsPlayer NodeSingleShotEffectsPlayer6 = new NodeSingleShotEffectsPlayer();
+			var NodeSingleShotEffectsPlayer6 = new NodeSingleShotEffectsPlayer();
 			NodeSingleShotEffectsPlayer6.PrefsGuidID = "N3734003721344ea38ae2770fa21464b8";
 			NodeSingleShotEffectsPlayer6.MixerVolume = 1;
 			NodeSingleShotEffectsPlayer6.Active = true;
@@ -1005,7 +982,7 @@ namespace LorsaLia.Carbon
 			NodeSingleShotEffectsPlayer6.ExportToAndroid = true;
 			NodeSingleShotEffectsPlayer6.ExportToIOS = true;
 			AddNode(NodeSingleShotEffectsPlayer6);
-			INodeEffectsPlayer NodeSingleShotEffectsPlayer7 = new NodeSingleShotEffectsPlayer();
+			var NodeSingleShotEffectsPlayer7 = new NodeSingleShotEffectsPlayer();
 			NodeSingleShotEffectsPlayer7.PrefsGuidID = "N1f51a9b11e4b4ed780ad19dde0ef6833";
 			NodeSingleShotEffectsPlayer7.MixerVolume = 1;
 			NodeSingleShotEffectsPlayer7.Active = true;
@@ -1026,7 +1003,7 @@ namespace LorsaLia.Carbon
 			NodeSingleShotEffectsPlayer7.ExportToAndroid = true;
 			NodeSingleShotEffectsPlayer7.ExportToIOS = true;
 			AddNode(NodeSingleShotEffectsPlayer7);
-			INodeGradientRamp NodeGradientRamp5 = new NodeGradientRamp();
+			var NodeGradientRamp5 = new NodeGradientRamp();
 			NodeGradientRamp5.PrefsGuidID = "Nb45eeb4a2f1e4bc3a7d7b642fdb22a3f";
 			NodeGradientRamp5.GradientValues = Newtonsoft.Json.JsonConvert.DeserializeObject<List<ColorPosition>>("[{\"color\":-2850048,\"position\":0.00492},{\"color\":-11033162,\"position\":0.23709},{\"color\":-876738,\"position\":0.49148},{\"color\":-16731183,\"position\":0.75719},{\"color\":-998029,\"position\":0.94734}]");
 			NodeGradientRamp5.Css = "";
@@ -1037,7 +1014,7 @@ namespace LorsaLia.Carbon
 			NodeGradientRamp5.ExportToAndroid = true;
 			NodeGradientRamp5.ExportToIOS = true;
 			AddNode(NodeGradientRamp5);
-			INodePerlinTimeBased NodePerlinTimeBased30 = new NodePerlinTimeBased();
+			var NodePerlinTimeBased30 = new NodePerlinTimeBased();
 			NodePerlinTimeBased30.PrefsGuidID = "Nab6c823436164a39b4a82f0640c345b6";
 			NodePerlinTimeBased30.Frequency = 8;
 			NodePerlinTimeBased30.Offset = 6984;
@@ -1054,7 +1031,7 @@ namespace LorsaLia.Carbon
 			NodePerlinTimeBased30.ExportToAndroid = true;
 			NodePerlinTimeBased30.ExportToIOS = true;
 			AddNode(NodePerlinTimeBased30);
-			INodeMapFromToRange NodeMapFromToRange31 = new NodeMapFromToRange();
+			var NodeMapFromToRange31 = new NodeMapFromToRange();
 			NodeMapFromToRange31.PrefsGuidID = "N9bca3317e2bf408aa9ea3d6362ac5659";
 			NodeMapFromToRange31.FromMax = 1;
 			NodeMapFromToRange31.FromMin = 0;
@@ -1067,7 +1044,7 @@ namespace LorsaLia.Carbon
 			NodeMapFromToRange31.ExportToAndroid = true;
 			NodeMapFromToRange31.ExportToIOS = true;
 			AddNode(NodeMapFromToRange31);
-			INodeSelectValueIfTrue NodeSelectValueIfTrue4 = new NodeSelectValueIfTrue();
+			var NodeSelectValueIfTrue4 = new NodeSelectValueIfTrue();
 			NodeSelectValueIfTrue4.PrefsGuidID = "N632afdc4e65748bb9ca9c7fb259753d5";
 			NodeSelectValueIfTrue4.Name = "True->RND Value";
 			NodeSelectValueIfTrue4.Tag = "";
@@ -1076,7 +1053,7 @@ namespace LorsaLia.Carbon
 			NodeSelectValueIfTrue4.ExportToAndroid = true;
 			NodeSelectValueIfTrue4.ExportToIOS = true;
 			AddNode(NodeSelectValueIfTrue4);
-			INodeMapFromToRange NodeMapFromToRange32 = new NodeMapFromToRange();
+			var NodeMapFromToRange32 = new NodeMapFromToRange();
 			NodeMapFromToRange32.PrefsGuidID = "Ndf15257ebdfd40a4838552047f5d2697";
 			NodeMapFromToRange32.FromMax = 1;
 			NodeMapFromToRange32.FromMin = 0;
@@ -1089,7 +1066,7 @@ namespace LorsaLia.Carbon
 			NodeMapFromToRange32.ExportToAndroid = true;
 			NodeMapFromToRange32.ExportToIOS = true;
 			AddNode(NodeMapFromToRange32);
-			INodeSelectValueIfTrue NodeSelectValueIfTrue5 = new NodeSelectValueIfTrue();
+			var NodeSelectValueIfTrue5 = new NodeSelectValueIfTrue();
 			NodeSelectValueIfTrue5.PrefsGuidID = "N5206f75fb93c48d19cf386811068d390";
 			NodeSelectValueIfTrue5.Name = "True->RND Value";
 			NodeSelectValueIfTrue5.Tag = "";
@@ -1109,7 +1086,7 @@ namespace LorsaLia.Carbon
 			SimpleRandomBetween17.ExportToAndroid = true;
 			SimpleRandomBetween17.ExportToIOS = true;
 			AddNode(SimpleRandomBetween17);
-			INodeLightPlatform NodeLightPlatform7 = new NodeLightPlatform();
+			var NodeLightPlatform7 = new NodeLightPlatform();
 			NodeLightPlatform7.PrefsGuidID = "N5d7144b49a7c4df69da79562f178f6e6";
 			// Only the last playing solution may drive the lights. This matters when more than one
 			// scene targets the same bulbs.
@@ -1122,7 +1099,7 @@ namespace LorsaLia.Carbon
 			NodeLightPlatform7.ExportToAndroid = true;
 			NodeLightPlatform7.ExportToIOS = true;
 			AddNode(NodeLightPlatform7);
-			INodeColorSwitch NodeColorSwitch5 = new NodeColorSwitch();
+			var NodeColorSwitch5 = new NodeColorSwitch();
 			NodeColorSwitch5.PrefsGuidID = "N6be795de634e42cdbee346c9fc6b6a32";
 			NodeColorSwitch5.Color3 = -12643565;
 			NodeColorSwitch5.Color4 = 0;
@@ -1133,7 +1110,7 @@ namespace LorsaLia.Carbon
 			NodeColorSwitch5.ExportToAndroid = true;
 			NodeColorSwitch5.ExportToIOS = true;
 			AddNode(NodeColorSwitch5);
-			INodeVirtualBulbs NodeVirtualBulbs5 = new NodeVirtualBulbs();
+			var NodeVirtualBulbs5 = new NodeVirtualBulbs();
 			NodeVirtualBulbs5.PrefsGuidID = "N39168385838f473fbb2436e02549e2a6";
 			NodeVirtualBulbs5.Name = "Virtual Bulbs";
 			NodeVirtualBulbs5.Tag = "";
@@ -1142,7 +1119,7 @@ namespace LorsaLia.Carbon
 			NodeVirtualBulbs5.ExportToAndroid = true;
 			NodeVirtualBulbs5.ExportToIOS = true;
 			AddNode(NodeVirtualBulbs5);
-			INodeColorSwatchInteger NodeColorSwatchInteger13 = new NodeColorSwatchInteger();
+			var NodeColorSwatchInteger13 = new NodeColorSwatchInteger();
 			NodeColorSwatchInteger13.PrefsGuidID = "N27f88ebbd0ad4690a550176ec6adce92";
 			NodeColorSwatchInteger13.Name = "Color";
 			NodeColorSwatchInteger13.Tag = "";
@@ -1151,7 +1128,7 @@ namespace LorsaLia.Carbon
 			NodeColorSwatchInteger13.ExportToAndroid = true;
 			NodeColorSwatchInteger13.ExportToIOS = true;
 			AddNode(NodeColorSwatchInteger13);
-			INodeLightCommandProducerTime NodeLightCommandProducerTime5 = new NodeLightCommandProducerTime();
+			var NodeLightCommandProducerTime5 = new NodeLightCommandProducerTime();
 			NodeLightCommandProducerTime5.PrefsGuidID = "N6f7bc19a444346a0bcd2f7fe95c281cc";
 			NodeLightCommandProducerTime5.OnChange = false;
 			NodeLightCommandProducerTime5.Active = true;
@@ -1166,7 +1143,7 @@ namespace LorsaLia.Carbon
 			// With this set to false, lower-priority keys are not dropped while this priority-1
 			// producer plays.
 			NodeLightCommandProducerTime5.DiscardLowerPriorityKeysWhenPlaying = false;
-			NodeLightCommandProducerTime5.TransitionType = NodeLightCommandProducerTime.TransitionTypes.EaseInOut;
+			NodeLightCommandProducerTime5.TransitionType = NodeLightCommandProducerTime.TransitionTypes.Smooth;
 			NodeLightCommandProducerTime5.Name = "Color 2 LightCmd Time";
 			NodeLightCommandProducerTime5.Tag = "";
 			NodeLightCommandProducerTime5.Category = "";
@@ -1185,7 +1162,7 @@ namespace LorsaLia.Carbon
 			SimpleRandomBetween18.ExportToAndroid = true;
 			SimpleRandomBetween18.ExportToIOS = true;
 			AddNode(SimpleRandomBetween18);
-			INodeColorSwatchInteger NodeColorSwatchInteger14 = new NodeColorSwatchInteger();
+			var NodeColorSwatchInteger14 = new NodeColorSwatchInteger();
 			NodeColorSwatchInteger14.PrefsGuidID = "N7934b16c7f7a42fb9aca83a2a55e789a";
 			NodeColorSwatchInteger14.Name = "Color";
 			NodeColorSwatchInteger14.Tag = "";
@@ -1209,7 +1186,7 @@ namespace LorsaLia.Carbon
 			SkyColor14.ExportToAndroid = true;
 			SkyColor14.ExportToIOS = true;
 			AddNode(SkyColor14);
-			INodeGradientRamp NodeGradientRamp6 = new NodeGradientRamp();
+			var NodeGradientRamp6 = new NodeGradientRamp();
 			NodeGradientRamp6.PrefsGuidID = "N898e68aa12d640a382f591845f56faef";
 			NodeGradientRamp6.GradientValues = Newtonsoft.Json.JsonConvert.DeserializeObject<List<ColorPosition>>("[{\"color\":-65536,\"position\":0.0},{\"color\":-256,\"position\":0.17},{\"color\":-16711936,\"position\":0.33},{\"color\":-16711681,\"position\":0.5},{\"color\":-16776961,\"position\":0.67},{\"color\":-65281,\"position\":0.83},{\"color\":-65536,\"position\":1.0},{\"color\":-65536,\"position\":0.0},{\"color\":-256,\"position\":0.17},{\"color\":-16711936,\"position\":0.33},{\"color\":-16711681,\"position\":0.5},{\"color\":-16776961,\"position\":0.67},{\"color\":-65281,\"position\":0.83},{\"color\":-65536,\"position\":1.0},{\"color\":-65536,\"position\":0.0},{\"color\":-256,\"position\":0.17},{\"color\":-16711936,\"position\":0.33},{\"color\":-16711681,\"position\":0.5},{\"color\":-16776961,\"position\":0.67},{\"color\":-65281,\"position\":0.83},{\"color\":-65536,\"position\":1.0}]");
 			NodeGradientRamp6.Css = "background: -o-linear-gradient(top, #ff0000 0%, #ffff00 17%, #00ff00 33%, #00ffff 50%, #0000ff 67%, #ff00ff 83%, #ff0000 100%);\nbackground: -ms-linear-gradient(top, #ff0000 0%, #ffff00 17%, #00ff00 33%, #00ffff 50%, #0000ff 67%, #ff00ff 83%, #ff0000 100%);\nbackground: linear-gradient(to bottom, #ff0000 0%, #ffff00 17%, #00ff00 33%, #00ffff 50%, #0000ff 67%, #ff00ff 83%, #ff0000 100%);";
@@ -1220,7 +1197,7 @@ namespace LorsaLia.Carbon
 			NodeGradientRamp6.ExportToAndroid = true;
 			NodeGradientRamp6.ExportToIOS = true;
 			AddNode(NodeGradientRamp6);
-			INodeColorHSB NodeColorHSB12 = new NodeColorHSB();
+			var NodeColorHSB12 = new NodeColorHSB();
 			NodeColorHSB12.PrefsGuidID = "Nf228a8f47c714f60b362e24c0e960ffd";
 			NodeColorHSB12.Hex = "";
 			NodeColorHSB12.Name = "Color HSB";
@@ -1230,7 +1207,7 @@ namespace LorsaLia.Carbon
 			NodeColorHSB12.ExportToAndroid = true;
 			NodeColorHSB12.ExportToIOS = true;
 			AddNode(NodeColorHSB12);
-			INodeColorToHsb NodeColorToHsb5 = new NodeColorToHsb();
+			var NodeColorToHsb5 = new NodeColorToHsb();
 			NodeColorToHsb5.PrefsGuidID = "N4cd8d1b5a95d4f0f8a252e4aecbefe34";
 			NodeColorToHsb5.Name = "Color 2 HSV";
 			NodeColorToHsb5.Tag = "";
@@ -1250,7 +1227,7 @@ namespace LorsaLia.Carbon
 			ManualSkyColor14.ExportToAndroid = true;
 			ManualSkyColor14.ExportToIOS = true;
 			AddNode(ManualSkyColor14);
-			INodeConditionalFloat NodeConditionalFloat27 = new NodeConditionalFloat();
+			var NodeConditionalFloat27 = new NodeConditionalFloat();
 			NodeConditionalFloat27.PrefsGuidID = "Nf2e8fea6b53e486da0bbd9177b06d1f7";
 			NodeConditionalFloat27.B = 0.5f;
 			NodeConditionalFloat27.Name = "A > B";
@@ -1271,7 +1248,7 @@ namespace LorsaLia.Carbon
 			DynamicSkySat14.ExportToAndroid = true;
 			DynamicSkySat14.ExportToIOS = true;
 			AddNode(DynamicSkySat14);
-			INodePerlinTimeBased NodePerlinTimeBased31 = new NodePerlinTimeBased();
+			var NodePerlinTimeBased31 = new NodePerlinTimeBased();
 			NodePerlinTimeBased31.PrefsGuidID = "N5484727d560d4ccc962f5faf27a01909";
 			NodePerlinTimeBased31.Frequency = 13;
 			NodePerlinTimeBased31.Offset = 25712;
@@ -1288,7 +1265,7 @@ namespace LorsaLia.Carbon
 			NodePerlinTimeBased31.ExportToAndroid = true;
 			NodePerlinTimeBased31.ExportToIOS = true;
 			AddNode(NodePerlinTimeBased31);
-			INodeMultiplyFloat NodeMultiplyFloat33 = new NodeMultiplyFloat();
+			var NodeMultiplyFloat33 = new NodeMultiplyFloat();
 			NodeMultiplyFloat33.PrefsGuidID = "Nf9c6f8ddbc9c43259f12772a460c3296";
 			NodeMultiplyFloat33.Name = "x Mult";
 			NodeMultiplyFloat33.Tag = "";
@@ -1297,7 +1274,7 @@ namespace LorsaLia.Carbon
 			NodeMultiplyFloat33.ExportToAndroid = true;
 			NodeMultiplyFloat33.ExportToIOS = true;
 			AddNode(NodeMultiplyFloat33);
-			INodeInverseFloat NodeInverseFloat7 = new NodeInverseFloat();
+			var NodeInverseFloat7 = new NodeInverseFloat();
 			NodeInverseFloat7.PrefsGuidID = "N80f21ab8847b49618a74db1673e262ad";
 			NodeInverseFloat7.Name = "Inverse 1-input";
 			NodeInverseFloat7.Tag = "";
@@ -1306,7 +1283,7 @@ namespace LorsaLia.Carbon
 			NodeInverseFloat7.ExportToAndroid = true;
 			NodeInverseFloat7.ExportToIOS = true;
 			AddNode(NodeInverseFloat7);
-			INodeMapFromToRange NodeMapFromToRange33 = new NodeMapFromToRange();
+			var NodeMapFromToRange33 = new NodeMapFromToRange();
 			NodeMapFromToRange33.PrefsGuidID = "Ne9667992f7fa488a962974915c45acae";
 			NodeMapFromToRange33.FromMax = 1;
 			NodeMapFromToRange33.FromMin = 0;
@@ -1321,7 +1298,7 @@ namespace LorsaLia.Carbon
 			NodeMapFromToRange33.ExportToAndroid = true;
 			NodeMapFromToRange33.ExportToIOS = true;
 			AddNode(NodeMapFromToRange33);
-			INodeConditionalFloat NodeConditionalFloat28 = new NodeConditionalFloat();
+			var NodeConditionalFloat28 = new NodeConditionalFloat();
 			NodeConditionalFloat28.PrefsGuidID = "Na947b5d30b554844bcd61aff6b125410";
 			NodeConditionalFloat28.A = 0.05f;
 			NodeConditionalFloat28.Name = "A > B";
@@ -1331,7 +1308,7 @@ namespace LorsaLia.Carbon
 			NodeConditionalFloat28.ExportToAndroid = true;
 			NodeConditionalFloat28.ExportToIOS = true;
 			AddNode(NodeConditionalFloat28);
-			INodeColorSwatchInteger NodeColorSwatchInteger15 = new NodeColorSwatchInteger();
+			var NodeColorSwatchInteger15 = new NodeColorSwatchInteger();
 			NodeColorSwatchInteger15.PrefsGuidID = "N60417193ce2b472dbe777a3349ca7b82";
 			NodeColorSwatchInteger15.Name = "Color";
 			NodeColorSwatchInteger15.Tag = "";
@@ -1340,7 +1317,7 @@ namespace LorsaLia.Carbon
 			NodeColorSwatchInteger15.ExportToAndroid = true;
 			NodeColorSwatchInteger15.ExportToIOS = true;
 			AddNode(NodeColorSwatchInteger15);
-			INodeGradientRamp NodeGradientRamp7 = new NodeGradientRamp();
+			var NodeGradientRamp7 = new NodeGradientRamp();
 			NodeGradientRamp7.PrefsGuidID = "N8d40948f5d974802a641a9a69fb53b85";
 			NodeGradientRamp7.GradientValues = Newtonsoft.Json.JsonConvert.DeserializeObject<List<ColorPosition>>("[{\"color\":-385024,\"position\":0.00492},{\"color\":-9462552,\"position\":0.27267},{\"color\":-15927552,\"position\":0.57582},{\"color\":-6487887,\"position\":0.81384},{\"color\":-16772865,\"position\":0.99147}]");
 			NodeGradientRamp7.Css = "";
@@ -1351,7 +1328,7 @@ namespace LorsaLia.Carbon
 			NodeGradientRamp7.ExportToAndroid = true;
 			NodeGradientRamp7.ExportToIOS = true;
 			AddNode(NodeGradientRamp7);
-			INodePerlinTimeBased NodePerlinTimeBased32 = new NodePerlinTimeBased();
+			var NodePerlinTimeBased32 = new NodePerlinTimeBased();
 			NodePerlinTimeBased32.PrefsGuidID = "N776d0499004746c495146e2dd0bcc2b7";
 			NodePerlinTimeBased32.Frequency = 6;
 			NodePerlinTimeBased32.Offset = 1538;
@@ -1366,7 +1343,7 @@ namespace LorsaLia.Carbon
 			NodePerlinTimeBased32.ExportToAndroid = true;
 			NodePerlinTimeBased32.ExportToIOS = true;
 			AddNode(NodePerlinTimeBased32);
-			INodeColorSwatchInteger NodeColorSwatchInteger16 = new NodeColorSwatchInteger();
+			var NodeColorSwatchInteger16 = new NodeColorSwatchInteger();
 			NodeColorSwatchInteger16.PrefsGuidID = "N525e064c45e946b984368b799c0fad28";
 			NodeColorSwatchInteger16.Name = "Color";
 			NodeColorSwatchInteger16.Tag = "";
@@ -1375,7 +1352,7 @@ namespace LorsaLia.Carbon
 			NodeColorSwatchInteger16.ExportToAndroid = true;
 			NodeColorSwatchInteger16.ExportToIOS = true;
 			AddNode(NodeColorSwatchInteger16);
-			INodeGradientRamp NodeGradientRamp8 = new NodeGradientRamp();
+			var NodeGradientRamp8 = new NodeGradientRamp();
 			NodeGradientRamp8.PrefsGuidID = "Ne4e09d5cd0d740c2b3b95f53e8b0f04b";
 			NodeGradientRamp8.GradientValues = Newtonsoft.Json.JsonConvert.DeserializeObject<List<ColorPosition>>("[{\"color\":-16775187,\"position\":0.00492},{\"color\":-2396056,\"position\":0.27267},{\"color\":-1402880,\"position\":0.57582},{\"color\":-5988096,\"position\":0.81384},{\"color\":-784384,\"position\":0.99147}]");
 			NodeGradientRamp8.Css = "";
@@ -1386,7 +1363,7 @@ namespace LorsaLia.Carbon
 			NodeGradientRamp8.ExportToAndroid = true;
 			NodeGradientRamp8.ExportToIOS = true;
 			AddNode(NodeGradientRamp8);
-			INodePerlinTimeBased NodePerlinTimeBased33 = new NodePerlinTimeBased();
+			var NodePerlinTimeBased33 = new NodePerlinTimeBased();
 			NodePerlinTimeBased33.PrefsGuidID = "Naa535d2786904e239336e0e7569f860e";
 			NodePerlinTimeBased33.Frequency = 15;
 			NodePerlinTimeBased33.Offset = 7103;
@@ -1401,7 +1378,7 @@ namespace LorsaLia.Carbon
 			NodePerlinTimeBased33.ExportToAndroid = true;
 			NodePerlinTimeBased33.ExportToIOS = true;
 			AddNode(NodePerlinTimeBased33);
-			INodeColorHSB NodeColorHSB13 = new NodeColorHSB();
+			var NodeColorHSB13 = new NodeColorHSB();
 			NodeColorHSB13.PrefsGuidID = "N3e7a73c7f68645dc9f1d9f4448799d86";
 			NodeColorHSB13.Hex = "";
 			NodeColorHSB13.Name = "Color HSB";
@@ -1411,7 +1388,7 @@ namespace LorsaLia.Carbon
 			NodeColorHSB13.ExportToAndroid = true;
 			NodeColorHSB13.ExportToIOS = true;
 			AddNode(NodeColorHSB13);
-			INodeColorHSB NodeColorHSB14 = new NodeColorHSB();
+			var NodeColorHSB14 = new NodeColorHSB();
 			NodeColorHSB14.PrefsGuidID = "N8a8afdc5adda4798871c606387269153";
 			NodeColorHSB14.Hex = "";
 			NodeColorHSB14.Name = "Color HSB";
@@ -1421,7 +1398,7 @@ namespace LorsaLia.Carbon
 			NodeColorHSB14.ExportToAndroid = true;
 			NodeColorHSB14.ExportToIOS = true;
 			AddNode(NodeColorHSB14);
-			INodeColorSwitch NodeColorSwitch6 = new NodeColorSwitch();
+			var NodeColorSwitch6 = new NodeColorSwitch();
 			NodeColorSwitch6.PrefsGuidID = "N47c8b5b7df6746ab9a470626a91e804d";
 			NodeColorSwitch6.Color2 = 0;
 			NodeColorSwitch6.Color3 = 0;
@@ -1433,7 +1410,7 @@ namespace LorsaLia.Carbon
 			NodeColorSwitch6.ExportToAndroid = true;
 			NodeColorSwitch6.ExportToIOS = true;
 			AddNode(NodeColorSwitch6);
-			INodeLerpFloat NodeLerpFloat5 = new NodeLerpFloat();
+			var NodeLerpFloat5 = new NodeLerpFloat();
 			NodeLerpFloat5.PrefsGuidID = "N27ca843cf0f046d696ce6b016a42b407";
 			NodeLerpFloat5.Name = "Lerp/ Mix";
 			NodeLerpFloat5.Tag = "";
@@ -1442,7 +1419,7 @@ namespace LorsaLia.Carbon
 			NodeLerpFloat5.ExportToAndroid = true;
 			NodeLerpFloat5.ExportToIOS = true;
 			AddNode(NodeLerpFloat5);
-			INodePerlinTimeBased NodePerlinTimeBased34 = new NodePerlinTimeBased();
+			var NodePerlinTimeBased34 = new NodePerlinTimeBased();
 			NodePerlinTimeBased34.PrefsGuidID = "Nded581e7b110400fbfdd348d5b74a801";
 			NodePerlinTimeBased34.Frequency = 20;
 			NodePerlinTimeBased34.Offset = 514;
@@ -1457,7 +1434,7 @@ namespace LorsaLia.Carbon
 			NodePerlinTimeBased34.ExportToAndroid = true;
 			NodePerlinTimeBased34.ExportToIOS = true;
 			AddNode(NodePerlinTimeBased34);
-			INodePerlinTimeBased NodePerlinTimeBased35 = new NodePerlinTimeBased();
+			var NodePerlinTimeBased35 = new NodePerlinTimeBased();
 			NodePerlinTimeBased35.PrefsGuidID = "Nf2239b140d7d4e5caee2b97fcc386481";
 			NodePerlinTimeBased35.Frequency = 12;
 			NodePerlinTimeBased35.Offset = 14636;
@@ -1472,7 +1449,7 @@ namespace LorsaLia.Carbon
 			NodePerlinTimeBased35.ExportToAndroid = true;
 			NodePerlinTimeBased35.ExportToIOS = true;
 			AddNode(NodePerlinTimeBased35);
-			INodeMapFromToRange NodeMapFromToRange34 = new NodeMapFromToRange();
+			var NodeMapFromToRange34 = new NodeMapFromToRange();
 			NodeMapFromToRange34.PrefsGuidID = "Nc5d34d2b31d34844b6c8d966831921d5";
 			NodeMapFromToRange34.FromMax = 1;
 			NodeMapFromToRange34.FromMin = 0;
@@ -1485,7 +1462,7 @@ namespace LorsaLia.Carbon
 			NodeMapFromToRange34.ExportToAndroid = true;
 			NodeMapFromToRange34.ExportToIOS = true;
 			AddNode(NodeMapFromToRange34);
-			INodeColorToHsb NodeColorToHsb6 = new NodeColorToHsb();
+			var NodeColorToHsb6 = new NodeColorToHsb();
 			NodeColorToHsb6.PrefsGuidID = "N5281ee2fd7b84ded87aa586c5f4f9df4";
 			NodeColorToHsb6.Name = "Color 2 HSV";
 			NodeColorToHsb6.Tag = "";
@@ -1494,7 +1471,7 @@ namespace LorsaLia.Carbon
 			NodeColorToHsb6.ExportToAndroid = true;
 			NodeColorToHsb6.ExportToIOS = true;
 			AddNode(NodeColorToHsb6);
-			INodeColorHSB NodeColorHSB15 = new NodeColorHSB();
+			var NodeColorHSB15 = new NodeColorHSB();
 			NodeColorHSB15.PrefsGuidID = "Ncd746956c285404bb195f97ac435d920";
 			NodeColorHSB15.Hex = "";
 			NodeColorHSB15.Name = "Color HSB";
@@ -1519,7 +1496,7 @@ namespace LorsaLia.Carbon
 			BgBrightness14.ExportToAndroid = true;
 			BgBrightness14.ExportToIOS = true;
 			AddNode(BgBrightness14);
-			INodeMapFromToRange NodeMapFromToRange35 = new NodeMapFromToRange();
+			var NodeMapFromToRange35 = new NodeMapFromToRange();
 			NodeMapFromToRange35.PrefsGuidID = "N0de0ced176be41dbb9314a5436c58001";
 			NodeMapFromToRange35.FromMax = 1;
 			NodeMapFromToRange35.FromMin = 0;
@@ -1534,7 +1511,7 @@ namespace LorsaLia.Carbon
 			NodeMapFromToRange35.ExportToAndroid = true;
 			NodeMapFromToRange35.ExportToIOS = true;
 			AddNode(NodeMapFromToRange35);
-			INodeEasingValue NodeCustomEaseValue3 = new NodeCustomEaseValue();
+			var NodeCustomEaseValue3 = new NodeCustomEaseValue();
 			NodeCustomEaseValue3.PrefsGuidID = "N945540168d9443b2b7a113b60c40b3fa";
 			// The four control points define the ease curve between the brightness slider and the
 			// light output. Changing them moves both the brightness and the off threshold.
@@ -1549,7 +1526,7 @@ namespace LorsaLia.Carbon
 			NodeCustomEaseValue3.ExportToAndroid = true;
 			NodeCustomEaseValue3.ExportToIOS = true;
 			AddNode(NodeCustomEaseValue3);
-			INodeLerpFloat NodeLerpFloat6 = new NodeLerpFloat();
+			var NodeLerpFloat6 = new NodeLerpFloat();
 			NodeLerpFloat6.PrefsGuidID = "Neaed4e3775ba45119ed709686a0a86f3";
 			NodeLerpFloat6.Name = "Lerp/ Mix";
 			NodeLerpFloat6.Tag = "";
@@ -1558,7 +1535,7 @@ namespace LorsaLia.Carbon
 			NodeLerpFloat6.ExportToAndroid = true;
 			NodeLerpFloat6.ExportToIOS = true;
 			AddNode(NodeLerpFloat6);
-			INodeMapFromToRange NodeMapFromToRange36 = new NodeMapFromToRange();
+			var NodeMapFromToRange36 = new NodeMapFromToRange();
 			NodeMapFromToRange36.PrefsGuidID = "Na7bfa487954e441fb8f809c52fe4458e";
 			NodeMapFromToRange36.FromMax = 1;
 			NodeMapFromToRange36.FromMin = 0;
@@ -1571,7 +1548,7 @@ namespace LorsaLia.Carbon
 			NodeMapFromToRange36.ExportToAndroid = true;
 			NodeMapFromToRange36.ExportToIOS = true;
 			AddNode(NodeMapFromToRange36);
-			INodeColorToHsb NodeColorToHsb7 = new NodeColorToHsb();
+			var NodeColorToHsb7 = new NodeColorToHsb();
 			NodeColorToHsb7.PrefsGuidID = "N5819da4c1a90437eb12fd887fd01fb7d";
 			NodeColorToHsb7.Name = "Color 2 HSV";
 			NodeColorToHsb7.Tag = "";
@@ -1580,7 +1557,7 @@ namespace LorsaLia.Carbon
 			NodeColorToHsb7.ExportToAndroid = true;
 			NodeColorToHsb7.ExportToIOS = true;
 			AddNode(NodeColorToHsb7);
-			INodeLerpFloat NodeLerpFloat7 = new NodeLerpFloat();
+			var NodeLerpFloat7 = new NodeLerpFloat();
 			NodeLerpFloat7.PrefsGuidID = "N2363c8e421c04af99b6592ff45c4153d";
 			NodeLerpFloat7.Name = "Lerp/ Mix";
 			NodeLerpFloat7.Tag = "";
@@ -1589,7 +1566,7 @@ namespace LorsaLia.Carbon
 			NodeLerpFloat7.ExportToAndroid = true;
 			NodeLerpFloat7.ExportToIOS = true;
 			AddNode(NodeLerpFloat7);
-			INodeMapFromToRange NodeMapFromToRange37 = new NodeMapFromToRange();
+			var NodeMapFromToRange37 = new NodeMapFromToRange();
 			NodeMapFromToRange37.PrefsGuidID = "Nde8eed3d730a4d108700a305cf14a4ee";
 			NodeMapFromToRange37.FromMax = 1;
 			NodeMapFromToRange37.FromMin = 0;
@@ -1602,7 +1579,7 @@ namespace LorsaLia.Carbon
 			NodeMapFromToRange37.ExportToAndroid = true;
 			NodeMapFromToRange37.ExportToIOS = true;
 			AddNode(NodeMapFromToRange37);
-			INodeColorToHsb NodeColorToHsb8 = new NodeColorToHsb();
+			var NodeColorToHsb8 = new NodeColorToHsb();
 			NodeColorToHsb8.PrefsGuidID = "N8712f77e067a4a97b6acf7ef6cad640f";
 			NodeColorToHsb8.Name = "Color 2 HSV";
 			NodeColorToHsb8.Tag = "";
@@ -1611,7 +1588,7 @@ namespace LorsaLia.Carbon
 			NodeColorToHsb8.ExportToAndroid = true;
 			NodeColorToHsb8.ExportToIOS = true;
 			AddNode(NodeColorToHsb8);
-			INodePresetIndex NodePresetIndex10 = new NodePresetIndex();
+			var NodePresetIndex10 = new NodePresetIndex();
 			NodePresetIndex10.PrefsGuidID = "N923150eca48d47c086a043b7de38defa";
 			NodePresetIndex10.Name = "PresetIndex";
 			NodePresetIndex10.Tag = "";
@@ -1620,7 +1597,7 @@ namespace LorsaLia.Carbon
 			NodePresetIndex10.ExportToAndroid = true;
 			NodePresetIndex10.ExportToIOS = true;
 			AddNode(NodePresetIndex10);
-			INodeMixerSolution NodeMixerSolution11 = new NodeMixerSolution();
+			var NodeMixerSolution11 = new NodeMixerSolution();
 			NodeMixerSolution11.PrefsGuidID = "Nd54f6afe38f44ba99b1686679f8d89c7";
 			// The mixer fades over 1, while FaderVolume starts at 0. The master volume link
 			// supplies the level that is actually used.
@@ -1662,7 +1639,7 @@ namespace LorsaLia.Carbon
 			MasterVolume14.ExportToAndroid = true;
 			MasterVolume14.ExportToIOS = true;
 			AddNode(MasterVolume14);
-			INodeMultiplyFloat NodeMultiplyFloat34 = new NodeMultiplyFloat();
+			var NodeMultiplyFloat34 = new NodeMultiplyFloat();
 			NodeMultiplyFloat34.PrefsGuidID = "Nd93f7b8921f945ff939baff680b33e05";
 			NodeMultiplyFloat34.Name = "x Mult";
 			NodeMultiplyFloat34.Tag = "";
@@ -1706,241 +1683,241 @@ namespace LorsaLia.Carbon
 			TimeLoop15.Attach(NodePerlinTimeBased35);
 			TimeLoop15.Attach(NodeColorHSB15);
 			TimeLoop15.Attach(NodeMixerSolution11);
-			INodeOneWayLink OneWayLink130 = new OneWayLink(NodeEffectsPool27, "Instance", NodeAutoEffectsPlayer30, "FxPool", true, false, false);
+			var OneWayLink130 = new OneWayLink(NodeEffectsPool27, "Instance", NodeAutoEffectsPlayer30, "FxPool", true, false, false);
 			// OccurrenceSlider35 has all four range bounds at 0, while the eerie and attack music
 			// sliders use 1 throughout. The three music players share one slider position
 			// (0.3019226) but differ in these bounds.
-			INodeOneWayLink OneWayLink131 = new OneWayLink(OccurrenceSlider35, "Ref", NodeAutoEffectsPlayer30, "IRndProvider", true, false, false);
-			INodeOneWayLink OneWayLink132 = new OneWayLink(NodeEffectsPool28, "Instance", NodeAutoEffectsPlayer31, "FxPool", true, false, false);
-			INodeOneWayLink OneWayLink133 = new OneWayLink(OccurrenceSlider36, "Ref", NodeAutoEffectsPlayer31, "IRndProvider", true, false, false);
-			INodeOneWayLink OneWayLink134 = new OneWayLink(NodeEffectsPool29, "Instance", NodeAutoEffectsPlayer29, "FxPool", true, false, false);
-			INodeOneWayLink OneWayLink135 = new OneWayLink(DRAGONWINGS, "Active", NodeAutoEffectsPlayer29, "Active", true, false, false);
+			var OneWayLink131 = new OneWayLink(OccurrenceSlider35, "Ref", NodeAutoEffectsPlayer30, "IRndProvider", true, false, false);
+			var OneWayLink132 = new OneWayLink(NodeEffectsPool28, "Instance", NodeAutoEffectsPlayer31, "FxPool", true, false, false);
+			var OneWayLink133 = new OneWayLink(OccurrenceSlider36, "Ref", NodeAutoEffectsPlayer31, "IRndProvider", true, false, false);
+			var OneWayLink134 = new OneWayLink(NodeEffectsPool29, "Instance", NodeAutoEffectsPlayer29, "FxPool", true, false, false);
+			var OneWayLink135 = new OneWayLink(DRAGONWINGS, "Active", NodeAutoEffectsPlayer29, "Active", true, false, false);
 			// Variation scales the noise amplitude. At the default 0.1873714, the noise term stays
 			// much smaller than with a multiplier of 1.
-			INodeOneWayLink OneWayLink136 = new OneWayLink(Variation182, "Out", NodePerlinTimeBased24, "Mult", true, false, false);
+			var OneWayLink136 = new OneWayLink(Variation182, "Out", NodePerlinTimeBased24, "Mult", true, false, false);
 			// The noise output is mapped from 0..1 onto -1..1, so the term added to the Wings
 			// slider can push the volume down as well as up.
-			INodeOneWayLink OneWayLink137 = new OneWayLink(NodePerlinTimeBased24, "Out", NodeMapFromToRange25, "In", true, false, false);
-			INodeOneWayLink OneWayLink138 = new OneWayLink(Wings, "Out", NodeAddFloat23, "B", true, false, false);
+			var OneWayLink137 = new OneWayLink(NodePerlinTimeBased24, "Out", NodeMapFromToRange25, "In", true, false, false);
+			var OneWayLink138 = new OneWayLink(Wings, "Out", NodeAddFloat23, "B", true, false, false);
 			// The Wings slider goes to input B and the shifted noise to input A. Their sum can
 			// fall outside 0..1 and is clamped by the next node.
-			INodeOneWayLink OneWayLink139 = new OneWayLink(NodeMapFromToRange25, "Out", NodeAddFloat23, "A", true, false, false);
+			var OneWayLink139 = new OneWayLink(NodeMapFromToRange25, "Out", NodeAddFloat23, "A", true, false, false);
 			// The clamp keeps the noisy volume within 0..1, so the value the player receives is
 			// never negative and never above full scale, whatever the noise adds.
-			INodeOneWayLink OneWayLink140 = new OneWayLink(NodeAddFloat23, "Out", NodeClampFloat21, "In", true, false, false);
+			var OneWayLink140 = new OneWayLink(NodeAddFloat23, "Out", NodeClampFloat21, "In", true, false, false);
 			// The Wings slider is also compared against the fixed 0.01 on A. The OutR result
 			// becomes the second factor of the final volume, so the slider's own value decides
 			// that factor independently of the noise.
-			INodeOneWayLink OneWayLink141 = new OneWayLink(Wings, "Out", NodeConditionalFloat23, "B", true, false, false);
-			INodeOneWayLink OneWayLink142 = new OneWayLink(NodeClampFloat21, "Out", NodeMultiplyFloat29, "A", true, false, false);
-			INodeOneWayLink OneWayLink143 = new OneWayLink(NodeConditionalFloat23, "OutR", NodeMultiplyFloat29, "B", true, false, false);
+			var OneWayLink141 = new OneWayLink(Wings, "Out", NodeConditionalFloat23, "B", true, false, false);
+			var OneWayLink142 = new OneWayLink(NodeClampFloat21, "Out", NodeMultiplyFloat29, "A", true, false, false);
+			var OneWayLink143 = new OneWayLink(NodeConditionalFloat23, "OutR", NodeMultiplyFloat29, "B", true, false, false);
 			// The final Wings volume is the clamped noisy value times the threshold result. The
 			// breath, flying and fireball chains below repeat this exact shape with their own
 			// nodes.
-			INodeOneWayLink OneWayLink144 = new OneWayLink(NodeMultiplyFloat29, "Out", NodeAutoEffectsPlayer29, "Volume", true, false, false);
-			INodeOneWayLink OneWayLink145 = new OneWayLink(NodeEffectsPool30, "Instance", NodeAutoEffectsPlayer32, "FxPool", true, false, false);
+			var OneWayLink144 = new OneWayLink(NodeMultiplyFloat29, "Out", NodeAutoEffectsPlayer29, "Volume", true, false, false);
+			var OneWayLink145 = new OneWayLink(NodeEffectsPool30, "Instance", NodeAutoEffectsPlayer32, "FxPool", true, false, false);
 			// The breath occurrence range runs from 10–30 up to 40–60. The Breath1 position
 			// 0.4160719 selects within it.
-			INodeOneWayLink OneWayLink146 = new OneWayLink(Breath1, "Ref", NodeAutoEffectsPlayer32, "IRndProvider", true, false, false);
-			INodeOneWayLink OneWayLink147 = new OneWayLink(DRAGONBREATH, "Active", NodeAutoEffectsPlayer32, "Active", true, false, false);
-			INodeOneWayLink OneWayLink148 = new OneWayLink(Variation183, "Out", NodePerlinTimeBased25, "Mult", true, false, false);
-			INodeOneWayLink OneWayLink149 = new OneWayLink(NodePerlinTimeBased25, "Out", NodeMapFromToRange26, "In", true, false, false);
+			var OneWayLink146 = new OneWayLink(Breath1, "Ref", NodeAutoEffectsPlayer32, "IRndProvider", true, false, false);
+			var OneWayLink147 = new OneWayLink(DRAGONBREATH, "Active", NodeAutoEffectsPlayer32, "Active", true, false, false);
+			var OneWayLink148 = new OneWayLink(Variation183, "Out", NodePerlinTimeBased25, "Mult", true, false, false);
+			var OneWayLink149 = new OneWayLink(NodePerlinTimeBased25, "Out", NodeMapFromToRange26, "In", true, false, false);
 			// This is the same volume chain as Wings: noise times Variation183, mapped to -1..1,
 			// added to the Breath slider, clamped to 0..1, then multiplied by the 0.01 comparison.
-			INodeOneWayLink OneWayLink150 = new OneWayLink(Breath, "Out", NodeAddFloat24, "B", true, false, false);
-			INodeOneWayLink OneWayLink151 = new OneWayLink(NodeMapFromToRange26, "Out", NodeAddFloat24, "A", true, false, false);
-			INodeOneWayLink OneWayLink152 = new OneWayLink(NodeAddFloat24, "Out", NodeClampFloat22, "In", true, false, false);
-			INodeOneWayLink OneWayLink153 = new OneWayLink(Breath, "Out", NodeConditionalFloat24, "B", true, false, false);
-			INodeOneWayLink OneWayLink154 = new OneWayLink(NodeClampFloat22, "Out", NodeMultiplyFloat30, "A", true, false, false);
-			INodeOneWayLink OneWayLink155 = new OneWayLink(NodeConditionalFloat24, "OutR", NodeMultiplyFloat30, "B", true, false, false);
-			INodeOneWayLink OneWayLink156 = new OneWayLink(NodeMultiplyFloat30, "Out", NodeAutoEffectsPlayer32, "Volume", true, false, false);
+			var OneWayLink150 = new OneWayLink(Breath, "Out", NodeAddFloat24, "B", true, false, false);
+			var OneWayLink151 = new OneWayLink(NodeMapFromToRange26, "Out", NodeAddFloat24, "A", true, false, false);
+			var OneWayLink152 = new OneWayLink(NodeAddFloat24, "Out", NodeClampFloat22, "In", true, false, false);
+			var OneWayLink153 = new OneWayLink(Breath, "Out", NodeConditionalFloat24, "B", true, false, false);
+			var OneWayLink154 = new OneWayLink(NodeClampFloat22, "Out", NodeMultiplyFloat30, "A", true, false, false);
+			var OneWayLink155 = new OneWayLink(NodeConditionalFloat24, "OutR", NodeMultiplyFloat30, "B", true, false, false);
+			var OneWayLink156 = new OneWayLink(NodeMultiplyFloat30, "Out", NodeAutoEffectsPlayer32, "Volume", true, false, false);
 			// This noise source has Frequency 8 and Mult 1 and is mapped onto 0..3000 to drive the
 			// breath PlayOffset. For example, a noise value of 0.5 gives an offset of 1500.
-			INodeOneWayLink OneWayLink157 = new OneWayLink(NodePerlinTimeBased26, "Out", NodeMapFromToRange27, "In", true, false, false);
-			INodeOneWayLink OneWayLink158 = new OneWayLink(NodeMapFromToRange27, "Out", NodeAutoEffectsPlayer32, "PlayOffset", true, false, false);
-			INodeOneWayLink OneWayLink159 = new OneWayLink(NodeEffectsPool31, "Instance", NodeAutoEffectsPlayer33, "FxPool", true, false, false);
-			INodeOneWayLink OneWayLink160 = new OneWayLink(OccurrenceSlider37, "Ref", NodeAutoEffectsPlayer33, "IRndProvider", true, false, false);
-			INodeOneWayLink OneWayLink161 = new OneWayLink(NodeEffectsPool32, "Instance", NodeAutoEffectsPlayer34, "FxPool", true, false, false);
+			var OneWayLink157 = new OneWayLink(NodePerlinTimeBased26, "Out", NodeMapFromToRange27, "In", true, false, false);
+			var OneWayLink158 = new OneWayLink(NodeMapFromToRange27, "Out", NodeAutoEffectsPlayer32, "PlayOffset", true, false, false);
+			var OneWayLink159 = new OneWayLink(NodeEffectsPool31, "Instance", NodeAutoEffectsPlayer33, "FxPool", true, false, false);
+			var OneWayLink160 = new OneWayLink(OccurrenceSlider37, "Ref", NodeAutoEffectsPlayer33, "IRndProvider", true, false, false);
+			var OneWayLink161 = new OneWayLink(NodeEffectsPool32, "Instance", NodeAutoEffectsPlayer34, "FxPool", true, false, false);
 			// The flying occurrence range runs from 10–30 up to 100–300, the widest of the
 			// creature sounds.
-			INodeOneWayLink OneWayLink162 = new OneWayLink(Flying1, "Ref", NodeAutoEffectsPlayer34, "IRndProvider", true, false, false);
-			INodeOneWayLink OneWayLink163 = new OneWayLink(FLYINGDRAGONS, "Active", NodeAutoEffectsPlayer34, "Active", true, false, false);
-			INodeOneWayLink OneWayLink164 = new OneWayLink(Variation184, "Out", NodePerlinTimeBased27, "Mult", true, false, false);
-			INodeOneWayLink OneWayLink165 = new OneWayLink(NodePerlinTimeBased27, "Out", NodeMapFromToRange28, "In", true, false, false);
+			var OneWayLink162 = new OneWayLink(Flying1, "Ref", NodeAutoEffectsPlayer34, "IRndProvider", true, false, false);
+			var OneWayLink163 = new OneWayLink(FLYINGDRAGONS, "Active", NodeAutoEffectsPlayer34, "Active", true, false, false);
+			var OneWayLink164 = new OneWayLink(Variation184, "Out", NodePerlinTimeBased27, "Mult", true, false, false);
+			var OneWayLink165 = new OneWayLink(NodePerlinTimeBased27, "Out", NodeMapFromToRange28, "In", true, false, false);
 			// This is the same volume chain as Wings and Breath, for the Flying slider, using
 			// Variation184 and noise with Frequency 17.
-			INodeOneWayLink OneWayLink166 = new OneWayLink(Flying, "Out", NodeAddFloat25, "B", true, false, false);
-			INodeOneWayLink OneWayLink167 = new OneWayLink(NodeMapFromToRange28, "Out", NodeAddFloat25, "A", true, false, false);
-			INodeOneWayLink OneWayLink168 = new OneWayLink(NodeAddFloat25, "Out", NodeClampFloat23, "In", true, false, false);
-			INodeOneWayLink OneWayLink169 = new OneWayLink(Flying, "Out", NodeConditionalFloat25, "B", true, false, false);
-			INodeOneWayLink OneWayLink170 = new OneWayLink(NodeClampFloat23, "Out", NodeMultiplyFloat31, "A", true, false, false);
-			INodeOneWayLink OneWayLink171 = new OneWayLink(NodeConditionalFloat25, "OutR", NodeMultiplyFloat31, "B", true, false, false);
-			INodeOneWayLink OneWayLink172 = new OneWayLink(NodeMultiplyFloat31, "Out", NodeAutoEffectsPlayer34, "Volume", true, false, false);
-			INodeOneWayLink OneWayLink173 = new OneWayLink(NodeEffectsPool33, "Instance", NodeAutoEffectsPlayer35, "FxPool", true, false, false);
-			INodeOneWayLink OneWayLink174 = new OneWayLink(Fireballs1, "Ref", NodeAutoEffectsPlayer35, "IRndProvider", true, false, false);
-			INodeOneWayLink OneWayLink175 = new OneWayLink(FIREBALLS1, "Active", NodeAutoEffectsPlayer35, "Active", true, false, false);
-			INodeOneWayLink OneWayLink176 = new OneWayLink(Variation185, "Out", NodePerlinTimeBased28, "Mult", true, false, false);
-			INodeOneWayLink OneWayLink177 = new OneWayLink(NodePerlinTimeBased28, "Out", NodeMapFromToRange29, "In", true, false, false);
+			var OneWayLink166 = new OneWayLink(Flying, "Out", NodeAddFloat25, "B", true, false, false);
+			var OneWayLink167 = new OneWayLink(NodeMapFromToRange28, "Out", NodeAddFloat25, "A", true, false, false);
+			var OneWayLink168 = new OneWayLink(NodeAddFloat25, "Out", NodeClampFloat23, "In", true, false, false);
+			var OneWayLink169 = new OneWayLink(Flying, "Out", NodeConditionalFloat25, "B", true, false, false);
+			var OneWayLink170 = new OneWayLink(NodeClampFloat23, "Out", NodeMultiplyFloat31, "A", true, false, false);
+			var OneWayLink171 = new OneWayLink(NodeConditionalFloat25, "OutR", NodeMultiplyFloat31, "B", true, false, false);
+			var OneWayLink172 = new OneWayLink(NodeMultiplyFloat31, "Out", NodeAutoEffectsPlayer34, "Volume", true, false, false);
+			var OneWayLink173 = new OneWayLink(NodeEffectsPool33, "Instance", NodeAutoEffectsPlayer35, "FxPool", true, false, false);
+			var OneWayLink174 = new OneWayLink(Fireballs1, "Ref", NodeAutoEffectsPlayer35, "IRndProvider", true, false, false);
+			var OneWayLink175 = new OneWayLink(FIREBALLS1, "Active", NodeAutoEffectsPlayer35, "Active", true, false, false);
+			var OneWayLink176 = new OneWayLink(Variation185, "Out", NodePerlinTimeBased28, "Mult", true, false, false);
+			var OneWayLink177 = new OneWayLink(NodePerlinTimeBased28, "Out", NodeMapFromToRange29, "In", true, false, false);
 			// This is the same volume chain again, for Fireballs, using Variation185.
-			INodeOneWayLink OneWayLink178 = new OneWayLink(Fireballs, "Out", NodeAddFloat26, "B", true, false, false);
-			INodeOneWayLink OneWayLink179 = new OneWayLink(NodeMapFromToRange29, "Out", NodeAddFloat26, "A", true, false, false);
-			INodeOneWayLink OneWayLink180 = new OneWayLink(NodeAddFloat26, "Out", NodeClampFloat24, "In", true, false, false);
-			INodeOneWayLink OneWayLink181 = new OneWayLink(Fireballs, "Out", NodeConditionalFloat26, "B", true, false, false);
-			INodeOneWayLink OneWayLink182 = new OneWayLink(NodeClampFloat24, "Out", NodeMultiplyFloat32, "A", true, false, false);
-			INodeOneWayLink OneWayLink183 = new OneWayLink(NodeConditionalFloat26, "OutR", NodeMultiplyFloat32, "B", true, false, false);
-			INodeOneWayLink OneWayLink184 = new OneWayLink(NodeMultiplyFloat32, "Out", NodeAutoEffectsPlayer35, "Volume", true, false, false);
+			var OneWayLink178 = new OneWayLink(Fireballs, "Out", NodeAddFloat26, "B", true, false, false);
+			var OneWayLink179 = new OneWayLink(NodeMapFromToRange29, "Out", NodeAddFloat26, "A", true, false, false);
+			var OneWayLink180 = new OneWayLink(NodeAddFloat26, "Out", NodeClampFloat24, "In", true, false, false);
+			var OneWayLink181 = new OneWayLink(Fireballs, "Out", NodeConditionalFloat26, "B", true, false, false);
+			var OneWayLink182 = new OneWayLink(NodeClampFloat24, "Out", NodeMultiplyFloat32, "A", true, false, false);
+			var OneWayLink183 = new OneWayLink(NodeConditionalFloat26, "OutR", NodeMultiplyFloat32, "B", true, false, false);
+			var OneWayLink184 = new OneWayLink(NodeMultiplyFloat32, "Out", NodeAutoEffectsPlayer35, "Volume", true, false, false);
 			// The fireball PlayOffset comes from its own Frequency 8 noise mapped onto 0..3000,
 			// which is wired on the next line. Each offset source is independent of the volume
 			// noise.
-			INodeOneWayLink OneWayLink185 = new OneWayLink(NodeMapFromToRange30, "Out", NodeAutoEffectsPlayer35, "PlayOffset", true, false, false);
-			INodeOneWayLink OneWayLink186 = new OneWayLink(NodePerlinTimeBased29, "Out", NodeMapFromToRange30, "In", true, false, false);
+			var OneWayLink185 = new OneWayLink(NodeMapFromToRange30, "Out", NodeAutoEffectsPlayer35, "PlayOffset", true, false, false);
+			var OneWayLink186 = new OneWayLink(NodePerlinTimeBased29, "Out", NodeMapFromToRange30, "In", true, false, false);
 			// Each music player's Active input follows its user toggle. With the declared
 			// defaults, only peaceful music starts active.
-			INodeOneWayLink OneWayLink187 = new OneWayLink(MUSICPEACEFUL1, "Active", NodeAutoEffectsPlayer30, "Active", true, false, false);
-			INodeOneWayLink OneWayLink188 = new OneWayLink(MUSICEERIE1, "Active", NodeAutoEffectsPlayer31, "Active", true, false, false);
-			INodeOneWayLink OneWayLink189 = new OneWayLink(MUSICATTACK, "Active", NodeAutoEffectsPlayer33, "Active", true, false, false);
-			INodeOneWayLink OneWayLink190 = new OneWayLink(NodeEffectsPool32, "Instance", NodeSingleShotEffectsPlayer5, "FxPool", true, false, false);
+			var OneWayLink187 = new OneWayLink(MUSICPEACEFUL1, "Active", NodeAutoEffectsPlayer30, "Active", true, false, false);
+			var OneWayLink188 = new OneWayLink(MUSICEERIE1, "Active", NodeAutoEffectsPlayer31, "Active", true, false, false);
+			var OneWayLink189 = new OneWayLink(MUSICATTACK, "Active", NodeAutoEffectsPlayer33, "Active", true, false, false);
+			var OneWayLink190 = new OneWayLink(NodeEffectsPool32, "Instance", NodeSingleShotEffectsPlayer5, "FxPool", true, false, false);
 			// The single-shot flying player shares NodeEffectsPool32 with the looping flying
 			// player. It takes the raw Flying slider as its volume, with no noise, clamp or
 			// threshold.
-			INodeOneWayLink OneWayLink191 = new OneWayLink(Flying, "Out", NodeSingleShotEffectsPlayer5, "Volume", true, false, false);
+			var OneWayLink191 = new OneWayLink(Flying, "Out", NodeSingleShotEffectsPlayer5, "Volume", true, false, false);
 			// The single-shot breath player reuses the Breath slider directly as its volume and
 			// shares NodeEffectsPool30 with the breath auto player.
-			INodeOneWayLink OneWayLink192 = new OneWayLink(Breath, "Out", NodeSingleShotEffectsPlayer6, "Volume", true, false, false);
-			INodeOneWayLink OneWayLink193 = new OneWayLink(NodeEffectsPool30, "Instance", NodeSingleShotEffectsPlayer6, "FxPool", true, false, false);
-			INodeOneWayLink OneWayLink194 = new OneWayLink(NodeEffectsPool33, "Instance", NodeSingleShotEffectsPlayer7, "FxPool", true, false, false);
+			var OneWayLink192 = new OneWayLink(Breath, "Out", NodeSingleShotEffectsPlayer6, "Volume", true, false, false);
+			var OneWayLink193 = new OneWayLink(NodeEffectsPool30, "Instance", NodeSingleShotEffectsPlayer6, "FxPool", true, false, false);
+			var OneWayLink194 = new OneWayLink(NodeEffectsPool33, "Instance", NodeSingleShotEffectsPlayer7, "FxPool", true, false, false);
 			// The single-shot fireball player reuses the Fireballs slider directly and shares
 			// NodeEffectsPool33.
-			INodeOneWayLink OneWayLink195 = new OneWayLink(Fireballs, "Out", NodeSingleShotEffectsPlayer7, "Volume", true, false, false);
+			var OneWayLink195 = new OneWayLink(Fireballs, "Out", NodeSingleShotEffectsPlayer7, "Volume", true, false, false);
 			// Clamped noise selects a position on the default gradient. Its colour feeds both a
 			// swatch and the HSB split that builds preset colour 0.
-			INodeOneWayLink OneWayLink196 = new OneWayLink(NodePerlinTimeBased30, "Out", NodeGradientRamp5, "Select", true, false, false);
+			var OneWayLink196 = new OneWayLink(NodePerlinTimeBased30, "Out", NodeGradientRamp5, "Select", true, false, false);
 			// The three music players take their slider values directly as volume. Only the
 			// creature sounds get the noise-and-clamp chain.
-			INodeOneWayLink OneWayLink197 = new OneWayLink(Peaceful, "Out", NodeAutoEffectsPlayer30, "Volume", true, false, false);
-			INodeOneWayLink OneWayLink198 = new OneWayLink(Eerie, "Out", NodeAutoEffectsPlayer31, "Volume", true, false, false);
-			INodeOneWayLink OneWayLink199 = new OneWayLink(Attack, "Out", NodeAutoEffectsPlayer33, "Volume", true, false, false);
-			INodeOneWayLink OneWayLink200 = new OneWayLink(NodeSelectValueIfTrue4, "Out", NodeMapFromToRange31, "In", true, false, false);
-			INodeOneWayLink OneWayLink201 = new OneWayLink(NodeMapFromToRange31, "Out", NodeAutoEffectsPlayer34, "PlayOffset", true, false, false);
+			var OneWayLink197 = new OneWayLink(Peaceful, "Out", NodeAutoEffectsPlayer30, "Volume", true, false, false);
+			var OneWayLink198 = new OneWayLink(Eerie, "Out", NodeAutoEffectsPlayer31, "Volume", true, false, false);
+			var OneWayLink199 = new OneWayLink(Attack, "Out", NodeAutoEffectsPlayer33, "Volume", true, false, false);
+			var OneWayLink200 = new OneWayLink(NodeSelectValueIfTrue4, "Out", NodeMapFromToRange31, "In", true, false, false);
+			var OneWayLink201 = new OneWayLink(NodeMapFromToRange31, "Out", NodeAutoEffectsPlayer34, "PlayOffset", true, false, false);
 			// OnFxStarted from the flying player feeds IfTrue of a select node, and that node's
 			// output is mapped onto 0..3000 as the next PlayOffset for the same player. Each
 			// started effect therefore sets the offset used afterwards.
-			INodeOneWayLink OneWayLink202 = new OneWayLink(NodeAutoEffectsPlayer34, "OnFxStarted", NodeSelectValueIfTrue4, "IfTrue", true, false, false);
-			INodeOneWayLink OneWayLink203 = new OneWayLink(NodeSelectValueIfTrue5, "Out", NodeMapFromToRange32, "In", true, false, false);
-			INodeOneWayLink OneWayLink204 = new OneWayLink(NodeMapFromToRange32, "Out", NodeAutoEffectsPlayer29, "PlayOffset", true, false, false);
+			var OneWayLink202 = new OneWayLink(NodeAutoEffectsPlayer34, "OnFxStarted", NodeSelectValueIfTrue4, "IfTrue", true, false, false);
+			var OneWayLink203 = new OneWayLink(NodeSelectValueIfTrue5, "Out", NodeMapFromToRange32, "In", true, false, false);
+			var OneWayLink204 = new OneWayLink(NodeMapFromToRange32, "Out", NodeAutoEffectsPlayer29, "PlayOffset", true, false, false);
 			// The Wings player uses the same start-triggered offset loop as the flying player,
 			// through its own select node and 0..3000 mapping.
-			INodeOneWayLink OneWayLink205 = new OneWayLink(NodeAutoEffectsPlayer29, "OnFxStarted", NodeSelectValueIfTrue5, "IfTrue", true, false, false);
+			var OneWayLink205 = new OneWayLink(NodeAutoEffectsPlayer29, "OnFxStarted", NodeSelectValueIfTrue5, "IfTrue", true, false, false);
 			// The Wings player takes its random source from SimpleRandomBetween17, whose Min and
 			// Max are both 0, not from an occurrence slider.
-			INodeOneWayLink OneWayLink206 = new OneWayLink(SimpleRandomBetween17, "Ref", NodeAutoEffectsPlayer29, "IRndProvider", true, false, false);
+			var OneWayLink206 = new OneWayLink(SimpleRandomBetween17, "Ref", NodeAutoEffectsPlayer29, "IRndProvider", true, false, false);
 			// Light commands from the platform node are mirrored to the virtual bulbs, so
 			// on-screen bulbs show what is sent to the lights.
-			INodeOneWayLink OneWayLink207 = new OneWayLink(NodeLightPlatform7, "lightCmd", NodeVirtualBulbs5, "lightCmd", true, false, false);
+			var OneWayLink207 = new OneWayLink(NodeLightPlatform7, "lightCmd", NodeVirtualBulbs5, "lightCmd", true, false, false);
 			// The random source for the light command producer has Min = Max = 0.2, so it always
 			// yields 0.2.
-			INodeOneWayLink OneWayLink208 = new OneWayLink(SimpleRandomBetween18, "Ref", NodeLightCommandProducerTime5, "IRndProvider", true, false, false);
-			INodeOneWayLink OneWayLink209 = new OneWayLink(NodeLightCommandProducerTime5, "OutColor", NodeColorSwatchInteger14, "Color", true, false, false);
+			var OneWayLink208 = new OneWayLink(SimpleRandomBetween18, "Ref", NodeLightCommandProducerTime5, "IRndProvider", true, false, false);
+			var OneWayLink209 = new OneWayLink(NodeLightCommandProducerTime5, "OutColor", NodeColorSwatchInteger14, "Color", true, false, false);
 			// The Sky Color slider selects a position on the rainbow gradient. Only the hue of
 			// that colour is used, through the H link that follows.
-			INodeOneWayLink OneWayLink210 = new OneWayLink(SkyColor14, "Out", NodeGradientRamp6, "Select", true, false, false);
-			INodeOneWayLink OneWayLink211 = new OneWayLink(NodeGradientRamp6, "Color", NodeColorToHsb5, "Color", true, false, false);
-			INodeOneWayLink OneWayLink212 = new OneWayLink(NodeColorToHsb5, "H", NodeColorHSB12, "H", true, false, false);
+			var OneWayLink210 = new OneWayLink(SkyColor14, "Out", NodeGradientRamp6, "Select", true, false, false);
+			var OneWayLink211 = new OneWayLink(NodeGradientRamp6, "Color", NodeColorToHsb5, "Color", true, false, false);
+			var OneWayLink212 = new OneWayLink(NodeColorToHsb5, "H", NodeColorHSB12, "H", true, false, false);
 			// The Dynamic Sky Sat boolean is compared against B = 0.5. The result multiplies the
 			// noise term, so this toggle decides whether the saturation moves at all.
-			INodeOneWayLink OneWayLink213 = new OneWayLink(DynamicSkySat14, "Active", NodeConditionalFloat27, "A", true, false, false);
-			INodeOneWayLink OneWayLink214 = new OneWayLink(NodeConditionalFloat27, "Out", NodeMultiplyFloat33, "A", true, false, false);
-			INodeOneWayLink OneWayLink215 = new OneWayLink(NodeMultiplyFloat33, "Out", NodeInverseFloat7, "Input", true, false, false);
+			var OneWayLink213 = new OneWayLink(DynamicSkySat14, "Active", NodeConditionalFloat27, "A", true, false, false);
+			var OneWayLink214 = new OneWayLink(NodeConditionalFloat27, "Out", NodeMultiplyFloat33, "A", true, false, false);
+			var OneWayLink215 = new OneWayLink(NodeMultiplyFloat33, "Out", NodeInverseFloat7, "Input", true, false, false);
 			// Saturation of the manual sky colour is 1 − (comparison result × mapped noise). The
 			// noise is mapped onto 0..0.7, so saturation stays between 0.3 and 1. For example,
 			// noise 0.5 gives 0.35, and the saturation becomes 0.65 while the comparison passes 1.
-			INodeOneWayLink OneWayLink216 = new OneWayLink(NodeInverseFloat7, "Out", NodeColorHSB12, "S", true, false, false);
-			INodeOneWayLink OneWayLink217 = new OneWayLink(NodePerlinTimeBased31, "Out", NodeMapFromToRange33, "In", true, false, false);
-			INodeOneWayLink OneWayLink218 = new OneWayLink(NodeMapFromToRange33, "Out", NodeMultiplyFloat33, "B", true, false, false);
+			var OneWayLink216 = new OneWayLink(NodeInverseFloat7, "Out", NodeColorHSB12, "S", true, false, false);
+			var OneWayLink217 = new OneWayLink(NodePerlinTimeBased31, "Out", NodeMapFromToRange33, "In", true, false, false);
+			var OneWayLink218 = new OneWayLink(NodeMapFromToRange33, "Out", NodeMultiplyFloat33, "B", true, false, false);
 			// The eased brightness is compared with the fixed 0.05 on A, and the result drives
 			// SetOffCommand. Very low brightness settings therefore switch the light command to
 			// off rather than sending a near-black colour.
-			INodeOneWayLink OneWayLink219 = new OneWayLink(NodeConditionalFloat28, "Out", NodeLightCommandProducerTime5, "SetOffCommand", true, false, false);
-			INodeOneWayLink OneWayLink220 = new OneWayLink(NodeGradientRamp7, "Color", NodeColorSwatchInteger15, "Color", true, false, false);
-			INodeOneWayLink OneWayLink221 = new OneWayLink(NodePerlinTimeBased32, "Out", NodeGradientRamp7, "Select", true, false, false);
-			INodeOneWayLink OneWayLink222 = new OneWayLink(NodeGradientRamp8, "Color", NodeColorSwatchInteger16, "Color", true, false, false);
-			INodeOneWayLink OneWayLink223 = new OneWayLink(NodePerlinTimeBased33, "Out", NodeGradientRamp8, "Select", true, false, false);
-			INodeOneWayLink OneWayLink224 = new OneWayLink(NodeColorHSB13, "Color", NodeColorSwitch5, "Color1", true, false, false);
-			INodeOneWayLink OneWayLink225 = new OneWayLink(NodeColorHSB14, "Color", NodeColorSwitch5, "Color2", true, false, false);
-			INodeOneWayLink OneWayLink226 = new OneWayLink(NodeColorSwitch5, "Color", NodeColorSwitch6, "Color0", true, false, false);
-			INodeOneWayLink OneWayLink227 = new OneWayLink(NodeColorHSB12, "Color", NodeColorSwitch6, "Color1", true, false, false);
+			var OneWayLink219 = new OneWayLink(NodeConditionalFloat28, "Out", NodeLightCommandProducerTime5, "SetOffCommand", true, false, false);
+			var OneWayLink220 = new OneWayLink(NodeGradientRamp7, "Color", NodeColorSwatchInteger15, "Color", true, false, false);
+			var OneWayLink221 = new OneWayLink(NodePerlinTimeBased32, "Out", NodeGradientRamp7, "Select", true, false, false);
+			var OneWayLink222 = new OneWayLink(NodeGradientRamp8, "Color", NodeColorSwatchInteger16, "Color", true, false, false);
+			var OneWayLink223 = new OneWayLink(NodePerlinTimeBased33, "Out", NodeGradientRamp8, "Select", true, false, false);
+			var OneWayLink224 = new OneWayLink(NodeColorHSB13, "Color", NodeColorSwitch5, "Color1", true, false, false);
+			var OneWayLink225 = new OneWayLink(NodeColorHSB14, "Color", NodeColorSwitch5, "Color2", true, false, false);
+			var OneWayLink226 = new OneWayLink(NodeColorSwitch5, "Color", NodeColorSwitch6, "Color0", true, false, false);
+			var OneWayLink227 = new OneWayLink(NodeColorHSB12, "Color", NodeColorSwitch6, "Color1", true, false, false);
 			// The Manual Sky Color boolean is the switch index. False (the default) sends the
 			// preset-driven colour through Color0. True sends the manual sky colour from
 			// NodeColorHSB12 through Color1.
-			INodeOneWayLink OneWayLink228 = new OneWayLink(ManualSkyColor14, "Active", NodeColorSwitch6, "Index", true, false, false);
-			INodeOneWayLink OneWayLink229 = new OneWayLink(NodePerlinTimeBased34, "Out", NodeLerpFloat5, "From", true, false, false);
-			INodeOneWayLink OneWayLink230 = new OneWayLink(NodePerlinTimeBased35, "Out", NodeLerpFloat5, "Mix", true, false, false);
-			INodeOneWayLink OneWayLink231 = new OneWayLink(NodeLerpFloat5, "Out", NodeMapFromToRange34, "In", true, false, false);
+			var OneWayLink228 = new OneWayLink(ManualSkyColor14, "Active", NodeColorSwitch6, "Index", true, false, false);
+			var OneWayLink229 = new OneWayLink(NodePerlinTimeBased34, "Out", NodeLerpFloat5, "From", true, false, false);
+			var OneWayLink230 = new OneWayLink(NodePerlinTimeBased35, "Out", NodeLerpFloat5, "Mix", true, false, false);
+			var OneWayLink231 = new OneWayLink(NodeLerpFloat5, "Out", NodeMapFromToRange34, "In", true, false, false);
 			// Default-colour saturation is a lerp from noise (NodePerlinTimeBased34) to the
 			// gradient's own saturation, mixed by a second noise source. The result is then mapped
 			// onto 0.7..1, so these colours never drop below 0.7 saturation.
-			INodeOneWayLink OneWayLink232 = new OneWayLink(NodeColorToHsb6, "S", NodeLerpFloat5, "To", true, false, false);
+			var OneWayLink232 = new OneWayLink(NodeColorToHsb6, "S", NodeLerpFloat5, "To", true, false, false);
 			// Mapping onto 0.7..1 turns a lerp output of 0 into 0.7 and 0.5 into 0.85.
-			INodeOneWayLink OneWayLink233 = new OneWayLink(NodeMapFromToRange34, "Out", NodeColorHSB15, "S", true, false, false);
-			INodeOneWayLink OneWayLink234 = new OneWayLink(NodeColorToHsb6, "H", NodeColorHSB15, "H", true, false, false);
+			var OneWayLink233 = new OneWayLink(NodeMapFromToRange34, "Out", NodeColorHSB15, "S", true, false, false);
+			var OneWayLink234 = new OneWayLink(NodeColorToHsb6, "H", NodeColorHSB15, "H", true, false, false);
 			// The default chain is rebuilt as HSB: gradient hue, the lerped saturation and the
 			// shared brightness. The result enters the preset switch as Color0.
-			INodeOneWayLink OneWayLink235 = new OneWayLink(NodeColorHSB15, "Color", NodeColorSwitch5, "Color0", true, false, false);
-			INodeOneWayLink OneWayLink236 = new OneWayLink(NodeMapFromToRange35, "Out", NodeColorHSB15, "B", true, false, false);
-			INodeOneWayLink OneWayLink237 = new OneWayLink(NodeMapFromToRange35, "Out", NodeColorHSB13, "B", true, false, false);
+			var OneWayLink235 = new OneWayLink(NodeColorHSB15, "Color", NodeColorSwitch5, "Color0", true, false, false);
+			var OneWayLink236 = new OneWayLink(NodeMapFromToRange35, "Out", NodeColorHSB15, "B", true, false, false);
+			var OneWayLink237 = new OneWayLink(NodeMapFromToRange35, "Out", NodeColorHSB13, "B", true, false, false);
 			// One brightness source fans out to NodeColorHSB15, 13, 12 and 14. All preset colours
 			// and the manual sky colour share the same B value.
-			INodeOneWayLink OneWayLink238 = new OneWayLink(NodeMapFromToRange35, "Out", NodeColorHSB12, "B", true, false, false);
-			INodeOneWayLink OneWayLink239 = new OneWayLink(NodeMapFromToRange35, "Out", NodeColorHSB14, "B", true, false, false);
+			var OneWayLink238 = new OneWayLink(NodeMapFromToRange35, "Out", NodeColorHSB12, "B", true, false, false);
+			var OneWayLink239 = new OneWayLink(NodeMapFromToRange35, "Out", NodeColorHSB14, "B", true, false, false);
 			// The user brightness slider passes through a custom ease curve before any mapping, so
 			// the slider position and the resulting brightness are not proportional.
-			INodeOneWayLink OneWayLink240 = new OneWayLink(BgBrightness14, "Out", NodeCustomEaseValue3, "Input", true, false, false);
+			var OneWayLink240 = new OneWayLink(BgBrightness14, "Out", NodeCustomEaseValue3, "Input", true, false, false);
 			// The eased brightness is mapped onto 0.005..1 before it becomes the B channel of all
 			// four HSB colours. For example, an eased value of 0 gives 0.005 and 0.5 gives 0.5025,
 			// so the B channel itself never reaches zero.
-			INodeOneWayLink OneWayLink241 = new OneWayLink(NodeCustomEaseValue3, "Output", NodeMapFromToRange35, "In", true, false, false);
+			var OneWayLink241 = new OneWayLink(NodeCustomEaseValue3, "Output", NodeMapFromToRange35, "In", true, false, false);
 			// The same eased value feeds both the brightness mapping and the off threshold, so
 			// changing the ease curve moves the point at which the lights turn off.
-			INodeOneWayLink OneWayLink242 = new OneWayLink(NodeCustomEaseValue3, "Output", NodeConditionalFloat28, "B", true, false, false);
-			INodeOneWayLink OneWayLink243 = new OneWayLink(NodeLerpFloat6, "Out", NodeMapFromToRange36, "In", true, false, false);
+			var OneWayLink242 = new OneWayLink(NodeCustomEaseValue3, "Output", NodeConditionalFloat28, "B", true, false, false);
+			var OneWayLink243 = new OneWayLink(NodeLerpFloat6, "Out", NodeMapFromToRange36, "In", true, false, false);
 			// The eerie colour keeps its gradient hue. Its saturation is lerped toward the
 			// gradient saturation, mapped onto 0.7..1, and the colour enters the preset switch as
 			// Color1.
-			INodeOneWayLink OneWayLink244 = new OneWayLink(NodeMapFromToRange36, "Out", NodeColorHSB13, "S", true, false, false);
-			INodeOneWayLink OneWayLink245 = new OneWayLink(NodeGradientRamp7, "Color", NodeColorToHsb7, "Color", true, false, false);
-			INodeOneWayLink OneWayLink246 = new OneWayLink(NodeColorToHsb7, "H", NodeColorHSB13, "H", true, false, false);
-			INodeOneWayLink OneWayLink247 = new OneWayLink(NodeColorToHsb7, "S", NodeLerpFloat6, "To", true, false, false);
-			INodeOneWayLink OneWayLink248 = new OneWayLink(NodeLerpFloat7, "Out", NodeMapFromToRange37, "In", true, false, false);
+			var OneWayLink244 = new OneWayLink(NodeMapFromToRange36, "Out", NodeColorHSB13, "S", true, false, false);
+			var OneWayLink245 = new OneWayLink(NodeGradientRamp7, "Color", NodeColorToHsb7, "Color", true, false, false);
+			var OneWayLink246 = new OneWayLink(NodeColorToHsb7, "H", NodeColorHSB13, "H", true, false, false);
+			var OneWayLink247 = new OneWayLink(NodeColorToHsb7, "S", NodeLerpFloat6, "To", true, false, false);
+			var OneWayLink248 = new OneWayLink(NodeLerpFloat7, "Out", NodeMapFromToRange37, "In", true, false, false);
 			// The attack colour is built the same way from NodeGradientRamp8 and enters the preset
 			// switch as Color2.
-			INodeOneWayLink OneWayLink249 = new OneWayLink(NodeMapFromToRange37, "Out", NodeColorHSB14, "S", true, false, false);
-			INodeOneWayLink OneWayLink250 = new OneWayLink(NodeGradientRamp8, "Color", NodeColorToHsb8, "Color", true, false, false);
-			INodeOneWayLink OneWayLink251 = new OneWayLink(NodeColorToHsb8, "H", NodeColorHSB14, "H", true, false, false);
-			INodeOneWayLink OneWayLink252 = new OneWayLink(NodeColorToHsb8, "S", NodeLerpFloat7, "To", true, false, false);
-			INodeOneWayLink OneWayLink253 = new OneWayLink(NodeGradientRamp5, "Color", NodeColorSwatchInteger13, "Color", true, false, false);
-			INodeOneWayLink OneWayLink254 = new OneWayLink(NodeGradientRamp5, "Color", NodeColorToHsb6, "Color", true, false, false);
+			var OneWayLink249 = new OneWayLink(NodeMapFromToRange37, "Out", NodeColorHSB14, "S", true, false, false);
+			var OneWayLink250 = new OneWayLink(NodeGradientRamp8, "Color", NodeColorToHsb8, "Color", true, false, false);
+			var OneWayLink251 = new OneWayLink(NodeColorToHsb8, "H", NodeColorHSB14, "H", true, false, false);
+			var OneWayLink252 = new OneWayLink(NodeColorToHsb8, "S", NodeLerpFloat7, "To", true, false, false);
+			var OneWayLink253 = new OneWayLink(NodeGradientRamp5, "Color", NodeColorSwatchInteger13, "Color", true, false, false);
+			var OneWayLink254 = new OneWayLink(NodeGradientRamp5, "Color", NodeColorToHsb6, "Color", true, false, false);
 			// Every colour reaching the bulbs passes through ColorSwitch6, so this link is the
 			// only route from the colour chains to the light command producer.
-			INodeOneWayLink OneWayLink255 = new OneWayLink(NodeColorSwitch6, "Color", NodeLightCommandProducerTime5, "Color", true, false, false);
+			var OneWayLink255 = new OneWayLink(NodeColorSwitch6, "Color", NodeLightCommandProducerTime5, "Color", true, false, false);
 			// The preset index selects among the three per-preset colours on ColorSwitch5: Color0
 			// is the default gradient chain, Color1 the eerie chain, Color2 the attack chain. This
 			// only lines up while the UIPresetNames order stays Default, Eerie, Attack. Color3 is
 			// a fixed colour and Color4 is 0, so an index of 3 or 4 would not follow any gradient.
-			INodeOneWayLink OneWayLink256 = new OneWayLink(NodePresetIndex10, "PIndex", NodeColorSwitch5, "Index", true, false, false);
+			var OneWayLink256 = new OneWayLink(NodePresetIndex10, "PIndex", NodeColorSwitch5, "Index", true, false, false);
 			// The eerie and attack saturation lerps share the same two noise sources as the
 			// default chain, so all three presets vary their saturation in step.
-			INodeOneWayLink OneWayLink257 = new OneWayLink(NodePerlinTimeBased35, "Out", NodeLerpFloat6, "Mix", true, false, false);
-			INodeOneWayLink OneWayLink258 = new OneWayLink(NodePerlinTimeBased34, "Out", NodeLerpFloat6, "From", true, false, false);
-			INodeOneWayLink OneWayLink259 = new OneWayLink(NodePerlinTimeBased35, "Out", NodeLerpFloat7, "Mix", true, false, false);
-			INodeOneWayLink OneWayLink260 = new OneWayLink(NodePerlinTimeBased34, "Out", NodeLerpFloat7, "From", true, false, false);
+			var OneWayLink257 = new OneWayLink(NodePerlinTimeBased35, "Out", NodeLerpFloat6, "Mix", true, false, false);
+			var OneWayLink258 = new OneWayLink(NodePerlinTimeBased34, "Out", NodeLerpFloat6, "From", true, false, false);
+			var OneWayLink259 = new OneWayLink(NodePerlinTimeBased35, "Out", NodeLerpFloat7, "Mix", true, false, false);
+			var OneWayLink260 = new OneWayLink(NodePerlinTimeBased34, "Out", NodeLerpFloat7, "From", true, false, false);
 			// The muteAll boolean acts as a numeric factor. While it is active, MasterVolume
 			// passes through unchanged (1 × 1 = 1 at defaults). When it is switched off, the
 			// product sent to the mixer drops to 0.
-			INodeOneWayLink OneWayLink261 = new OneWayLink(MuteAll14, "Active", NodeMultiplyFloat34, "A", true, false, false);
-			INodeOneWayLink OneWayLink262 = new OneWayLink(MasterVolume14, "Out", NodeMultiplyFloat34, "B", true, false, false);
+			var OneWayLink261 = new OneWayLink(MuteAll14, "Active", NodeMultiplyFloat34, "A", true, false, false);
+			var OneWayLink262 = new OneWayLink(MasterVolume14, "Out", NodeMultiplyFloat34, "B", true, false, false);
 			// The mixer takes its master volume only from this product. Per-sound volumes are set
 			// on each player, and this value scales the whole scene.
-			INodeOneWayLink OneWayLink263 = new OneWayLink(NodeMultiplyFloat34, "Out", NodeMixerSolution11, "MasterVolume", true, false, false);
+			var OneWayLink263 = new OneWayLink(NodeMultiplyFloat34, "Out", NodeMixerSolution11, "MasterVolume", true, false, false);
 			// GuidID values are assigned only after all links exist and differ from the
 			// PrefsGuidIDs. Presets and saved prefs are keyed on the PrefsGuidIDs.
 			TimeLoop15.GuidID = "Nc2f046e5912b4854a4939d9c3eeee6ae";

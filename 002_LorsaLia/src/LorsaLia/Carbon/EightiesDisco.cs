@@ -15,8 +15,6 @@ using Carbon.Nodes.Visualize;
 using LorsaLia.Carbon;
 using MelnoVex.LibPortable.LightCommands;
 using MelnoVex.LibPortable.Redbus;
-using Microsoft.Practices.ObjectBuilder2;
-using NodesData.Converter;
 using Carbon.Nodes.AppRuntime;
 using Events;
 using Carbon.Nodes.Base;
@@ -56,7 +54,7 @@ public class EightiesDisco : NodeGraphBase
     TimeLoop8.ExportToIOS = true;
     AddNode(TimeLoop8);
     var NodeLightPlatform1 = new NodeLightPlatform();
-    NodeLightPlatform1.Platform = LightCmdFactory.ApiPlatform.Carbon;
+    NodeLightPlatform1.Platform = LightCmdFactory.ApiPlatform.Hue;
     NodeLightPlatform1.Name = "Light Platform"; 
     NodeLightPlatform1.Tag = ""; 
     NodeLightPlatform1.Category = ""; 
@@ -70,8 +68,8 @@ public class EightiesDisco : NodeGraphBase
     MoodPalette6.Priority = 0;
     MoodPalette6.B = 1f;
     MoodPalette6.S = 1f;
-    MoodPalette6.SameColorMode = SameColorEnum.Keep;
-    MoodPalette6.TransitionMode = TransitionTypeEnum.None;
+    MoodPalette6.SameColorMode = SameColorEnum.Sometimes;
+    MoodPalette6.TransitionMode = TransitionTypeEnum.Snap;
     MoodPalette6.CycleTime = 5;
     MoodPalette6.Name = "Mood Palette"; 
     MoodPalette6.Tag = "Player"; 

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Carbon.Json;
 using Carbon.Nodes;
-using Carbon.Nodes.Utilities;
 using Newtonsoft.Json;
 using Carbon.Nodes.AppRuntime;
 
@@ -29,10 +27,10 @@ namespace LorsaLia.Carbon
             Preload = false;
             // Single-quoted JSON is accepted by Newtonsoft. The Int32Converter is passed for
             // whole-number values; BoughtScene starts false.
-            CustomDataDefault = JsonConvert.DeserializeObject<Dictionary<string, object>>(@"{'BoughtScene':false,'IAPProductID':'iAP_EnigmaticCastle'}", new global::Carbon.Nodes.JsonConverters.Int32Converter());
+            CustomDataDefault = JsonConvert.DeserializeObject<Dictionary<string, object>>(@"{'BoughtScene':false,'IAPProductID':'iAP_EnigmaticCastle'}", new global::Nodes.JsonConverters.Int32Converter());
             // CustomData is parsed separately from the same text as CustomDataDefault, so the two
             // dictionaries start equal but are distinct objects.
-            CustomData = JsonConvert.DeserializeObject<Dictionary<string, object>>(@"{'BoughtScene':false,'IAPProductID':'iAP_EnigmaticCastle'}", new global::Carbon.Nodes.JsonConverters.Int32Converter());
+            CustomData = JsonConvert.DeserializeObject<Dictionary<string, object>>(@"{'BoughtScene':false,'IAPProductID':'iAP_EnigmaticCastle'}", new global::Nodes.JsonConverters.Int32Converter());
             Index = 5;
             NodesCountInSolution = 223;
         }

@@ -5,7 +5,7 @@ using Nodes.JsonConverters;
 
 namespace LorsaLia.Carbon
 {
-	public class ForlornCathedral : NodeGraphBase
+	public partial class ForlornCathedral : NodeGraphBase
 	{
 		public override void Prepare()
 		{

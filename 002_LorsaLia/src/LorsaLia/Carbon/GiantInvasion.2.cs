@@ -1,13 +1,6 @@
 using Carbon.Nodes.AppControls;
 using Carbon.Nodes.AppRuntime;
-using Carbon.Nodes.ControlFlow;
-using Carbon.Nodes.DataTypes;
-using Carbon.Nodes.IoT;
-using Carbon.Nodes.List;
-using Carbon.Nodes.Music;
-using Carbon.Nodes.Text;
 using Carbon.Nodes.Time;
-using Carbon.Nodes.UI;
 
 namespace LorsaLia.Carbon
 {

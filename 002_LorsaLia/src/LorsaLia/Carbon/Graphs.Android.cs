@@ -3,7 +3,7 @@ namespace LorsaLia.Carbon
     using System;
     using System.Collections.Generic;
     using Carbon;
-    using Carbon.Nodes;
+    using global::Carbon.Nodes;
     public partial class TombOfHorror : global::Carbon.Nodes.AppRuntime.NodeGraphBase
     {
         public override void Prepare()

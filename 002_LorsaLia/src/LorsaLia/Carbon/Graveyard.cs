@@ -8,7 +8,7 @@ using Carbon.Nodes.AppRuntime;
     namespace LorsaLia.Carbon
     {   
       
-        public class Graveyard :NodeGraphBase
+        public partial class Graveyard :NodeGraphBase
         {
         
             /// <summary>

@@ -3,7 +3,6 @@ using Carbon.Nodes.AppControls;
 using Carbon.Nodes.AppRuntime;
 using Carbon.Nodes.Audio;
 using Carbon.Nodes.Time;
-using Carbon.Nodes.TV;
 
 namespace LorsaLia.Carbon
 {

@@ -1,4 +1,3 @@
-using Carbon.Colors;
 using Carbon.Nodes;
 using Carbon.Nodes.AppRuntime;
 

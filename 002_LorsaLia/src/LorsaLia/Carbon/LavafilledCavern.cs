@@ -10,7 +10,7 @@ namespace LorsaLia.Carbon
     /// One prepackaged scene; Prepare fills every field, leaving unused slots as empty strings
     /// rather than null.
     /// </summary>
-    public class LavafilledCavern : global::Carbon.Nodes.AppRuntime.NodeGraphBase
+    public partial class LavafilledCavern : global::Carbon.Nodes.AppRuntime.NodeGraphBase
     {
         public override void Prepare()
         {

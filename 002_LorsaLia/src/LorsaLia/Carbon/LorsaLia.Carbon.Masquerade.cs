@@ -339,7 +339,7 @@ namespace LorsaLia.Carbon
             // The Tempo attribute of the music stream is set to 20 when the fade-out phase is
             // reached.
             dp.Value = 20f;
-            dp.ChangeWhen = Nodes.Nodes.Audio.NodeBassChangeAttr.ChangeAtLifeCycle.FadeOut;
+            dp.ChangeWhen = global::Nodes.Nodes.Audio.NodeBassChangeAttr.ChangeAtLifeCycle.FadeOut;
             dp.Attr = ManagedBass.ChannelAttribute.Tempo;
             dp.Name = "Bass Change Attr";
             dp.Tag = "";
@@ -1269,7 +1269,7 @@ namespace LorsaLia.Carbon
             uy.PrefsGuidID = "Nb2444dc81e8541a2af61251a0918cc93";
             // Only the most recently playing solution may send commands to the Hue platform.
             uy.OnlyAllowLastPlayingSolution = true;
-            uy.Platform = MelnoVex.LibPortable.LightCommands.LightCmdFactory.ApiPlatform.HUE;
+            uy.Platform = MelnoVex.LibPortable.LightCommands.LightCmdFactory.ApiPlatform.Hue;
             uy.Name = "Light Platform";
             uy.Tag = "";
             uy.Category = "";
@@ -1326,7 +1326,7 @@ namespace LorsaLia.Carbon
             vc.LifeSpan = 0;
             vc.CurrentlyPlaying = 0;
             vc.DiscardLowerPriorityKeysWhenPlaying = false;
-            vc.TransitionType = global::Carbon.Nodes.Light.NodeLightCommandProducerTime.TransitionTypes.Static;
+            vc.TransitionType = global::Carbon.Nodes.Light.NodeLightCommandProducerTime.TransitionTypes.Snap;
             vc.Name = "Color 2 LightCmd Time";
             vc.Tag = "";
             vc.Category = "";

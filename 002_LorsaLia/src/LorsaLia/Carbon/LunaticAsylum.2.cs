@@ -2,19 +2,11 @@ using System.Dynamic;
 using System.Runtime.Serialization.Formatters.Binary;
 using Carbon.Nodes.AppControls;
 using Carbon.Nodes.AppRuntime;
-using Carbon.Nodes.Audio2;
 using Carbon.Nodes.Base;
-using Carbon.Nodes.Bridge;
 using Carbon.Nodes.Conditional;
-using Carbon.Nodes.Converters;
 using Carbon.Nodes.Events;
 using Carbon.Nodes.Interfaces;
-using Carbon.Nodes.JsonConverters;
-using Carbon.Nodes.Lights;
-using Carbon.Nodes.Manual;
-using Carbon.Nodes.Misc;
 using Carbon.Nodes.Time;
-using Carbon.UIHelpers;
 
 
 namespace LorsaLia.Carbon {

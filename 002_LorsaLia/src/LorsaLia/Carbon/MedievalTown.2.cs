@@ -1,12 +1,9 @@
 using Newtonsoft.Json;
-using Plugin.CurrentActivity;
-using Xamarin.Essentials;
 using Android.OS;
 using ManagedBass;
 using Carbon.Nodes.AppControls;
 using Carbon.Nodes.AppRuntime;
 using Carbon.Nodes.Time;
-using AppCore;
 
 
 namespace LorsaLia.Carbon

@@ -3,15 +3,10 @@ using System.Collections.Generic;
 using System.Collections.Concurrent;
 using Nodes.JsonConverters;
 using Newtonsoft.Json;
-using Carbon.Nodes.RendererSystem.RenderUnits;
 using ManagedBass;
-using Nodes.Containers;
 using Carbon;
 using Carbon.Nodes;
-using Carbon.Nodes.RendererSystem;
 using Carbon.Nodes.AppRuntime;
-using Carbon.Nodes.RendererSystem.RenderUnits.PostProcessingUnits;
-using Plugin.CurrentActivity;
 
 namespace LorsaLia.Carbon
 {

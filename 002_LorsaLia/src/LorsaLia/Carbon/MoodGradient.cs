@@ -14,8 +14,6 @@ using Carbon.Nodes.Time;
 using Carbon.Nodes.Visualize;
 using MelnoVex.LibPortable.LightCommands;
 using MelnoVex.LibPortable.Redbus;
-using Microsoft.Practices.ObjectBuilder2;
-using NodesData.Converter;
 using Carbon.Nodes.AppRuntime;
 using Events;
 using Carbon.Nodes.Base;
@@ -53,7 +51,7 @@ public class MoodGradient : NodeGraphBase
     TimeLoop4.PublicVariable = true; 
     AddNode(TimeLoop4);
     var NodeLightPlatform1 = new NodeLightPlatform();
-    NodeLightPlatform1.Platform = LightCmdFactory.ApiPlatform.Carbon;
+    NodeLightPlatform1.Platform = LightCmdFactory.ApiPlatform.Hue;
     NodeLightPlatform1.Name = "Light Platform"; 
     NodeLightPlatform1.Tag = ""; 
     NodeLightPlatform1.Category = ""; 
@@ -68,10 +66,10 @@ public class MoodGradient : NodeGraphBase
 }");
     MoodGradient1.B = 1f;
     MoodGradient1.S = 1f;
-    MoodGradient1.SameColorMode = SameColorEnum.Allow;
+    MoodGradient1.SameColorMode = SameColorEnum.Sometimes;
     // Random transitions together with SameColorMode Allow mean that consecutive steps may land on
     // the same colour.
-    MoodGradient1.TransitionMode = TransitionTypeEnum.Random;
+    MoodGradient1.TransitionMode = TransitionTypeEnum.Normal;
     MoodGradient1.CycleTime = 5;
     MoodGradient1.Complementary = false;
     MoodGradient1.Name = "Mood Gradient"; 

@@ -4,7 +4,6 @@ using Carbon;
 using Carbon.Nodes;
 using Carbon.Nodes.AppRuntime;
 using Nodes;
-using Nodes.System;
 using Nodes.Data;
 
 namespace LorsaLia.Carbon 

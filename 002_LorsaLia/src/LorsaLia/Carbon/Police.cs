@@ -14,8 +14,6 @@ using Carbon.Nodes.Time;
 using LorsaLia.Carbon;
 using MelnoVex.LibPortable.LightCommands;
 using MelnoVex.LibPortable.Redbus;
-using Microsoft.Practices.ObjectBuilder2;
-using NodesData.Converter;
 using Carbon.Nodes.AppRuntime;
 using Events;
 using Carbon.Nodes.Base;
@@ -51,7 +49,7 @@ public class Police : NodeGraphBase
     TimeLoop9.ExportToIOS = true;
     AddNode(TimeLoop9);
     var NodeLightPlatform1 = new NodeLightPlatform();
-    NodeLightPlatform1.Platform = LightCmdFactory.ApiPlatform.Carbon;
+    NodeLightPlatform1.Platform = LightCmdFactory.ApiPlatform.Hue;
     NodeLightPlatform1.Name = "Light Platform"; 
     NodeLightPlatform1.Tag = ""; 
     NodeLightPlatform1.Category = ""; 
@@ -78,8 +76,8 @@ public class Police : NodeGraphBase
     MoodPalette2.Priority = 0;
     MoodPalette2.B = 1f;
     MoodPalette2.S = 1f;
-    MoodPalette2.SameColorMode = SameColorEnum.Keep;
-    MoodPalette2.TransitionMode = TransitionTypeEnum.None;
+    MoodPalette2.SameColorMode = SameColorEnum.Sometimes;
+    MoodPalette2.TransitionMode = TransitionTypeEnum.Snap;
     MoodPalette2.CycleTime = 5;
     MoodPalette2.Name = "Mood Palette"; 
     MoodPalette2.Tag = "Player"; 

@@ -1,22 +1,9 @@
 namespace LorsaLia.Carbon
 {
 	using global::Carbon.Nodes;
-	using global::Carbon.Renderer;
 	using global::Carbon.Nodes.AppControls;
 	using global::Carbon.Nodes.AppRuntime;
-	using global::Carbon.Nodes.Binary;
-	using global::Carbon.Nodes.Compare;
-	using global::Carbon.Nodes.Debugging;
-	using global::Carbon.Nodes.Lighting;
-	using global::Carbon.Nodes.Logic;
-	using global::Carbon.Nodes.Math;
-	using global::Carbon.Nodes.Object;
-	using global::Carbon.Nodes.Rendering;
-	using global::Carbon.Nodes.Shaders;
-	using global::Carbon.Nodes.Threading;
 	using global::Carbon.Nodes.Time;
-	using global::Carbon.Nodes.Utility;
-	using global::Carbon.Nodes.Vector;
 	using System;
 	using System.Collections.Concurrent;
 	#region PUBLIC-CLASS 

@@ -1,10 +1,8 @@
 using System.Runtime.CompilerServices;
 using Newtonsoft.Json;
-using Nodes.State;
 using System;
 using System.Collections.Generic;
 using Nodes;
-using Nodes.Collections;
 
 
 namespace LorsaLia.Carbon

@@ -1,19 +1,13 @@
-using Carbon.Json;
 using CoreSharedLibraryv2;
 using Carbon.Nodes;
 using Newtonsoft.Json;
-using static LorsaLia.MainActivity;
 using System.Timers;
-using Android.Bluetooth;
-using AppCoreV2;
-using LibDroid;
 using Android.Views;
 using LorsaLia;
-using static LorsaLia.EffectsFrag;
-using Nodes = Carbon.Nodes;
 
 namespace LorsaLia.Carbon
 {
+	using Nodes = global::Carbon.Nodes;
 	public partial class SoggySwamp : Nodes.AppRuntime.NodeGraphBase
     {
 		/// <summary>

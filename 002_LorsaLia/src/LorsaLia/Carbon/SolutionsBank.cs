@@ -1,7 +1,8 @@
 using System;
 using System.Linq;
+using System.Collections.Generic;
 using Android.Content.Res;
-using LorsaLia.Carbon.Events;
+using Events;
 using Carbon.Nodes.AppRuntime;
 using Carbon.Nodes.AppRuntime.Events;
 using MelnoVex.LibPortable.Redbus;
@@ -68,6 +69,17 @@ namespace LorsaLia.Carbon
         public NodeGraphBase solution_ScenePreviews;
 
         /// <summary>
+        /// The program's light scenes come after the 35 ambient scenes, in the order of the app's
+        /// theme lists: index = 35 + the theme's solution number (ColorGradient 2 -> 37, ...).
+        /// </summary>
+        public NodeGraphBase solution_Disco;
+        public NodeGraphBase solution_Strobe;
+        public NodeGraphBase solution_ColorGradient;
+        public NodeGraphBase solution_Beat;
+        public NodeGraphBase solution_UserPalette;
+        private List<NodeGraphBase> lightScenes = new List<NodeGraphBase>();
+
+        /// <summary>
         /// These index fields are public and can be changed, but the Start methods below publish
         /// literal numbers, so editing a field does not change what those methods start.
         /// </summary>
@@ -106,6 +118,11 @@ namespace LorsaLia.Carbon
         public int IndexSunkenCity = 32;
         public int IndexChinaTown = 33;
         public int IndexRagingRiver = 34;
+        public int IndexDisco = 35;
+        public int IndexStrobe = 36;
+        public int IndexColorGradient = 37;
+        public int IndexBeat = 47;
+        public int IndexUserPalette = 50;
 
         /// <summary>
         /// One flag per graph. A flag is set only after that graph's Setup and asset caching both
@@ -149,6 +166,7 @@ namespace LorsaLia.Carbon
         private bool Settings_Initialized;
         private bool SingleShots_Initialized;
         private bool ScenePreviews_Initialized;
+        private bool LightScenes_Initialized;
         
         /// <summary>
         /// Private constructor with a static readonly instance makes this a single shared bank;
@@ -305,6 +323,22 @@ namespace LorsaLia.Carbon
         
         public void StartRagingRiver() {
             RedEventBus.Instance.Publish(new StartPlayingSolution(34));
+        }
+
+        public void StartDisco() {
+            RedEventBus.Instance.Publish(new StartPlayingSolution(35));
+        }
+
+        public void StartStrobe() {
+            RedEventBus.Instance.Publish(new StartPlayingSolution(36));
+        }
+
+        public void StartBeat() {
+            RedEventBus.Instance.Publish(new StartPlayingSolution(47));
+        }
+
+        public void StartUserPalette() {
+            RedEventBus.Instance.Publish(new StartPlayingSolution(50));
         }
         
         /// <summary>
@@ -550,6 +584,26 @@ namespace LorsaLia.Carbon
                 AddSolution(@"RagingRiver", solution_RagingRiver);
                 solution_RagingRiver.Prepare();
             }
+            if (LightScenes_Initialized == false)
+            {
+                lightScenes.Clear();
+                solution_Disco = AddLightScene(35, @"Disco", new Disco());
+                solution_Strobe = AddLightScene(36, @"Strobe", new Strobe());
+                solution_ColorGradient = AddLightScene(37, @"ColorGradient", new ColorGradient());
+                AddLightScene(38, @"Sunrise", new Sunrise());
+                AddLightScene(39, @"LoveShack", new LoveShack());
+                AddLightScene(40, @"CandleLight", new CandleLight());
+                AddLightScene(41, @"Reggae", new Reggae());
+                AddLightScene(42, @"RainDrops", new RainDrops());
+                AddLightScene(43, @"EightiesDisco", new EightiesDisco());
+                AddLightScene(44, @"Police", new Police());
+                AddLightScene(45, @"ChristmasFX", new ChristmasFX());
+                AddLightScene(46, @"Complementary", new Complementary());
+                solution_Beat = AddLightScene(47, @"Beat", new Beat());
+                AddLightScene(48, @"MoodGradient", new MoodGradient());
+                AddLightScene(49, @"BitmapToPalette", new BitmapToPalette());
+                solution_UserPalette = AddLightScene(50, @"UserPalette", new UserPalette());
+            }
             // Settings, SingleShots and ScenePreviews are prepared but never passed to
             // AddSolution, so they are not in Solutions or SolutionsDictionary and have no start
             // index.
@@ -569,6 +623,16 @@ namespace LorsaLia.Carbon
                 solution_ScenePreviews.Prepare();
             }
             
+            // The light scenes are set up first, so they are ready before the last loading event.
+            if (LightScenes_Initialized == false)
+            {
+                foreach (NodeGraphBase scene in lightScenes)
+                {
+                    scene.Setup();
+                    FxFilesCache.CacheAllFxFilesLocatedInAssets(scene, assets);
+                }
+                LightScenes_Initialized = true;
+            }
             // Only the first three scenes and the three extra graphs are checked for startup
             // loading. A scene later in the list is never loaded here, even if its Preload is
             // true.
@@ -1192,6 +1256,14 @@ namespace LorsaLia.Carbon
         /// the dictionary skips a title it already holds, so the first registration under a title
         /// wins.
         /// </summary>
+        private NodeGraphBase AddLightScene(int index, string title, NodeGraphBase solution) {
+            solution.Index = index;
+            AddSolution(title, solution);
+            solution.Prepare();
+            lightScenes.Add(solution);
+            return solution;
+        }
+
         private void AddSolution(string title, NodeGraphBase solution) {
             if(!Solutions.Contains(solution))
                 Solutions.Add(solution);

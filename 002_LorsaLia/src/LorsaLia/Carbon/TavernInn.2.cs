@@ -1,13 +1,8 @@
 using Carbon;
-using Carbon.Protocol;
-using Carbon.Json;
 using Carbon.Nodes;
 using Carbon.Nodes.AppControls;
-using Carbon.Nodes.AppControls.LayoutGraphs;
 using Carbon.Nodes.AppRuntime;
-using Carbon.Nodes.Media;
 using Carbon.Nodes.Time;
-using Carbon.Nodes.Web;
 using Carbon.Nodes.Light;
 
 namespace LorsaLia.Carbon

@@ -1,6 +1,5 @@
 using Carbon.Nodes.AppControls;
 using Carbon.Nodes.Time;
-using Carbon.Nodes.Easings;
 using Carbon.Nodes.AppRuntime;
 
 namespace LorsaLia.Carbon

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Nodes;
-using Tradfri.Nodes;
 using Vec = System.Numerics.Vector2;
 using Newtonsoft.Json;
 

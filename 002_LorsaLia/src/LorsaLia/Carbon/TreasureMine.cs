@@ -5,11 +5,7 @@ using System.Collections.Concurrent;
 using System.Xml.Serialization;
 using Newtonsoft.Json;
 using Carbon.Nodes.AppRuntime;
-using Carbon.Nodes.AppSignals;
-using Carbon.Nodes.CoreSignals;
 using Carbon.Nodes.Events;
-using Carbon.Platforms;
-using Nodes.Functions.Standard;
 using Carbon.Nodes.Nodes;
 using Nodes;
 

@@ -3,23 +3,16 @@ using Carbon.Nodes.Interfaces;
 using Carbon.Nodes.Base;
 using Newtonsoft.Json;
 using MelnoVex.LibPortable.LightCommands;
-using Carbon.Nodes.Nodes.LightControl.Data;
 using Carbon.Nodes.Nodes.HueDisco.Enum;
 using Carbon.Nodes.Time;
-using Carbon.Nodes.Economy;
 using MelnoVex.LibPortable.Redbus;
 using System.Threading.Tasks;
 using System.Collections.Generic;
 using Newtonsoft.Json.Linq;
 using JsonConverter = Newtonsoft.Json.JsonConverter;
 using Carbon.Nodes.Connectors;
-using Events = LorsaLia.Carbon.EventClasses;
 using NodeClasses = Carbon.Nodes.Time;
 using Carbon.Nodes.Nodes.HueDisco.Data;
-using Carbon.Nodes.ValueNodes;
-using MelnoVex.LibPortable.Utils;
-using MelnoVex.LibPortable.Serial;
-using NodeData = global::Carbon.Nodes.Data;
 using Carbon.Nodes;
 namespace LorsaLia.Carbon
 {

@@ -7,13 +7,9 @@ using Carbon.Nodes.Nodes.Effects.Data;
 using Carbon.Nodes.Nodes.Time;
 using Carbon.Nodes.Time;
 using Newtonsoft.Json;
-using MelnoVex.LibPortable.Utils;
 using System.Runtime.InteropServices.ComTypes;
-using Carbon.Nodes.Nodes.Numbers;
-using Carbon.Nodes.Nodes.Numbers.View;
 using Carbon.Nodes.Nodes.Effects;
 using Carbon.Nodes.AppRuntime;
-using Carbon.Nodes.Model;
 using Carbon.Nodes.AppControls;
 
 namespace LorsaLia.Carbon

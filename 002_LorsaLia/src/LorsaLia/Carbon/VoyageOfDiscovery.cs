@@ -3,11 +3,7 @@ using System.Collections.Generic;
 using Newtonsoft.Json;
 using Nodes;
 using Carbon.Nodes.AppRuntime;
-using Carbon.Nodes.AppRuntime.Types.Interfaces;
-using Carbon.Nodes.Acting;
 using Carbon.Nodes.Audio;
-using Carbon.Nodes.Shapes;
-using static Carbon.Globals;
 
 namespace LorsaLia.Carbon
 {

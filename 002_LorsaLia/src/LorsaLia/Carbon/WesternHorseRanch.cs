@@ -3,8 +3,6 @@ namespace LorsaLia.Carbon
     using global::Carbon;
     using global::Carbon.Nodes;
     using global::Carbon.Nodes.AppRuntime;
-    using global::Carbon.Nodes.Core;
-    using global::Carbon.Nodes.AppModels;
     using Nodes;
     using Nodes.JsonConverters;
     using System;

@@ -72,7 +72,11 @@ namespace Carbon.Nodes.AppRuntime
                         nodeLight.Enabled = false;
 
                 ActiveSolution = solution;
-                await solution.Play();
+                // Play(int) runs a scene's own Play; the state is kept here because the scenes'
+                // overrides don't set it, and NowPlayingSolution reads it.
+                solution.State = NodeGraphBase.SolutionState.Playing;
+                await solution.Play(index);
+                solution.State = NodeGraphBase.SolutionState.Idle;
             }
         }
 
@@ -80,7 +84,7 @@ namespace Carbon.Nodes.AppRuntime
         {
             NodeGraphBase solution = GetSolutionByIndex(index);
             if (solution != null) {
-                solution.Stop();
+                solution.Stop(index);
                 if (ActiveSolution != null && ActiveSolution == solution)
                     ActiveSolution = null;
             }
@@ -91,7 +95,7 @@ namespace Carbon.Nodes.AppRuntime
             int counter = 0;
             foreach (NodeGraphBase solution in Solutions) {
                 if (solution.Active)
-                    solution.Stop();
+                    solution.Stop(solution.Index);
                 counter++;
             }
 

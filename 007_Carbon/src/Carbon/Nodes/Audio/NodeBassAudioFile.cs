@@ -38,7 +38,7 @@ namespace Carbon.Nodes.Audio
         /// The resolved service is cast to IAudioPlayerCarbon to get a new instance, and the result
         /// is cast back to IBassAudioPlayerCarbon.
         /// </summary>
-        private IBassAudioPlayerCarbon audioPlayer = (IBassAudioPlayerCarbon)((IAudioPlayerCarbon)ServiceLocator.Resolve<IBassAudioPlayerCarbon>()).GetNewInstance();
+        private IBassAudioPlayerCarbon audioPlayer = (IBassAudioPlayerCarbon)((IAudioPlayerCarbon)ServiceLocator.Resolve<IAudioPlayerCarbon>()).GetNewInstance();
 
         [PropEditor]
         public bool Looping

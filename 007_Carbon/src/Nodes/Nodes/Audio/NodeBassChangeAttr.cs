@@ -21,7 +21,8 @@ namespace Nodes.Nodes.Audio
             EarlyUpdate,
             Update,
             LateUpdate,
-            Stop
+            Stop,
+            FadeOut
         }
 
         private ChangeAtLifeCycle addWhen = ChangeAtLifeCycle.Update;
@@ -91,7 +92,8 @@ namespace Nodes.Nodes.Audio
         /// </summary>
         public override void Update()
         {
-            if (ChangeWhen == ChangeAtLifeCycle.Update)
+            // FadeOut writes on each tick while the solution fades out before stopping.
+            if (ChangeWhen == ChangeAtLifeCycle.Update || (ChangeWhen == ChangeAtLifeCycle.FadeOut && Solution.State == Carbon.Nodes.AppRuntime.NodeGraphBase.SolutionState.Stopping))
             {
                 ChangeAttr();
             }

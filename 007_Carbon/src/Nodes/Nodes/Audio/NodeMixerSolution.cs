@@ -272,7 +272,7 @@ namespace Nodes.Nodes.Audio
 			{
 				stopAfterFadeOut = false;
 				mixer.FreeMixer();
-				Solution.Stop();
+				Solution.Stop(false);
 
 			}
 
