@@ -69,8 +69,8 @@ namespace LorsaLia.Carbon
         public NodeGraphBase solution_ScenePreviews;
 
         /// <summary>
-        /// The program's light scenes come after the 35 ambient scenes, in the order of the app's
-        /// theme lists: index = 35 + the theme's solution number (ColorGradient 2 -> 37, ...).
+        /// The program's light scenes come after the 35 ambient scenes, at the indexes that the
+        /// app's theme lists (ThemesModel) start them by: Disco 35 ... ColorGradient 37 ... UserPalette 50.
         /// </summary>
         public NodeGraphBase solution_Disco;
         public NodeGraphBase solution_Strobe;

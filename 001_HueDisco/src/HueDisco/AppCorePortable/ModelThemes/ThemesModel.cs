@@ -18,7 +18,7 @@ namespace HueDisco.AppCorePortable.ModelThemes
         /// <summary>
         /// Solution index shared by every palette theme, built-in or user made.
         /// </summary>
-        public static int PaletteSolutionIndex = 15;
+        public static int PaletteSolutionIndex = 50;
         public ThemesModelData Data;
         /// <summary>
         /// Process-wide counter; IDs restart at 1 on each launch, so a UniqueID is only unique
@@ -192,22 +192,22 @@ namespace HueDisco.AppCorePortable.ModelThemes
                 var gradientTheme = new ThemeBaseItem()
                 {
                     Name = "Color Gradient",
-                    SolutionIndex = 2,
+                    SolutionIndex = 37,
                     UserGenerated = false,
                     Icon = "theme_gradient"
                 };
 
                 MoodThemes.Clear();
                 MoodThemes.Add(gradientTheme); 
-                MoodThemes.Add(new ThemeBaseItem() { Name = "Sunrise", SolutionIndex = 3, UserGenerated = false, Icon = "theme_sunset" });
-                MoodThemes.Add(new ThemeBaseItem() { Name = "Love Shack", SolutionIndex = 4, UserGenerated = false, Icon = "theme_love_shack" });
-                MoodThemes.Add(new ThemeBaseItem() { Name = "Candle Light", SolutionIndex = 5, UserGenerated = false, Icon = "theme_candle_light" });
-                MoodThemes.Add(new ThemeBaseItem() { Name = "Reggae", SolutionIndex = 6, UserGenerated = false, Icon = "theme_reggae" });
-                MoodThemes.Add(new ThemeBaseItem() { Name = "Rain Drops", SolutionIndex = 7, UserGenerated = false, Icon = "theme_rain" });
-                MoodThemes.Add(new ThemeBaseItem() { Name = "Eighties Disco", SolutionIndex = 8, UserGenerated = false, Icon = "theme_80s_disco" });
-                MoodThemes.Add(new ThemeBaseItem() { Name = "Police", SolutionIndex = 9, UserGenerated = false, Icon = "theme_police" });
-                MoodThemes.Add(new ThemeBaseItem() { Name = "Christmas FX", SolutionIndex = 10, UserGenerated = false, Icon = "theme_christmas_fx" });
-                MoodThemes.Add(new ThemeBaseItem() { Name = "Complementary", SolutionIndex = 11, UserGenerated = false, Icon = "theme_complementary" });
+                MoodThemes.Add(new ThemeBaseItem() { Name = "Sunrise", SolutionIndex = 38, UserGenerated = false, Icon = "theme_sunset" });
+                MoodThemes.Add(new ThemeBaseItem() { Name = "Love Shack", SolutionIndex = 39, UserGenerated = false, Icon = "theme_love_shack" });
+                MoodThemes.Add(new ThemeBaseItem() { Name = "Candle Light", SolutionIndex = 40, UserGenerated = false, Icon = "theme_candle_light" });
+                MoodThemes.Add(new ThemeBaseItem() { Name = "Reggae", SolutionIndex = 41, UserGenerated = false, Icon = "theme_reggae" });
+                MoodThemes.Add(new ThemeBaseItem() { Name = "Rain Drops", SolutionIndex = 42, UserGenerated = false, Icon = "theme_rain" });
+                MoodThemes.Add(new ThemeBaseItem() { Name = "Eighties Disco", SolutionIndex = 43, UserGenerated = false, Icon = "theme_80s_disco" });
+                MoodThemes.Add(new ThemeBaseItem() { Name = "Police", SolutionIndex = 44, UserGenerated = false, Icon = "theme_police" });
+                MoodThemes.Add(new ThemeBaseItem() { Name = "Christmas FX", SolutionIndex = 45, UserGenerated = false, Icon = "theme_christmas_fx" });
+                MoodThemes.Add(new ThemeBaseItem() { Name = "Complementary", SolutionIndex = 46, UserGenerated = false, Icon = "theme_complementary" });
 
                 DiscoThemes.Clear();
                 DiscoThemes.Add(new ThemeBaseItem() { Name = "Color Gradient", SolutionIndex = 0, UserGenerated = false, Icon = "theme_gradient" });
