@@ -1,5 +1,3 @@
-using System;
-using System.Diagnostics;
 using System.Threading;
 using System.Threading.Tasks;
 using Carbon.Nodes.AppControls;
@@ -11,13 +9,7 @@ using Carbon.Nodes.Light;
 using Carbon.Nodes.Mathf;
 using Carbon.Nodes.Time;
 using HueBridge;
-using MelnoVex.LibPortable.Bridge;
-using MelnoVex.LibPortable.Bridge.Events;
-using MelnoVex.LibPortable.Bridge.Models;
-using MelnoVex.LibPortable.EventBus;
 using MelnoVex.LibPortable.LightCommands;
-using MelnoVex.LibPortable.LightCommands.System;
-using MelnoVex.LibPortable.LightsModel;
 using MelnoVex.LibPortable.Services;
 using MelnoVex.LibPortable.SharedPreferences;
 using Xunit;
@@ -27,7 +19,8 @@ public class EngineTests
     [Fact]
     public async Task GraphSendsLightCommandsWhilePlayingAndNoneAfterStop()
     {
-        HueBridgeStandIn bridge = PairedBridge.Get();
+        Hue.Connected();
+        HueBridgeStandIn bridge = Hue.Bridge;
         var graph = new NodeGraphBase { Index = 60 };
         var loop = new NodeTickerLoop();
         var platform = new NodeLightPlatform { Platform = LightCmdFactory.ApiPlatform.Hue };
@@ -46,7 +39,7 @@ public class EngineTests
 
         int before = bridge.StateCommandCount;
         Task playing = graph.Play();
-        Assert.True(Wait.Until(() => bridge.StateCommandCount >= before + 3));
+        Assert.True(Platform.WaitUntil(() => bridge.StateCommandCount >= before + 3));
         graph.Stop(false);
         await playing;
         Thread.Sleep(200);
@@ -71,7 +64,7 @@ public class EngineTests
     [Fact]
     public void UserSliderValueIsKeptUnderItsPrefsGuidAndReadBack()
     {
-        MemoryPrefs.Register();
+        Platform.Setup();
         var slider = new NodeUserSlider { Name = "Kept Slider", PrefsGuidID = "Nkept" };
         slider.Activate();
         slider.UserValue = 0.3f;
@@ -88,45 +81,5 @@ public class EngineTests
         other.Activate();
         Assert.Equal(0.7f, other.UserValue);
         other.Destroy();
-    }
-}
-
-public static class Wait
-{
-    public static bool Until(Func<bool> condition, int ms = 5000)
-    {
-        var clock = Stopwatch.StartNew();
-        while (!condition())
-        {
-            if (clock.ElapsedMilliseconds > ms) return false;
-            Thread.Sleep(10);
-        }
-        return true;
-    }
-}
-
-/// <summary>
-/// A bridge stand-in on its own loopback address, paired the way the program pairs (ConnectToIP,
-/// link button pressed) and with its lights loaded into the lights model that SystemHue uses, as
-/// AppCore does once the bridge is connected. Shared by every test that sends light commands.
-/// </summary>
-public static class PairedBridge
-{
-    static HueBridgeStandIn bridge;
-
-    public static HueBridgeStandIn Get()
-    {
-        if (bridge != null) return bridge;
-        MemoryPrefs.Register();
-        bridge = new HueBridgeStandIn("127.0.0.60", linkButtonPressed: true) { Out = null };
-        bridge.Start();
-        var connect = new BridgeConnect("HueDiscoV3", "SomeDevice");
-        BusProvider.Instance.Post(new ConnectToIP(bridge.Host));
-        Assert.True(Wait.Until(() => BridgeModel.IsConnected && BridgeModel.ip == bridge.Host && connect.currentClient != null, 15000));
-        var lights = new LightsModelGeneric("disco", true, "discoAGroup", true, true, true);
-        lights.applyLoadedLightsToModel(connect.getLightsAsBulbDataRows().Result).Wait();
-        SystemHue.bridge = connect;
-        SystemHue.lightsModel = lights;
-        return bridge;
     }
 }

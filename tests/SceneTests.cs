@@ -19,16 +19,17 @@ public class SceneTests
     static SolutionsBank bank;
     static HueBridgeStandIn bridge;
 
-    // The bank as the program sets it up: the services that ServiceInitializer and MainActivity
-    // register, the microphone on a WAV of tone bursts (120 BPM), the scenes loaded from the
-    // application's assets, and a paired bridge.
+    // The bank as the program sets it up: AppCore paired with the bridge, the services that
+    // ServiceInitializer and MainActivity register, the microphone on a WAV of tone bursts
+    // (120 BPM), and the scenes loaded from the application's assets.
     static SolutionsBank Bank()
     {
+        Hue.Connected();
+        bridge = Hue.Bridge;
         if (bank != null) return bank;
         string dir = Path.Combine(Path.GetTempPath(), "scenetests");
         Directory.CreateDirectory(Path.Combine(dir, "assets"));
         Environment.SetEnvironmentVariable("BASS_MIC_WAV", WriteBeatsWav(Path.Combine(dir, "mic.wav"), 30));
-        bridge = PairedBridge.Get();
         ServiceLocator.Register<IRecordingDevice>(new BassRecorder());
         ServiceLocator.Register<IAudioPlayerCarbon>(new BassAudioPlayer());
         Host.AssetsDir = Path.Combine(dir, "assets");
@@ -54,7 +55,7 @@ public class SceneTests
     static bool Sends(int commands = 3)
     {
         int before = bridge.StateCommandCount;
-        return Wait.Until(() => bridge.StateCommandCount >= before + commands, 8000);
+        return Platform.WaitUntil(() => bridge.StateCommandCount >= before + commands, 8000);
     }
 
     static void AssertQuiet()
@@ -85,12 +86,12 @@ public class SceneTests
     public void DiscoPlaysOnTheMicrophoneWavUntilStopOrStopAll()
     {
         var bank = Bank();
-        var nowPlaying = new NowPlayingSolution { SolutionsBankBase = bank };
+        var nowPlaying = HueDisco.AppCorePortable.AppCore.Instance.NowPlaying;
 
         Task playing = bank.Play(bank.IndexDisco);
         Assert.True(Sends());
         // The hit for large level changes opens only on the bursts of the WAV.
-        Assert.True(Wait.Until(() => ((Disco)bank.solution_Disco).HiHit.Active));
+        Assert.True(Platform.WaitUntil(() => ((Disco)bank.solution_Disco).HiHit.Active));
         Assert.True(bank.solution_Disco.Active);
         Assert.True(nowPlaying.IsPlaying);
         Assert.Equal(bank.IndexDisco, nowPlaying.SolutionIndex);
