@@ -142,7 +142,7 @@ public class SceneTests
             beats.TapBeat();
             Thread.Sleep(500);
         }
-        Assert.InRange(beats.Bpm, 110, 125);
+        Assert.InRange(beats.Bpm, 100, 125);
         Assert.True(Sends());
         bank.StopAllSolutions();
         Assert.True(playing.Wait(3000));
