@@ -79,7 +79,7 @@ namespace Android.Views.Animations
 
 namespace Android.Animation
 {
-	public interface ITimeInterpolator { }
+	public interface ITimeInterpolator : Android.Runtime.IJavaObject { }
 
 	public abstract class Animator : Java.Lang.Object
 	{

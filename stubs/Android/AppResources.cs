@@ -35,7 +35,7 @@ namespace Android.StandIn
 		static readonly Dictionary<string, string> kinds = new Dictionary<string, string>
 		{
 			["id"] = "Id", ["string"] = "String", ["color"] = "Color", ["drawable"] = "Drawable", ["mipmap"] = "Mipmap",
-			["array"] = "Array", ["menu"] = "Menu", ["layout"] = "Layout", ["anim"] = "Animation", ["integer"] = "Integer",
+			["array"] = "Array", ["menu"] = "Menu", ["layout"] = "Layout", ["anim"] = "Animation", ["integer"] = "Integer", ["raw"] = "Raw",
 		};
 
 		internal static void Load(Type resource, string resourcesDir)

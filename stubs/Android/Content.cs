@@ -16,6 +16,7 @@ namespace Android.Content
 		public const string WifiService = "wifi";
 		public const string LayoutInflaterService = "layout_inflater";
 		public const string InputMethodService = "input_method";
+		public const string MediaProjectionService = "media_projection";
 
 		public virtual Context ApplicationContext => Android.App.Application.Context;
 
@@ -37,6 +38,7 @@ namespace Android.Content
 				case WifiService: return new Android.Net.Wifi.WifiManager();
 				case LayoutInflaterService: return new Android.Views.LayoutInflater(this);
 				case InputMethodService: return new Android.Views.InputMethods.InputMethodManager();
+				case MediaProjectionService: return new Android.Media.Projection.MediaProjectionManager();
 				default: return null;
 			}
 		}
@@ -64,7 +66,11 @@ namespace Android.Content
 		internal string ClassName { get; }
 	}
 
-	public sealed class ContentResolver : Java.Lang.Object { }
+	public sealed class ContentResolver : Java.Lang.Object
+	{
+		/// <summary>The stand-in device has no content providers: a query finds none and gives null, as for an unknown provider.</summary>
+		public Android.Database.ICursor Query(Android.Net.Uri uri, string[] projection, string selection, string[] selectionArgs, string sortOrder) => null;
+	}
 
 	public sealed class Intent : Java.Lang.Object
 	{
@@ -164,5 +170,22 @@ namespace Android.Content
 		internal DialogClickEventArgs(int which) { Which = which; }
 
 		public int Which { get; }
+	}
+}
+
+namespace Android.Database
+{
+	/// <summary>The rows of a query, one at a time.</summary>
+	public interface ICursor : Android.Runtime.IJavaObject
+	{
+		bool MoveToFirst();
+
+		bool MoveToNext();
+
+		int GetColumnIndex(string columnName);
+
+		long GetLong(int columnIndex);
+
+		string GetString(int columnIndex);
 	}
 }

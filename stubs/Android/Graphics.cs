@@ -61,6 +61,13 @@ namespace Android.Graphics
 
 		public static Bitmap CreateBitmap(int width, int height, Config config) => new Bitmap(new SKBitmap(width, height, SKColorType.Rgba8888, SKAlphaType.Premul));
 
+		/// <summary>Fills the pixels from the buffer's bytes (RGBA, row by row), from its start.</summary>
+		public void CopyPixelsFromBuffer(Java.Nio.Buffer src)
+		{
+			var bytes = ((Java.Nio.ByteBuffer)src).Bytes;
+			System.Runtime.InteropServices.Marshal.Copy(bytes, 0, Sk.GetPixels(), Math.Min(bytes.Length, Sk.ByteCount));
+		}
+
 		internal static Bitmap Decode(string file) => new Bitmap(SKBitmap.Decode(file) ?? throw new ArgumentException("not a picture: " + file));
 
 		public sealed class Config : Java.Lang.Object

@@ -66,6 +66,8 @@ namespace Android.StandIn
 		static readonly Dictionary<int, Notification> notifications = new Dictionary<int, Notification>();
 		static readonly HashSet<string> channels = new HashSet<string>();
 		static Android.Graphics.Bitmap frame;
+		/// <summary>The screen as last drawn (null before the first), for a virtual display to mirror.</summary>
+		internal static Android.Graphics.Bitmap LastFrame => frame;
 		static Exception crash;
 		static int startId;
 

@@ -6,7 +6,7 @@ using System.Globalization;
 namespace Java.Lang
 {
 	/// <summary>Base of every Android object: disposable, and boxes an int the way View.Tag needs.</summary>
-	public class Object : IDisposable
+	public partial class Object : IDisposable
 	{
 		public Object() { }
 

@@ -2,8 +2,7 @@
 // each needs one type for the import to compile.
 namespace Android.Text { internal static class Imported { } }
 namespace Android.Text.Method { internal static class Imported { } }
-namespace Android.Media { internal static class Imported { } }
-namespace Android.Database { internal static class Imported { } }
+namespace Android.Renderscripts { internal static class Imported { } }
 namespace Android.Graphics.Drawables.Shapes { internal static class Imported { } }
 namespace Android.Support.V4.Util { internal static class Imported { } }
 namespace Android.Support.V4.Graphics.Drawable { internal static class Imported { } }

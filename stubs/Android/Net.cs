@@ -17,6 +17,8 @@ namespace Android.Net
 
 		public static Uri Parse(string uriString) => new Uri(uriString);
 
+		public static Uri FromFile(Java.IO.File file) => new Uri("file://" + file.AbsolutePath);
+
 		/// <summary>The path of a file:// Uri (or the text itself when it has no scheme).</summary>
 		internal string FilePath => text.StartsWith("file://", StringComparison.Ordinal) ? text.Substring("file://".Length) : text;
 
@@ -43,6 +45,22 @@ namespace Android.Provider
 	public static class MediaStore
 	{
 		public const string ActionImageCapture = "android.media.action.IMAGE_CAPTURE";
+
+		public static class Audio
+		{
+			public static class Media
+			{
+				public static readonly Android.Net.Uri ExternalContentUri = Android.Net.Uri.Parse("content://media/external/audio/media");
+
+				public static class InterfaceConsts
+				{
+					public const string Id = "_id";
+					public const string Data = "_data";
+					public const string Title = "title";
+					public const string Artist = "artist";
+				}
+			}
+		}
 
 		public static class Images
 		{

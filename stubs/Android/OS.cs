@@ -43,6 +43,16 @@ namespace Android.OS
 			return MainLooper;
 		}
 
+		/// <summary>A looper on a new thread of its own (a HandlerThread's).</summary>
+		internal static Looper StartNew(string name)
+		{
+			var looper = new Looper(name);
+			looper.thread.Start();
+			return looper;
+		}
+
+		internal void Join() => thread.Join();
+
 		/// <summary>After Quit, messages are dropped, as a dead looper's are.</summary>
 		internal void Post(Action run, long delayMillis)
 		{
@@ -135,11 +145,35 @@ namespace Android.OS
 			return true;
 		}
 
+		public bool Post(IRunnable r) => Post(r.Run);
+
 		public bool PostDelayed(Action action, long delayMillis)
 		{
 			looper.Post(action, delayMillis);
 			return true;
 		}
+	}
+
+	/// <summary>A thread that runs a looper of its own.</summary>
+	public class HandlerThread : Java.Lang.Object
+	{
+		readonly string name;
+
+		public HandlerThread(string name) { this.name = name; }
+
+		public Looper Looper { get; private set; }
+
+		public void Start() => Looper = Looper.StartNew(name);
+
+		/// <summary>Quits once the messages already due have run.</summary>
+		public bool QuitSafely()
+		{
+			var looper = Looper;
+			looper?.Post(looper.Quit, 0);
+			return looper != null;
+		}
+
+		public void Join() => Looper?.Join();
 	}
 
 	public sealed class Bundle : Java.Lang.Object

@@ -38,12 +38,43 @@ namespace Android.Content.Res
 			return drawable;
 		}
 
+		/// <summary>A raw resource (res/raw) as a descriptor of its whole file.</summary>
+		public AssetFileDescriptor OpenRawResourceFd(int id)
+		{
+			string name = AppResources.Name("Raw", id) ?? throw new NotFoundException("Resource ID #0x" + id.ToString("x"));
+			string file = AppResources.File("raw", name) ?? throw new NotFoundException("no raw file for " + name);
+			return new AssetFileDescriptor(new Java.IO.FileDescriptor(file), 0, new FileInfo(file).Length);
+		}
+
+		/// <summary>The id of a resource by its name and type ("raw", "drawable" …), 0 when there is none.</summary>
+		public int GetIdentifier(string name, string defType, string defPackage)
+		{
+			try { return AppResources.Ref("@" + defType + "/" + name); }
+			catch (NotFoundException) { return 0; }
+		}
+
 		public class NotFoundException : Exception
 		{
 			public NotFoundException(string message) : base(message) { }
 		}
 
 		public sealed class Theme : Java.Lang.Object { }
+	}
+
+	public sealed class AssetFileDescriptor : Java.Lang.Object
+	{
+		internal AssetFileDescriptor(Java.IO.FileDescriptor fd, long startOffset, long length)
+		{
+			FileDescriptor = fd;
+			StartOffset = startOffset;
+			DeclaredLength = length;
+		}
+
+		public Java.IO.FileDescriptor FileDescriptor { get; }
+
+		public long StartOffset { get; }
+
+		public long DeclaredLength { get; }
 	}
 
 	public sealed class AssetManager : Java.Lang.Object

@@ -9,6 +9,7 @@ namespace Android.Runtime
 	public enum JniHandleOwnership
 	{
 		DoNotTransfer = 0,
+		TransferLocalRef = 1,
 	}
 
 	/// <summary>Marks a parameter whose int values came from a Java enum; nothing checks it here.</summary>
@@ -61,6 +62,8 @@ namespace Android.Util
 	public sealed class DisplayMetrics : Java.Lang.Object
 	{
 		public float Density { get; internal set; }
+
+		public int DensityDpi => (int)(Density * 160);
 	}
 
 	/// <summary>Logcat: written to standard error, so the printed screens stay readable.</summary>

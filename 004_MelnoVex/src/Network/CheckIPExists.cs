@@ -1,4 +1,3 @@
-using MelnoVex.LibPortable.PicnicLib;
 using Plugin.Connectivity;
 using System;
 using System.Threading.Tasks;

@@ -1,5 +1,4 @@
 using System;
-using MelnoVex.LibDroid.Globals;
 using MelnoVex.LibPortable.AudioPlayer;
 using Com.Google.Android.Exoplayer2.Extractor;
 using Com.Google.Android.Exoplayer2.Source;
@@ -19,7 +18,6 @@ using Object = Java.Lang.Object;
 using File = Java.IO.File;
 
 
-using MelnoVex.LibDroid.Cache;
 using System.IO;
 
 namespace MelnoVex.LibDroid.AudioPlayer

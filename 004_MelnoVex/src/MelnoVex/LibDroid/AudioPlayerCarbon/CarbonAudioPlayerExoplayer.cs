@@ -1,5 +1,4 @@
 using System;
-using MelnoVex.LibDroid.Globals;
 using MelnoVex.LibPortable.AudioPlayerCarbon;
 using MelnoVex.LibDroid.AudioPlayer;
 using Com.Google.Android.Exoplayer2.Extractor;
@@ -20,7 +19,6 @@ using Object = Java.Lang.Object;
 using File = Java.IO.File;
 
 
-using MelnoVex.LibDroid.Cache;
 using System.IO;
 
 namespace MelnoVex.LibDroid.AudioPlayerCarbon

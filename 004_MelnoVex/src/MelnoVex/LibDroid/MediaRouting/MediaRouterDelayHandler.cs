@@ -57,14 +57,14 @@ namespace MelnoVex.LibDroid.MediaRouting
 		    // The checks below run in order, and a later match wins: a route whose description
 		    // mentions chromecast ends up as Chromecast even if it is also Bluetooth. With no
 		    // selected route, the model is left unchanged.
-		    DelayModel.DeviceType type = DelayModel.DeviceType.Device;
+		    DelayModel.DeviceType type = DelayModel.DeviceType.Default;
 
 			if(router != null && router.SelectedRoute != null)
 			{
 				if (router.SelectedRoute.IsDefault)
 				{
 					Dlog.v(TAG, "-> Default NO Routing");
-					type = global::MelnoVex.LibPortable.DelayProvider.Models.DelayModel.DeviceType.Device;
+					type = global::MelnoVex.LibPortable.DelayProvider.Models.DelayModel.DeviceType.Default;
 				}
 
 				if (router.SelectedRoute.IsBluetooth)

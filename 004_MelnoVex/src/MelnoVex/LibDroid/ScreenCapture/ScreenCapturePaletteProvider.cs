@@ -11,7 +11,6 @@ using Java.IO;
 using MelnoVex.LibDroid.ScreenCapture.Events;
 using MelnoVex.LibPortable.Debug;
 using MelnoVex.LibPortable.EventBus;
-using MelnoVex.LibPortable.EventBus.Events;
 using MelnoVex.LibPortable.PalettePlayer;
 using MelnoVex.LibPortable.PaletteTools;
 using MelnoVex.LibPortable.PaletteTools.Events;
