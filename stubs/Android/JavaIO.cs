@@ -17,17 +17,12 @@ namespace Java.Lang
 		public Exception(string message) : base(message) { }
 	}
 
-	public class RuntimeException : Exception
-	{
-		public RuntimeException(string message) : base(message) { }
-	}
-
-	public class IllegalArgumentException : RuntimeException
+	public class IllegalArgumentException : Exception
 	{
 		public IllegalArgumentException(string message) : base(message) { }
 	}
 
-	public class IllegalStateException : RuntimeException
+	public class IllegalStateException : Exception
 	{
 		public IllegalStateException(string message) : base(message) { }
 	}
@@ -77,14 +72,8 @@ namespace Java.Nio
 {
 	public abstract class Buffer : Java.Lang.Object
 	{
-		internal int Position;
-
-		/// <summary>Back to the start, for reading the content again.</summary>
-		public Buffer Rewind()
-		{
-			Position = 0;
-			return this;
-		}
+		/// <summary>Back to the start; the stand-in's readers always read from the start.</summary>
+		public Buffer Rewind() => this;
 	}
 
 	public sealed class ByteBuffer : Buffer

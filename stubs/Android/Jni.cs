@@ -32,13 +32,10 @@ namespace Android.Runtime
 
 		public JValue(bool value) { this.value = value ? 1 : 0; }
 
-		public JValue(int value) { this.value = value; }
-
+		/// <summary>An int, a long or a handle.</summary>
 		public JValue(long value) { this.value = value; }
 
 		public JValue(float value) { this.value = BitConverter.SingleToInt32Bits(value); }
-
-		public JValue(IntPtr value) { this.value = (long)value; }
 
 		public JValue(IJavaObject value) { this.value = (long)(value?.Handle ?? IntPtr.Zero); }
 	}
@@ -93,8 +90,6 @@ namespace Android.Runtime
 
 		public static int CallIntMethod(IntPtr jobject, IntPtr jmethod, params JValue[] args) => 0;
 
-		public static bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod, JValue* args) => false;
-
 		public static bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod, params JValue[] args) => false;
 
 		public static IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod, JValue* args) => IntPtr.Zero;
@@ -108,10 +103,6 @@ namespace Android.Runtime
 		public static int CallNonvirtualIntMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* args) => 0;
 
 		public static int CallNonvirtualIntMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] args) => 0;
-
-		public static bool CallNonvirtualBooleanMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* args) => false;
-
-		public static bool CallNonvirtualBooleanMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] args) => false;
 
 		public static IntPtr CallNonvirtualObjectMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* args) => IntPtr.Zero;
 
