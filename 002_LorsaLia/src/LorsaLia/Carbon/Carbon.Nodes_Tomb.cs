@@ -528,7 +528,7 @@ namespace LorsaLia.Carbon
 			global::Carbon.Nodes.Light.NodeLightPlatform lightPlatform1 = new global::Carbon.Nodes.Light.NodeLightPlatform();
 			lightPlatform1.PrefsGuidID = "N7f5c2e000389438f8a0d7edac43b412b";
 			lightPlatform1.OnlyAllowLastPlayingSolution = true;
-			lightPlatform1.Platform = MelnoVex.LibPortable.LightCommands.LightCmdFactory.ApiPlatform.deCONZ;
+			lightPlatform1.Platform = MelnoVex.LibPortable.LightCommands.LightCmdFactory.ApiPlatform.Hue;
             lightPlatform1.Name = "Light Platform";
 			lightPlatform1.Tag = "";
 			lightPlatform1.Category = "";

@@ -3,12 +3,9 @@ using System.ComponentModel;
 using System.Threading.Tasks;
 using Carbon.Nodes.AppRuntime;
 using Carbon.Nodes.Base;
-using Carbon.Nodes.CompoundData.PublicVariables;
 using Carbon.Nodes.Light;
 using Carbon.Nodes.Nodes.HueDisco;
 using Carbon.Nodes.Nodes.HueDisco.Enum;
-using Carbon.Nodes.Players;
-using Carbon.Nodes.Testing.Logic;
 using Carbon.Nodes.Time;
 using MelnoVex.LibPortable.LightCommands;
 
@@ -52,8 +49,8 @@ namespace LorsaLia.Carbon
 			moodGradient1.ColorRangeHue = Newtonsoft.Json.JsonConvert.DeserializeObject<global::Carbon.Nodes.CompoundData.RangeFloatValue>("{\n  \"Min\": 0.0,\n  \"Max\": 360.0\n}");
 			moodGradient1.B = 1F;
 			moodGradient1.S = 1F;
-			moodGradient1.SameColorMode = SameColorEnum.DifferentDirection;
-			moodGradient1.TransitionMode = TransitionTypeEnum.Shortest;
+			moodGradient1.SameColorMode = SameColorEnum.Never;
+			moodGradient1.TransitionMode = TransitionTypeEnum.Normal;
 			moodGradient1.CycleTime = 2;
 			moodGradient1.Complementary = true;
 			moodGradient1.Name = "Mood Gradient";

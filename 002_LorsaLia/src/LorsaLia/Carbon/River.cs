@@ -152,7 +152,7 @@ namespace LorsaLia.Carbon
             // With this option set, the light platform acts only for the most recently playing
             // solution.
             NodeLightPlatform14.OnlyAllowLastPlayingSolution = true;
-            NodeLightPlatform14.Platform = LightCmdFactory.ApiPlatform.hueLib;
+            NodeLightPlatform14.Platform = LightCmdFactory.ApiPlatform.Hue;
             NodeLightPlatform14.Name = "Light Platform";
             NodeLightPlatform14.Tag = "";
             NodeLightPlatform14.Category = "";
@@ -167,8 +167,8 @@ namespace LorsaLia.Carbon
 
             // Both the mixer and the light platform are driven by this ticker. A node that is not
             // attached here receives no ticks.
-            var TimeLoop20Tick3 = TimeLoop20.Attach(MainMixer19);
-            var TimeLoop20Tick4 = TimeLoop20.Attach(NodeLightPlatform14);
+            TimeLoop20.Attach(MainMixer19);
+            TimeLoop20.Attach(NodeLightPlatform14);
 
             // Volume chain: the muteAll flag feeds the inverse, the inverse output becomes factor
             // A, master volume becomes factor B, and their product drives the mixer's
