@@ -44,12 +44,12 @@ static class Program
 					case "quit": Host.Stop(); return 0;
 					default: Console.WriteLine("commands: tap ID, type ID TEXT, item ID N, menu ID, back, wait MS, link, quit"); break;
 				}
+				shown = Show(shown);
 			}
-			catch (Exception e) when (e is ArgumentException || e is IndexOutOfRangeException || e is FormatException)
+			catch (Exception e) when (e is ArgumentException || e is InvalidOperationException || e is IndexOutOfRangeException || e is FormatException)
 			{
 				Console.WriteLine("? " + e.Message);
 			}
-			shown = Show(shown);
 		}
 		Host.Stop();
 		return 0;
