@@ -280,7 +280,7 @@ namespace HueDisco.AppDroidNew.Fragments {
 					h.Post(() => {
 						// While automatic mode is on, the graph drives the brightness and
 						// saturation sliders. When it is off, the user's values stay in place.
-						if (AutoDiscoOnOff.Active) {
+						if (AutoDiscoOnOff.Active && briRange != null) {
 							briRange.SelectedMaxValue = AutoBriMaxValue.Out;
 						}
 					});
@@ -290,7 +290,7 @@ namespace HueDisco.AppDroidNew.Fragments {
 			AutoBriMinValue.BindOutProperty("Out", () => {
 				using (Handler h = new Handler(Looper.MainLooper)) {
 					h.Post(() => {
-						if (AutoDiscoOnOff.Active) {
+						if (AutoDiscoOnOff.Active && briRange != null) {
 							briRange.SelectedMinValue = AutoBriMinValue.Out;
 						}
 					});
@@ -299,7 +299,7 @@ namespace HueDisco.AppDroidNew.Fragments {
 			AutoSatValueNode.BindOutProperty("Out", () => {
 				using (Handler h = new Handler(Looper.MainLooper)) {
 					h.Post(() => {
-						if (AutoDiscoOnOff.Active) {
+						if (AutoDiscoOnOff.Active && satSlider != null) {
 							satSlider.SelectedMaxValue = AutoSatValueNode.Out;
 						}
 					});
