@@ -38,7 +38,7 @@ public class SceneTests
     }
 
     // 16-bit mono: a 0.1 s burst of a loud 440 Hz tone every 0.5 s.
-    static string WriteBeatsWav(string path, int seconds)
+    internal static string WriteBeatsWav(string path, int seconds)
     {
         int rate = 44100, frames = seconds * rate;
         using (var w = new BinaryWriter(File.Create(path)))

@@ -285,9 +285,12 @@ namespace Android.App
 			Host.Notify(id, notification);
 		}
 
+		/// <summary>A kept notification stays until a later start or stop removes it, or the service is destroyed, as on Android.</summary>
 		public void StopForeground(bool removeNotification)
 		{
-			if (removeNotification && ForegroundId != 0)
+			if (!removeNotification)
+				return;
+			if (ForegroundId != 0)
 				Host.CancelNotification(ForegroundId);
 			ForegroundId = 0;
 		}

@@ -76,7 +76,7 @@ namespace Carbon.Nodes.Base
 
             guidid = GetGuidID();
 
-            NodesList.Add(this);
+            lock (NodesList) NodesList.Add(this);
         }
 
         public static string GetGuidID()
@@ -454,7 +454,7 @@ namespace Carbon.Nodes.Base
         bool doesNameExistInNodes(string vname)
         {
             bool ret = false;
-            foreach(var node in NodesList)
+            lock (NodesList) foreach(var node in NodesList)
             {
                 if(!node.Equals(this) && node.variableName.Equals(vname))
                 {
@@ -612,7 +612,7 @@ namespace Carbon.Nodes.Base
             // unregisters itself from these collections.
             DestroyInputsAndOutputs();
             EditorWatcher = null;
-            NodesList.Remove(this);
+            lock (NodesList) NodesList.Remove(this);
 
             InConnections.Clear();
             OutConnections.Clear();
