@@ -30,24 +30,46 @@ namespace Square.Picasso
 
 		internal RequestCreator(string path) { this.path = path; }
 
-		public void Into(ImageView target)
+		public void Into(ImageView target) => Into(target, null);
+
+		// The callback hears on the main looper whether the picture came (OnSuccess) or not (OnError).
+		public void Into(ImageView target, ICallback callback)
 		{
-			if (!Uri.TryCreate(path, UriKind.Absolute, out var uri) || !uri.IsLoopback)
-				return;
 			var main = new Handler(Looper.MainLooper);
+			if (!Uri.TryCreate(path, UriKind.Absolute, out var uri) || !uri.IsLoopback)
+			{
+				if (callback != null)
+					main.Post(callback.OnError);
+				return;
+			}
 			Task.Run(async () =>
 			{
 				try
 				{
 					var picture = SKBitmap.Decode(await http.GetByteArrayAsync(uri));
 					if (picture != null)
-						main.Post(() => target.SetImageDrawable(new BitmapDrawable(new Bitmap(picture))));
+					{
+						main.Post(() =>
+						{
+							target.SetImageDrawable(new BitmapDrawable(new Bitmap(picture)));
+							callback?.OnSuccess();
+						});
+						return;
+					}
 				}
 				catch (Exception e) when (e is HttpRequestException || e is TaskCanceledException)
 				{
 					// As Picasso does, a failed load leaves the view unchanged.
 				}
+				if (callback != null)
+					main.Post(callback.OnError);
 			});
 		}
+	}
+
+	public interface ICallback
+	{
+		void OnSuccess();
+		void OnError();
 	}
 }

@@ -6,21 +6,17 @@ using Android.Widget;
 using Android.Support.Design.Widget;
 
 using HueDisco.AppCorePortable;
-using HueDisco.AppCorePortable.UI.HueDiscoNodes.ApplicationData.App;
 using MelnoVex.LibPortable.Debug;
 using Events;
 using MelnoVex.LibPortable.Redbus;
 using System;
 using Q42.HueApi;
 using Q42.HueApi.ColorConverters;
-using Q42.HueApi.ColorConverters.Original;
-using HueDisco.AppCorePortable.Services;
 using SkiaSharp;
 using Carbon.Nodes.Color;
 using SkiaSharp.Views.Android;
 
 using HueDisco.AppDroidNew.Adapters;
-using HueColor = HueDisco.AppCorePortable.Services.HueColor;
 using Color = Android.Graphics.Color;
 using HueDisco.AppDroidNew.UserViews;
 

@@ -17,6 +17,10 @@ namespace HueDisco.AppDroidNew {
 			
 			public const int slide_out_top = 2131034150;
 			
+			public const int topout = 2131034201;
+			
+			public const int topup = 2131034200;
+			
 			static Animation() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -261,6 +265,12 @@ namespace HueDisco.AppDroidNew {
 			
 			public const int appBar = 2131361939;
 			
+			public const int appDescription = 2131362919;
+			
+			public const int appImage = 2131362920;
+			
+			public const int appTitle = 2131362918;
+			
 			public const int appbar = 2131362072;
 			
 			public const int @async = 2131361878;
@@ -268,6 +278,8 @@ namespace HueDisco.AppDroidNew {
 			public const int auto = 2131361860;
 			
 			public const int backdrop = 2131362074;
+			
+			public const int bannerBackground = 2131362914;
 			
 			public const int beginning = 2131361839;
 			
@@ -350,6 +362,8 @@ namespace HueDisco.AppDroidNew {
 			public const int buttonPanel = 2131361891;
 			
 			public const int buttonPickImage = 2131362070;
+			
+			public const int buttonPlay = 2131362921;
 			
 			public const int buttonRetry = 2131361953;
 			
@@ -457,13 +471,23 @@ namespace HueDisco.AppDroidNew {
 			
 			public const int container = 2131362000;
 			
+			public const int containerCycleTime = 2131362912;
+			
+			public const int containerCycleTimeHeadder = 2131362913;
+			
 			public const int containerHue = 2131362038;
 			
 			public const int containerSameColor = 2131362050;
 			
+			public const int containerSameColorHeader = 2131362909;
+			
 			public const int containerSpeed = 2131362057;
 			
 			public const int containerTime = 2131362053;
+			
+			public const int containerTimingConsole = 2131362911;
+			
+			public const int containerTimingHeader = 2131362910;
 			
 			public const int content = 2131361934;
 			
@@ -502,6 +526,8 @@ namespace HueDisco.AppDroidNew {
 			public const int disableHome = 2131361824;
 			
 			public const int discoContainer = 2131362245;
+			
+			public const int dismissBanner = 2131362915;
 			
 			public const int dm_facebook_page = 2131362246;
 			
@@ -604,6 +630,8 @@ namespace HueDisco.AppDroidNew {
 			public const int image = 2131361887;
 			
 			public const int imageViewIcon = 2131362114;
+			
+			public const int imageViewThemeImage = 2131362905;
 			
 			public const int imagebutton = 2131362261;
 			
@@ -833,6 +861,14 @@ namespace HueDisco.AppDroidNew {
 			
 			public const int progress_horizontal = 2131361799;
 			
+			public const int progressedRadialSeekbarBrightness = 2131362900;
+			
+			public const int progressedRadialSeekbarHue = 2131362902;
+			
+			public const int progressedRadialSeekbarSaturation = 2131362901;
+			
+			public const int progressedRadialSeekbarSpeed = 2131362903;
+			
 			public const int r_bri = 2131362280;
 			
 			public const int r_sat = 2131362281;
@@ -892,6 +928,8 @@ namespace HueDisco.AppDroidNew {
 			public const int screen = 2131361833;
 			
 			public const int scroll = 2131361858;
+			
+			public const int scrollCont = 2131362917;
 			
 			public const int scrollIndicatorDown = 2131361899;
 			
@@ -969,9 +1007,15 @@ namespace HueDisco.AppDroidNew {
 			
 			public const int spinnerCycleTime = 2131362054;
 			
+			public const int spinnerFavoriteCategory3 = 2131362906;
+			
+			public const int spinnerMoodTime = 2131362908;
+			
 			public const int spinnerMoodTransitionTime = 2131362055;
 			
 			public const int spinnerSameColor = 2131362051;
+			
+			public const int spinnerTime = 2131362907;
 			
 			public const int spinner_cycle_time = 2131362295;
 			
@@ -1057,6 +1101,8 @@ namespace HueDisco.AppDroidNew {
 			
 			public const int textViewPleasePressTheButton = 2131361995;
 			
+			public const int textViewThemeSelectorInfo = 2131362904;
+			
 			public const int textViewTitle = 2131362115;
 			
 			public const int text_bpm = 2131362305;
@@ -1122,6 +1168,8 @@ namespace HueDisco.AppDroidNew {
 			public const int titlteStartMood = 2131361960;
 			
 			public const int toolbar = 2131361940;
+			
+			public const int toolbar2 = 2131362916;
 			
 			public const int top = 2131361854;
 			
@@ -1237,6 +1285,8 @@ namespace HueDisco.AppDroidNew {
 		
 		public class Layout {
 			
+			public const int BridgeSettings = 2130968900;
+			
 			public const int abc_action_bar_title_item = 2130968576;
 			
 			public const int abc_action_bar_up_container = 2130968577;
@@ -1301,7 +1351,11 @@ namespace HueDisco.AppDroidNew {
 			
 			public const int activity_settings = 2130968605;
 			
+			public const int app_item_layout = 2130968903;
+			
 			public const int banner_bar = 2130968606;
+			
+			public const int bannerlayout = 2130968901;
 			
 			public const int bridge_select_bridge_item = 2130968607;
 			
@@ -1470,6 +1524,8 @@ namespace HueDisco.AppDroidNew {
 			public const int templateslistitem = 2130968692;
 			
 			public const int tooltip = 2130968677;
+			
+			public const int velsara = 2130968902;
 			
 			static Layout() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
