@@ -10,5 +10,17 @@ namespace IO.Github.Fenlania.Sectionedrecyclerviewadapter {
 	public sealed class SectionParameters : global::Java.Lang.Object {
 
 		internal SectionParameters (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+		public static Builder InvokeBuilder () => new Builder ();
+
+		// The Java builder's binding; with no Java VM behind it, it builds an empty peer.
+		public sealed class Builder : global::Java.Lang.Object {
+
+			public Builder ItemResourceId (int itemResourceId) => this;
+
+			public Builder HeaderResourceId (int headerResourceId) => this;
+
+			public SectionParameters Build () => new SectionParameters (IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
+		}
 	}
 }

@@ -125,6 +125,8 @@ namespace Android.App
 
 			public Builder(Context context) { dialog = new AlertDialog(context); }
 
+			protected Builder(AlertDialog dialog) { this.dialog = dialog; }
+
 			public Builder SetTitle(string title) { dialog.title = title; return this; }
 
 			public Builder SetMessage(string message) { dialog.message = message; return this; }

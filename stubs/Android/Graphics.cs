@@ -37,6 +37,9 @@ namespace Android.Graphics
 
 		public void SetStyle(Style style) => Styled = style;
 
+		/// <summary>Bitmaps are drawn unfiltered here.</summary>
+		public void SetColorFilter(ColorFilter filter) { }
+
 		internal SKPaint ToSk() => new SKPaint { Color = new SKColor((uint)Color.ToArgb()), IsAntialias = true, Style = Styled == Style.Fill ? SKPaintStyle.Fill : SKPaintStyle.Stroke };
 
 		/// <summary>A bound Java enum: a class with one instance per value.</summary>
@@ -190,6 +193,8 @@ namespace Android.Graphics
 			Mode() { }
 
 			public static readonly Mode Multiply = new Mode();
+
+			public static readonly Mode Src = new Mode();
 		}
 	}
 }
@@ -207,6 +212,11 @@ namespace Android.Graphics.Drawables
 		public void SetBounds(int left, int top, int right, int bottom) => Bounds = new Rect(left, top, right, bottom);
 
 		public abstract void Draw(Canvas canvas);
+
+		/// <summary>Tints are not drawn here.</summary>
+		public void SetTint(int tintColor) { }
+
+		public void SetTintMode(PorterDuff.Mode tintMode) { }
 	}
 
 	public class BitmapDrawable : Drawable

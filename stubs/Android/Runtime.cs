@@ -42,6 +42,11 @@ namespace Android.Util
 {
 	public interface IAttributeSet { }
 
+	public enum ComplexUnitType
+	{
+		Dip = 1,
+	}
+
 	/// <summary>The attributes of one layout XML element, by local name (android:text → "text").</summary>
 	internal sealed class AttributeSet : IAttributeSet
 	{

@@ -133,6 +133,9 @@ namespace Android.Views
 
 		public event EventHandler Click;
 
+		/// <summary>The host's taps are short; nothing long-presses a view here.</summary>
+		public event EventHandler<LongClickEventArgs> LongClick;
+
 		public event EventHandler<TouchEventArgs> Touch;
 
 		internal bool Clickable => Click != null;
@@ -276,6 +279,11 @@ namespace Android.Views
 			public bool Handled { get; set; }
 
 			public MotionEvent Event { get; }
+		}
+
+		public class LongClickEventArgs : EventArgs
+		{
+			public bool Handled { get; set; }
 		}
 	}
 

@@ -33,6 +33,8 @@ namespace Android.Widget
 
 		public void SetTextColor(Color color) { }
 
+		public void SetTextSize(ComplexUnitType unit, float size) { }
+
 		public event EventHandler<EditorActionEventArgs> EditorAction;
 
 		/// <summary>The user presses the keyboard's "done" key after typing.</summary>
@@ -133,6 +135,8 @@ namespace Android.Widget
 		public void SetImageResource(int resId) => Drawable = Resources.GetDrawable(resId);
 
 		public void SetColorFilter(ColorFilter filter) { }
+
+		public void SetColorFilter(Color color, PorterDuff.Mode mode) { }
 
 		public void SetAdjustViewBounds(bool adjustViewBounds) { }
 
@@ -324,6 +328,15 @@ namespace Android.Widget
 			var row = GetChildAt(position) ?? throw new ArgumentException("the list has no row " + position);
 			ItemClick?.Invoke(this, new ItemClickEventArgs(row, position));
 		}
+	}
+
+	public class GridView : AdapterView
+	{
+		public GridView(Context context) : base(context) { }
+
+		public GridView(Context context, IAttributeSet attrs) : base(context, attrs) { }
+
+		public GridView(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs) { }
 	}
 
 	/// <summary>As on Android, the first selection is reported once the spinner is shown.</summary>

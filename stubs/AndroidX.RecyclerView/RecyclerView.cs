@@ -1,5 +1,6 @@
-// Stand-in for AndroidX RecyclerView (androidx.recyclerview.widget) as the 008 Java binding names
-// it: the adapter and view holder base classes that its bound classes extend.
+// Stand-in for AndroidX RecyclerView (androidx.recyclerview.widget) as the 008 Java binding and the
+// other version's adapters (002 ALRARIX) name it: the adapter and view holder base classes that they
+// extend, and the grid layout's span-size lookup.
 using System;
 using Android.Runtime;
 using Android.Views;
@@ -12,6 +13,8 @@ namespace AndroidX.RecyclerView.Widget
 
 		public abstract class Adapter : Java.Lang.Object
 		{
+			protected Adapter() { }
+
 			protected Adapter(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
 			public abstract int ItemCount { get; }
@@ -23,7 +26,20 @@ namespace AndroidX.RecyclerView.Widget
 
 		public abstract class ViewHolder : Java.Lang.Object
 		{
+			protected ViewHolder(View itemView) { }
+
 			protected ViewHolder(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+			public bool IsRecyclable { get; set; } = true;
+		}
+	}
+
+	public class GridLayoutManager : Java.Lang.Object
+	{
+		/// <summary>How many of the grid's columns the item at a position spans.</summary>
+		public abstract class SpanSizeLookup : Java.Lang.Object
+		{
+			public abstract int GetSpanSize(int position);
 		}
 	}
 }

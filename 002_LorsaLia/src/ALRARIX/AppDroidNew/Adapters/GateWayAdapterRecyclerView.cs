@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Android.Accounts;
 using Android.Content;
 using AndroidX.RecyclerView.Widget;
 using Android.Content.Res;

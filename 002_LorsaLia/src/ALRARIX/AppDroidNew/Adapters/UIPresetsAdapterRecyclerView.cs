@@ -11,17 +11,12 @@ using System.Collections.Generic;
 using Android.Graphics.Drawables;
 using AndroidX.Core.Content.Resources;
 using Android.Views.Animations;
-using AppCoreV2;
-using MelnoVex.LibPortable.Data;
 using MelnoVex.LibPortable.Debug;
 using MelnoVex.LibPortable.Redbus;
 using MelnoVex.LibPortable.Services;
-using MelnoVex.LibPortable.Services.Interfaces;
 using MelnoVex.LibPortable.Util;
 using Newtonsoft.Json;
-using ALRARIX.AppDroidNew.Activities;
 using ALRARIX.AppDroidNew.Events;
-using ALRARIX.UserData;
 
 namespace ALRARIX.AppDroidNew.Adapters
 {

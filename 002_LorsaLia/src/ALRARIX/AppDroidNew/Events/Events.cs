@@ -60,33 +60,4 @@ namespace ALRARIX.AppDroidNew.Events
             this.BgImage = bgimage;
         }
     }
-
-
-    /// <summary>
-    /// Names a saved UI preset by scene index and by its index within that scene.
-    /// </summary>
-    public class LoadUiPresetEvent : EventBase
-    {
-        public LoadUiPresetEvent(int solutionindex, int uipresetindex)
-        {
-            Solutionindex = solutionindex;
-            Uipresetindex = uipresetindex;
-        }
-
-        public int Solutionindex { get; }
-        public int Uipresetindex { get; }
-    }
-
-
-    public class DeleteUiPresetEvent : EventBase
-    {
-        public DeleteUiPresetEvent(int solutionindex, int uipresetindex)
-        {
-            Solutionindex = solutionindex;
-            Uipresetindex = uipresetindex;
-        }
-
-        public int Solutionindex { get; }
-        public int Uipresetindex { get; }
-    }
 }

@@ -6,9 +6,9 @@ using Android.Util;
 using Android.Graphics.Drawables;
 using Android.Content.Res;
 
-using MelnoVex.LibPortable.Extensions;
 using MelnoVex.LibPortable.Debug;
-using ALRARIX.AppDroidNew.Utils;
+using HueDisco.AppDroidNew.Utils;
+using HueDisco.AppDroidNew.UserViews;
 
 namespace ALRARIX.AppDroidNew.UserViews
 {
