@@ -218,11 +218,15 @@ namespace Android.Support.V4.App
 						f.Children?.DispatchState(Fragment.ViewCreated);
 						break;
 					case Fragment.ViewCreated:
+						// As Fragment.performStart and performResume do, a child transaction committed
+						// before runs first.
+						f.Children?.ExecutePendingTransactions();
 						f.State = Fragment.Started;
 						f.Children?.DispatchState(Fragment.Started);
 						(f as DialogFragment)?.Dialog?.Show();
 						break;
 					case Fragment.Started:
+						f.Children?.ExecutePendingTransactions();
 						f.OnResume();
 						f.State = Fragment.Resumed;
 						f.Children?.DispatchState(Fragment.Resumed);

@@ -1,12 +1,15 @@
 // Stands in for the web server that hosts the list of the maker's other apps: an HTTP server on a
 // loopback address that answers a GET of the list's path with its apps as a JSON array of
-// {title, iosOnly, description, imgurl, packageUrlDroid, packageUrlIOS}.
+// {title, iosOnly, description, imgurl, packageUrlDroid, packageUrlIOS}, and each app's icon (a blank
+// placeholder picture) at its imgurl.
 using System;
+using System.Linq;
 using System.Net;
 using System.Text;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using SkiaSharp;
 
 namespace AppList
 {
@@ -31,7 +34,7 @@ namespace AppList
                 var f = entry.Split(',');
                 this.apps.Add(new JObject
                 {
-                    ["title"] = f[0], ["iosOnly"] = f.Length > 3 && f[3] == "ios", ["description"] = f[1], ["imgurl"] = "",
+                    ["title"] = f[0], ["iosOnly"] = f.Length > 3 && f[3] == "ios", ["description"] = f[1], ["imgurl"] = new Uri(Url, "icon" + this.apps.Count + ".png").ToString(),
                     ["packageUrlDroid"] = f[2], ["packageUrlIOS"] = ""
                 });
             }
@@ -51,14 +54,26 @@ namespace AppList
                     try { ctx = await l.GetContextAsync(); }
                     catch (Exception) { return; }
                     bool found = ctx.Request.HttpMethod == "GET" && ctx.Request.Url.AbsolutePath == Url.AbsolutePath;
-                    var bytes = Encoding.UTF8.GetBytes(found ? apps.ToString(Formatting.None) : "");
-                    ctx.Response.StatusCode = found ? 200 : 404;
-                    ctx.Response.ContentType = "application/json; charset=utf-8";
+                    bool icon = ctx.Request.HttpMethod == "GET" && apps.Any(a => new Uri((string)a["imgurl"]).AbsolutePath == ctx.Request.Url.AbsolutePath);
+                    var bytes = icon ? Icon : Encoding.UTF8.GetBytes(found ? apps.ToString(Formatting.None) : "");
+                    ctx.Response.StatusCode = found || icon ? 200 : 404;
+                    ctx.Response.ContentType = icon ? "image/png" : "application/json; charset=utf-8";
                     ctx.Response.ContentLength64 = bytes.Length;
                     ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
                     ctx.Response.Close();
                 }
             });
+        }
+
+        static readonly byte[] Icon = BlankPicture();
+
+        static byte[] BlankPicture()
+        {
+            using (var picture = new SKBitmap(48, 48))
+            {
+                picture.Erase(SKColors.White);
+                return picture.Encode(SKEncodedImageFormat.Png, 100).ToArray();
+            }
         }
 
         public void Dispose() => listener?.Close();

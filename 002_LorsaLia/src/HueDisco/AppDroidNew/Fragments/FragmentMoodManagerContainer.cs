@@ -114,9 +114,7 @@ namespace HueDisco.AppDroidNew.Fragments
 
 			if (runningMoodTheme != null)
 			{
-				// This looks up the fixed key rather than runningMoodTheme and throws
-				// KeyNotFoundException if no solution has that name.
-				SlideInFragment(fragmentsDict["Color Gradient"]);
+				SlideInFragment(runningMoodTheme);
 			}
 			else
 			{

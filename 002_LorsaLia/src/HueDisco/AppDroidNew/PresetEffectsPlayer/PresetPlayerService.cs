@@ -28,7 +28,7 @@ namespace HueDisco.AppDroidNew.PresetEffectsPlayer
 
 		Notification noti;
 
-        int PresetID;
+        int PresetID = -1;
 		string PresetName = "";
 
 		string notificationUpdateText = "";

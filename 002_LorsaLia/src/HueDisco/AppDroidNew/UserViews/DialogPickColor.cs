@@ -68,14 +68,13 @@ namespace HueDisco.AppDroidNew.UserViews
             {
                 if (EditPaletteColorCallback != null)
                 {
-                    // Reports the picker's current colour, not the color argument.
-                    EditPaletteColorCallback(dialogView.Color, LayoutPosition);
+                    EditPaletteColorCallback(color, LayoutPosition);
                 }
             } else
             {
                 if (EditSingleColorCallback != null)
                 {
-                    EditSingleColorCallback(dialogView.Color);
+                    EditSingleColorCallback(color);
                 }
             }
         }
@@ -97,8 +96,7 @@ namespace HueDisco.AppDroidNew.UserViews
         {
             Dialog d = (Dialog)sender;
             d.Dismiss();
-            // Because the colour is read from the picker, Cancel reports the picker's current
-            // colour rather than StartColor.
+            // Cancel puts back the colour the dialog was opened with.
             HandleColorChange(StartColor);
         }
 
