@@ -85,7 +85,7 @@ public class ScreenTests : IDisposable
         var kinds = new (int Row, string Panel, string Slider, Func<NodeGraphBase, float> Value)[]
         {
             (0, "rangebar_hue", "rangebar_brightness", s => ((NodeModeGradient)s.GetNodesByTagName("Player")[0]).B),
-            (1, "spinner_same_colot", "r_bri", s => ((NodeMoodPalette)s.GetNodesByTagName("Player")[0]).B),
+            (10, "spinner_same_colot", "r_bri", s => ((NodeMoodPalette)s.GetNodesByTagName("Player")[0]).B),
             (5, "speed_bar", "r_bri", s => ((NodeUserSlider)s.GetNodesByTagName("ProcBri")[0]).UserValue),
         };
         var progress = new List<float>();
@@ -109,12 +109,15 @@ public class ScreenTests : IDisposable
                 Assert.True(Playing(theme.SolutionIndex));
                 Assert.True(commands());
                 var scene = SolutionsBank.Instance.GetSolutionByIndex(theme.SolutionIndex);
+                if (theme is ThemeUserPalette palette)
+                    Assert.Equal(palette.Colors, ((Carbon.Nodes.Color.NodePalette)scene.GetNodesByTagName("Colors")[0]).Colors);
 
                 CircularProgressDrawableSimple ring = null;
                 BeforeRefusal(main =>
                 {
                     Host.Tap("navigation_dashboard");
                     Assert.Contains(kind.Panel + " ", Host.Screen());
+                    Assert.Contains("TextView \"" + theme.Name + "\"", Host.Screen());
                     Slide(kind.Slider, kind.Value(scene), 0.5f);
                     Assert.Equal(0.5f, kind.Value(scene));
                     ring = (CircularProgressDrawableSimple)main.FindViewById<Android.Widget.ImageView>(Resource.Id.moodProgress).Drawable;
@@ -314,19 +317,19 @@ public class ScreenTests : IDisposable
     [Fact]
     public void APicturesPaletteBecomesTheThemesColoursAndAThemeSavedWithoutANameIsCalledUserTheme()
     {
-        string picture = Path.Combine(Host.DataDir, "picture.png");
-        using (var bitmap = new SKBitmap(64, 32))
-        using (var canvas = new SKCanvas(bitmap))
-        {
-            canvas.Clear(SKColors.Red);
-            canvas.DrawRect(32, 0, 32, 32, new SKPaint { Color = SKColors.Blue });
-            File.WriteAllBytes(picture, bitmap.Encode(SKEncodedImageFormat.Png, 100).ToArray());
-        }
         int red = unchecked((int)0xFFFF0000), blue = unchecked((int)0xFF0000FF);
         using (var bridge = new HueBridgeStandIn("127.0.0.166", linkButtonPressed: true) { Out = null })
         {
             bridge.Start();
             Started(bridge);
+            string picture = Path.Combine(Host.DataDir, "picture.png");
+            using (var bitmap = new SKBitmap(64, 32))
+            using (var canvas = new SKCanvas(bitmap))
+            {
+                canvas.Clear(SKColors.Red);
+                canvas.DrawRect(32, 0, 32, 32, new SKPaint { Color = SKColors.Blue });
+                File.WriteAllBytes(picture, bitmap.Encode(SKEncodedImageFormat.Png, 100).ToArray());
+            }
             Host.ImageFile = picture;
             try
             {
@@ -341,12 +344,25 @@ public class ScreenTests : IDisposable
                 Assert.Equal(new[] { blue, red }, Colours().OrderBy(x => x));
 
                 Host.Type("themeName", "");
+                Host.Tap("checkboxRandomPick");
                 Host.Menu("menu_save");
                 Assert.True(App.Top(typeof(NoLicense)));
                 var saved = (ThemeUserPalette)AppCore.Instance.ThemesModel.MoodThemes.Last();
                 Assert.Equal("User Theme", saved.Name);
+                Assert.True(saved.PickOrderRandomly);
                 Assert.Equal(new[] { blue, red }, saved.Colors.OrderBy(x => x));
                 Assert.Contains(new ThemesModel().PaletteThemes, t => t.Name == "User Theme");
+
+                // As the viewer's edit button opens it: a change left without saving leaves the theme as it was.
+                Open(typeof(ColorEditorActivity), i => i.PutExtra(ColorEditorActivity.ACTION, ColorEditorActivity.EDIT)
+                    .PutExtra(ColorEditorActivity.ORIGIN, "moods").PutExtra(ColorEditorActivity.UNIQUEID, saved.UniqueID));
+                Assert.True(App.Shows("themeName EditText \"User Theme\""));
+                Host.Tap("fab");
+                Assert.Equal(3, Colours().Length);
+                Host.Back();
+                Host.Tap("button1");
+                Assert.True(App.Top(typeof(NoLicense)));
+                Assert.Equal(new[] { blue, red }, saved.Colors.OrderBy(x => x));
             }
             finally
             {

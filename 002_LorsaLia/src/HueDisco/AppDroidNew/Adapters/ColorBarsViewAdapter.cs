@@ -59,8 +59,8 @@ namespace HueDisco.AppDroidNew.Adapters
 
 		public void AddAll(List<int> colors)
 		{
-			// Keeps the caller's list itself, so later edits here also change that list.
-			this.colorsArray = colors;
+			// A copy: a theme's own list changes only when the editor saves it.
+			this.colorsArray = new List<int>(colors);
 			NotifyDataSetChanged();
 			RedEventBus.Instance.Publish(new Events.PaletteEvent(Events.PaletteEvent.ADDEDCOMPLETEARRAY));
 
