@@ -180,7 +180,7 @@ public class ScreenTests : IDisposable
     }
 
     [Fact]
-    public async Task MoreAppsListsTheOtherAndroidAppsWithTheirIconsAndOpensTheStoreOrTheInstalledApp()
+    public async Task MoreAppsListsTheOtherAndroidAppsWithTheirIconsAndOpensTheStoreLinkOrTheInstalledApp()
     {
         using (var bridge = new HueBridgeStandIn("127.0.0.163", linkButtonPressed: true) { Out = null })
         using (var list = new AppListStandIn(apps: "Hue Disco,This app,huedisco.appdroidnew;Light Clock,Wakes you,com.example.lightclock;Party Lights,For parties,com.example.partylights,ios;Disco Remote,Plays along,huedisco.appdroidnew"))
@@ -198,12 +198,16 @@ public class ScreenTests : IDisposable
                 screen = Host.Screen();
                 icon = main.FindViewById<Android.Widget.ImageView>(Resource.Id.iconView);
                 Host.Tap("list_item");
+                Host.Item("list_item", 1);
             });
             Assert.Equal(new[] { "Light Clock", "Disco Remote" }, screen.Split('\n').Where(l => l.Contains("titleTextView")).Select(l => l.Split('"')[1]));
             Assert.Contains("actionButton Button \"INSTALL\"", screen);
             Assert.Contains("actionButton Button \"OPEN\"", screen);
             Assert.True(Platform.WaitUntil(() => App.Printed().Contains("start: android.intent.action.VIEW market://details?id=com.example.lightclock")));
             Assert.True(Platform.WaitUntil(() => icon.Drawable != null));
+            // The installed one opened through its launch intent, under the NoLicense screen.
+            Host.Back();
+            Assert.IsType<ConnectActivity>(Host.TopActivity);
         }
     }
 
