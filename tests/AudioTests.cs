@@ -81,9 +81,9 @@ public class AudioTests
         var recorder = new BassRecorder();
         recorder.Start();
 
-        Assert.True(WaitUntil(() => recorder.GetLevel() > 0));
-        Assert.InRange(recorder.GetLevel(), 0.3, 0.4);
-        Assert.InRange(recorder.GetdB(), -10.5, -8);
+        // A block's RMS of the 0.5 tone is about 0.35 (-9 dB); the first block may hold less of it.
+        Assert.True(WaitUntil(() => recorder.GetLevel() > 0.3 && recorder.GetLevel() < 0.4));
+        Assert.True(WaitUntil(() => recorder.GetdB() > -10.5 && recorder.GetdB() < -8));
         recorder.Stop();
         Assert.Equal(0, recorder.GetLevel());
     }

@@ -119,11 +119,13 @@ public class DiscoTests : IDisposable
             Thread.Sleep(500);
             Assert.True(Sends(bridge, () => Host.Tap("button_tap_beats")));
 
+            // The mood button plays the last chosen mood, Color Gradient when none was chosen.
+            var mood = AppCore.Instance.MoodManagerModel.CurrentMoodSolution ?? Bank.solution_ColorGradient;
             OnMainActivity(() => { Host.Tap("navigation_dashboard"); Host.Tap("fabMood"); });
-            AssertPlaying(Bank.solution_ColorGradient);
+            AssertPlaying(mood);
             Assert.False(Bank.solution_Beat.Active);
             OnMainActivity(() => { Host.Tap("navigation_dashboard"); Host.Tap("fabMood"); });
-            Assert.False(Bank.solution_ColorGradient.Active);
+            Assert.False(mood.Active);
             Assert.Empty(Host.Notifications);
             AssertQuiet(bridge);
         }
