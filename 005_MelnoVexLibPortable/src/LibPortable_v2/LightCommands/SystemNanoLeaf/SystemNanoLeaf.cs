@@ -23,6 +23,8 @@ namespace LibPortable_v2.LightCommands.SystemNanoLeaf
 
         static  Random rnd = new Random();
         public static string TAG = "SystemNanoLeaf";
+        // The panels' address is a setting (NANOLEAF_ADDRESS), this machine by default.
+        static readonly string NanoLeafAddress = Environment.GetEnvironmentVariable("NANOLEAF_ADDRESS") ?? "127.0.0.1:16021";
         public bool Enabled { get; set; } = true;
         public List<string> PanelIDs = new List<string>();
         string currentAction = "r";
@@ -101,7 +103,7 @@ namespace LibPortable_v2.LightCommands.SystemNanoLeaf
                     // transition time.
                     message = message + " " + PanelIDs[i] + " 1 " + r + " " + g + " " + b + " 0 " + cmd.Transitiontime;
                 }
-                currentUrl = "http://192.168.87.161:16021/api/v1/YOUR_AUTH_TOKEN/effects/";
+                currentUrl = "http://" + NanoLeafAddress + "/api/v1/YOUR_AUTH_TOKEN/effects/";
                 // The leading number in animData must equal the number of panel entries that
                 // follow it.
                 animData = "{\"write\" : {\"command\" : \"display\", \"animType\" : \"static\", \"animData\" : \"" + PanelIDs.Count + message + "\", \"loop\": false, \"palette\":[]}}";
@@ -115,7 +117,7 @@ namespace LibPortable_v2.LightCommands.SystemNanoLeaf
                     int index = rnd.Next(PanelIDs.Count);
                     message = message + " " + PanelIDs[index] + " 1 " + r + " " + g + " " + b + " 0 " + cmd.Transitiontime;
                 }
-                currentUrl = "http://192.168.87.161:16021/api/v1/YOUR_AUTH_TOKEN/effects/";
+                currentUrl = "http://" + NanoLeafAddress + "/api/v1/YOUR_AUTH_TOKEN/effects/";
                 animData = "{\"write\" : {\"command\" : \"display\", \"animType\" : \"static\", \"animData\" : \"" + count + message + "\", \"loop\": false, \"palette\":[]}}";
 
             }
