@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Threading.Tasks;
+using System.Threading;
 using HueBridge;
 using HueDisco.AppCorePortable;
 using MelnoVex.LibPortable.Bridge.Events;
@@ -55,6 +56,15 @@ public static class Hue
     /// <summary>The lights of each bridge group with that name: "1,2,3", "|"-separated when there are several.</summary>
     public static string GroupLights(string name) =>
         string.Join("|", Bridge.GroupIds(name).Select(id => string.Join(",", Bridge.Group(id)["lights"].Select(l => (string)l))));
+
+    /// <summary>Fails when light commands still reach this bridge a while after its scenes stopped.</summary>
+    public static void AssertQuiet(HueBridgeStandIn bridge)
+    {
+        Thread.Sleep(300);
+        int stopped = bridge.StateCommandCount;
+        Thread.Sleep(700);
+        Assert.Equal(stopped, bridge.StateCommandCount);
+    }
 
     /// <summary>Waits until the model's active group on the bridge holds these lights.</summary>
     public static bool Selected(string lights) =>

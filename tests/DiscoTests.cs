@@ -83,14 +83,6 @@ public class DiscoTests : IDisposable
         return Platform.WaitUntil(() => bridge.Changes.Skip(seen).Any(command ?? (c => c.Contains("{"))), 8000);
     }
 
-    static void AssertQuiet(HueBridgeStandIn bridge)
-    {
-        Thread.Sleep(300);
-        int stopped = bridge.StateCommandCount;
-        Thread.Sleep(700);
-        Assert.Equal(stopped, bridge.StateCommandCount);
-    }
-
     static void AssertPlaying(Carbon.Nodes.AppRuntime.NodeGraphBase scene)
     {
         Assert.True(scene.Active);
@@ -127,7 +119,7 @@ public class DiscoTests : IDisposable
             OnMainActivity(() => { Host.Tap("navigation_dashboard"); Host.Tap("fabMood"); });
             Assert.False(mood.Active);
             Assert.Empty(Host.Notifications);
-            AssertQuiet(bridge);
+            Hue.AssertQuiet(bridge);
         }
     }
 
@@ -191,7 +183,7 @@ public class DiscoTests : IDisposable
             Assert.StartsWith("Hue Disco | Sleep Timer |", Host.Notifications[9991]);
             Assert.True(Platform.WaitUntil(() => Host.Notifications.Count == 0, 6000));
             Assert.False(Bank.solution_Strobe.Active);
-            AssertQuiet(bridge);
+            Hue.AssertQuiet(bridge);
 
             OnMainActivity(() => SleepTimerChoice(2));
             Assert.True(Platform.WaitUntil(() => Host.Notifications.TryGetValue(9991, out var timer) && timer.Contains(" 09:5")));
@@ -227,7 +219,7 @@ public class DiscoTests : IDisposable
             OnMainActivity(() => Host.Menu("action_all_stop"));
             Assert.False(Bank.solution_Strobe.Active);
             Assert.Empty(Host.Notifications);
-            AssertQuiet(bridge);
+            Hue.AssertQuiet(bridge);
         }
     }
 

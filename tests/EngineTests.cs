@@ -1,4 +1,3 @@
-using System.Threading;
 using System.Threading.Tasks;
 using Carbon.Nodes.AppControls;
 using Carbon.Nodes.AppRuntime;
@@ -42,10 +41,7 @@ public class EngineTests
         Assert.True(Platform.WaitUntil(() => bridge.StateCommandCount >= before + 3));
         graph.Stop(false);
         await playing;
-        Thread.Sleep(200);
-        int stopped = bridge.StateCommandCount;
-        Thread.Sleep(500);
-        Assert.Equal(stopped, bridge.StateCommandCount);
+        Hue.AssertQuiet(bridge);
     }
 
     [Fact]

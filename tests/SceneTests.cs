@@ -58,14 +58,6 @@ public class SceneTests
         return Platform.WaitUntil(() => bridge.StateCommandCount >= before + commands, 8000);
     }
 
-    static void AssertQuiet()
-    {
-        Thread.Sleep(300);
-        int stopped = bridge.StateCommandCount;
-        Thread.Sleep(700);
-        Assert.Equal(stopped, bridge.StateCommandCount);
-    }
-
     [Fact]
     public void SetupPreparesEverySceneWithTheLightScenesAfterTheAmbientOnes()
     {
@@ -98,14 +90,14 @@ public class SceneTests
         bank.Stop(bank.IndexDisco);
         Assert.True(playing.Wait(3000));
         Assert.False(nowPlaying.IsPlaying);
-        AssertQuiet();
+        Hue.AssertQuiet(bridge);
 
         playing = bank.Play(bank.IndexDisco);
         Assert.True(Sends());
         bank.StopAllSolutions();
         Assert.True(playing.Wait(3000));
         Assert.False(bank.solution_Disco.Active);
-        AssertQuiet();
+        Hue.AssertQuiet(bridge);
     }
 
     [Fact]
@@ -126,7 +118,7 @@ public class SceneTests
             bank.StopAllSolutions();
             Assert.True(playing.Wait(3000));
         }
-        AssertQuiet();
+        Hue.AssertQuiet(bridge);
     }
 
     [Fact]
@@ -136,7 +128,7 @@ public class SceneTests
         var beats = bank.solution_Beat.GetNodesByType<NodeBeats>()[0];
 
         Task playing = bank.Play(bank.IndexBeat);
-        AssertQuiet();
+        Hue.AssertQuiet(bridge);
         for (int tap = 0; tap < 4; tap++)
         {
             beats.TapBeat();
@@ -146,7 +138,7 @@ public class SceneTests
         Assert.True(Sends());
         bank.StopAllSolutions();
         Assert.True(playing.Wait(3000));
-        AssertQuiet();
+        Hue.AssertQuiet(bridge);
     }
 
     [Fact]
@@ -160,6 +152,6 @@ public class SceneTests
         Assert.Equal(NodeGraphBase.SolutionState.Stopping, bank.solution_DragonFlight.State);
         Assert.True(playing.Wait(5000));
         Assert.Equal(NodeGraphBase.SolutionState.Idle, bank.solution_DragonFlight.State);
-        AssertQuiet();
+        Hue.AssertQuiet(bridge);
     }
 }

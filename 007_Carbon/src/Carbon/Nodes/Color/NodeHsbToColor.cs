@@ -25,7 +25,7 @@ namespace Carbon.Nodes.Color
             set
             {
                 h = value;
-                Color = AColor.HSBtoColor(new float[] { h, s, b });
+                updateColor();
             }
         }
 
@@ -36,7 +36,7 @@ namespace Carbon.Nodes.Color
             set
             {
                 s = value;
-                Color = AColor.HSBtoColor(new float[] { h, s, b });
+                updateColor();
             }
         }
 
@@ -47,7 +47,7 @@ namespace Carbon.Nodes.Color
             set
             {
                 b = value;
-                Color = AColor.HSBtoColor(new float[] { h, s, b });
+                updateColor();
             }
         }
 
@@ -61,6 +61,11 @@ namespace Carbon.Nodes.Color
                 color = value;
                 NotifyPropertyChanged("Color");
             }
+        }
+
+        private void updateColor()
+        {
+            Color = AColor.HSBtoColor(new float[] { h, s, b });
         }
     }
 }
