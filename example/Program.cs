@@ -1,4 +1,4 @@
-// Starts the Hue bridge stand-in and the app (ApplicationStart, then its launcher activity) on the
+// Starts the Hue bridge and app-list stand-ins and the app (ApplicationStart, then its launcher activity) on the
 // Android host stand-in, and acts as the user: reads commands from standard input and prints the
 // screen after each change.
 //   tap ID | type ID TEXT | item ID N | menu ID | back | wait MS | link | quit
@@ -6,6 +6,7 @@
 using System;
 using System.IO;
 using Android.StandIn;
+using AppList;
 using HueBridge;
 using HueDisco.AppDroidNew;
 
@@ -21,7 +22,12 @@ static class Program
 			Host.DataDir = Path.Combine(session, "data");
 
 		using var bridge = HueBridgeStandIn.FromEnvironment();
+		// With a kept data folder the bridge keeps the apps it paired there too, so the next start finds the stored bridge.
+		if (Environment.GetEnvironmentVariable("ANDROID_DATA") != null)
+			bridge.WhitelistFile ??= Path.Combine(Directory.CreateDirectory(Host.DataDir).FullName, "hue-bridge-whitelist.json");
 		bridge.Start();
+		using var apps = new AppListStandIn(Environment.GetEnvironmentVariable("APP_LIST_URL") ?? AppListStandIn.DefaultUrl);
+		apps.Start();
 		Host.Start(typeof(ApplicationStart));
 		string shown = Show(null);
 

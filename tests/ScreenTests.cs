@@ -154,7 +154,8 @@ public class ScreenTests : IDisposable
                 Host.Tap("navigation_notifications");
                 Host.Tap("buttonSelectAll");
                 before = Host.Screen();
-                Host.Item("recyclerViewStarred", 1);
+                // The boxes only show the selection: a tap on one is its row's.
+                Host.Item("onoffswitch", 1);
                 after = Host.Screen();
             });
             Assert.Contains("sectionheader TextView \"Living room\"", before);
@@ -171,7 +172,7 @@ public class ScreenTests : IDisposable
                 before = Host.Screen();
                 Host.Tap("rowSectionheader");
                 after = Host.Screen();
-                Host.Tap("rowSectionheader");
+                Host.Tap("onoffswitchRoom");
             });
             Assert.Equal(2, before.Split("onoffswitch CheckBox [x]").Length - 1);
             Assert.DoesNotContain("[x]", after.Substring(after.IndexOf("recyclerViewStarred")).Split("bottom_navigation")[0]);

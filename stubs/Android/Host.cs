@@ -111,7 +111,15 @@ namespace Android.StandIn
 			finally { looper.Quit(); App = null; }
 		}
 
-		public static void Tap(string id) => Do(() => Find(id, 0).PerformClick());
+		public static void Tap(string id) => Do(() => Tap(Find(id, 0)));
+
+		/// <summary>A view that takes no taps (android:clickable="false", no listener) leaves the tap to the nearest ancestor with a listener, as Android's touch dispatch does.</summary>
+		static void Tap(View view)
+		{
+			if (view.NotClickable && !view.Clickable)
+				do view = view.ParentGroup; while (view != null && !view.Clickable);
+			view?.PerformClick();
+		}
 
 		public static void Type(string id, string text) => Do(() =>
 		{
@@ -135,7 +143,7 @@ namespace Android.StandIn
 				(Shown(row).FirstOrDefault(v => v.Clickable) ?? row).PerformClick();
 			}
 			else
-				Find(id, n).PerformClick();
+				Tap(Find(id, n));
 		});
 
 		public static void Menu(string id) => Do(() =>

@@ -47,6 +47,7 @@ namespace Android.Views
 				Id = AppResources.Ref(id);
 			Visibility = AttributeSet.Get(attrs, "visibility") switch { "gone" => ViewStates.Gone, "invisible" => ViewStates.Invisible, _ => ViewStates.Visible };
 			Enabled = AttributeSet.Get(attrs, "enabled") != "false";
+			NotClickable = AttributeSet.Get(attrs, "clickable") == "false";
 			LayoutParameters = new ViewGroup.LayoutParams(Size(AttributeSet.Get(attrs, "layout_width")), Size(AttributeSet.Get(attrs, "layout_height")));
 			int padding = Size(AttributeSet.Get(attrs, "padding"), 0);
 			PaddingLeft = Size(AttributeSet.Get(attrs, "paddingLeft"), padding);
@@ -139,6 +140,9 @@ namespace Android.Views
 		public event EventHandler<TouchEventArgs> Touch;
 
 		internal bool Clickable => Click != null;
+
+		/// <summary>The layout says android:clickable="false": the view only shows its state.</summary>
+		internal readonly bool NotClickable;
 
 		/// <summary>What the host does for a tap: a click on an enabled view.</summary>
 		internal virtual void PerformClick()

@@ -1,6 +1,7 @@
 // Stands in for a Philips Hue bridge device: an HTTP server on a loopback address that answers the
 // bridge's REST API v1 (description.xml, pairing with the link button, config, lights, groups,
 // sensors) from its own state, applies light and group commands, and prints each change as one line.
+// Its paired apps (the whitelist) are kept in a file when one is named, as a bridge keeps them across restarts.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -36,6 +37,8 @@ namespace HueBridge
         public int StateCommandCount { get; private set; }
         /// <summary>Where change lines are printed; null prints nothing.</summary>
         public TextWriter Out { get; set; } = Console.Out;
+        /// <summary>File that keeps the paired apps (the whitelist) across starts; null keeps them in memory only.</summary>
+        public string WhitelistFile { get; set; }
 
         /// <param name="lightsSetting">"name[,room[,modelid]]" entries separated by ';' (modelid LCT015 when left out).</param>
         public HueBridgeStandIn(string address = "127.0.0.1", int port = 80, string lightsSetting = DefaultLights, bool linkButtonPressed = false)
@@ -68,12 +71,13 @@ namespace HueBridge
             };
         }
 
-        /// <summary>Settings from the environment: HUE_BRIDGE_ADDRESS, HUE_BRIDGE_PORT, HUE_BRIDGE_LIGHTS, HUE_BRIDGE_LINKBUTTON (true = pressed).</summary>
+        /// <summary>Settings from the environment: HUE_BRIDGE_ADDRESS, HUE_BRIDGE_PORT, HUE_BRIDGE_LIGHTS, HUE_BRIDGE_LINKBUTTON (true = pressed), HUE_BRIDGE_WHITELIST (the whitelist file).</summary>
         public static HueBridgeStandIn FromEnvironment()
         {
             string Env(string name, string def) => Environment.GetEnvironmentVariable(name) is string v && v != "" ? v : def;
             return new HueBridgeStandIn(Env("HUE_BRIDGE_ADDRESS", "127.0.0.1"), int.Parse(Env("HUE_BRIDGE_PORT", "80")),
-                Env("HUE_BRIDGE_LIGHTS", DefaultLights), Env("HUE_BRIDGE_LINKBUTTON", "false").Equals("true", StringComparison.OrdinalIgnoreCase));
+                Env("HUE_BRIDGE_LIGHTS", DefaultLights), Env("HUE_BRIDGE_LINKBUTTON", "false").Equals("true", StringComparison.OrdinalIgnoreCase))
+            { WhitelistFile = Env("HUE_BRIDGE_WHITELIST", null) };
         }
 
         string Mac => "00:17:88:01:00:" + IPAddress.Parse(Address).GetAddressBytes()[3].ToString("x2");
@@ -109,6 +113,8 @@ namespace HueBridge
             lock (sync)
             {
                 if (listener != null) return;
+                if (WhitelistFile != null && File.Exists(WhitelistFile))
+                    whitelist.Merge(JObject.Parse(File.ReadAllText(WhitelistFile)));
                 listener = new HttpListener();
                 listener.Prefixes.Add("http://" + Address + ":" + Port + "/");
                 listener.Start();
@@ -312,6 +318,8 @@ namespace HueBridge
             if (!LinkButtonPressed) return Error(101, "", "link button not pressed");
             var username = Guid.NewGuid().ToString("N") + Guid.NewGuid().ToString("N").Substring(0, 8);
             whitelist[username] = new JObject { ["name"] = deviceType, ["create date"] = DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss") };
+            if (WhitelistFile != null)
+                File.WriteAllText(WhitelistFile, whitelist.ToString());
             var success = new JObject { ["username"] = username };
             if (json["generateclientkey"]?.Type == JTokenType.Boolean && (bool)json["generateclientkey"])
                 success["clientkey"] = Guid.NewGuid().ToString("N").ToUpperInvariant();

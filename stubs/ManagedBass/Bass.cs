@@ -234,6 +234,23 @@ namespace ManagedBass
             });
         }
 
+        /// <summary>Moves a channel to an output device; the channel keeps it. Only the initialized device takes channels.</summary>
+        public static bool ChannelSetDevice(int Handle, int Device)
+        {
+            return Engine.Run(() =>
+            {
+                var channel = Engine.Get(Handle);
+                if (channel == null)
+                    return false;
+                if (Device < 0 || Device > 1)
+                    return Engine.Fail(Errors.Device, false);
+                if (!Engine.Initialized || Device != Engine.Device)
+                    return Engine.Fail(Errors.Init, false);
+                channel.Device = Device;
+                return true;
+            });
+        }
+
         /// <summary>Sets an attribute and ends any slide of it.</summary>
         public static bool ChannelSetAttribute(int Handle, ChannelAttribute Attribute, float Value)
         {

@@ -21,6 +21,7 @@ namespace ManagedBass
         public ChannelKind Kind;
         public float[] Samples = new float[0];
         public int Freq = 44100, Chans = 2;
+        public int Device;
         public double Pos;
         public BassFlags Flags, MixFlags;
         public PlaybackState State = PlaybackState.Stopped;

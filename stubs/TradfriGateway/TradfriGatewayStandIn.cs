@@ -1,11 +1,13 @@
 // Stands in for an IKEA TRÅDFRI gateway device: a CoAP endpoint on a loopback address (through the
 // CoAP stand-in, no DTLS) that Zeroconf browses find, holding lights in one group. It pairs an app
 // that presents its security code, answers devices, groups and gateway info from its own state,
-// applies light-control payloads and prints each change as one line.
+// applies light-control payloads and prints each change as one line. It also accepts a TCP connect
+// on port 80 of its address (nothing is served), the reachability probe that callers make first.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net.Sockets;
 using Com.AugustCellars.CoAP;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -25,6 +27,7 @@ namespace TradfriGateway
         readonly List<string> changes = new List<string>();
         readonly CoapServer server;
         readonly ZeroconfHost host;
+        readonly TcpListener probe;
 
         /// <param name="lightsSetting">Light names separated by ';'.</param>
         public TradfriGatewayStandIn(string address = "127.0.0.1", string securityCode = null, string lightsSetting = DefaultLights)
@@ -45,6 +48,7 @@ namespace TradfriGateway
                 };
             }
             server = new CoapServer(address, Handle);
+            probe = new TcpListener(System.Net.IPAddress.Parse(address), 80);
             host = new ZeroconfHost { Id = Name, DisplayName = Name, IPAddress = address, Services = new List<string> { "_coap._udp.local." } };
         }
 
@@ -60,14 +64,27 @@ namespace TradfriGateway
         public void Start()
         {
             server.Start();
+            probe.Start();
+            AcceptProbes();
             ZeroconfResolver.Announce(host);
-            Print("listening on coap://" + Address + ":5684");
+            Print("listening on coap://" + Address + ":5684 (and tcp " + Address + ":80 for reachability probes)");
+        }
+
+        async void AcceptProbes()
+        {
+            try
+            {
+                while (true)
+                    (await probe.AcceptTcpClientAsync()).Dispose();
+            }
+            catch (Exception) { }
         }
 
         public void Stop()
         {
             ZeroconfResolver.Withdraw(host);
             server.Stop();
+            probe.Stop();
             Print("stopped");
         }
 
@@ -151,7 +168,7 @@ namespace TradfriGateway
                 if (p.Name != "5712") control[p.Name] = p.Value;
             if (values["5851"] != null && (int)values["5851"] == 0) control["5850"] = 0;
             Print("light " + id + " \"" + devices[id]["9001"] + "\" " + values.ToString(Formatting.None) + " -> "
-                + ((int)control["5850"] == 1 ? "on dimmer " + control["5851"] + " colour " + control["5706"] + " hue " + control["5708"] + " sat " + control["5707"] : "off"));
+                + ((int)control["5850"] == 1 ? "on dimmer " + control["5851"] + " xy " + control["5709"] + "," + control["5710"] : "off"));
             return Answer(68);
         }
     }
