@@ -168,9 +168,11 @@ namespace HueDisco.AppCorePortable
         {
             if (e.CurrentState == BridgeStateEvent.State.LOADED)
             {
-                // The returned task is not awaited, so exceptions from loading lights or the app
-                // list are not seen here and OnResult returns before loading finishes.
-                this.SetupBridgeDependendComponents();
+                // The returned task is not awaited, so OnResult returns before loading finishes;
+                // exceptions from loading lights or the app list are logged when the task faults.
+                this.SetupBridgeDependendComponents().ContinueWith(
+                    t => Dlog.v(TAG, "Loading bridge components failed: " + t.Exception.GetBaseException().Message),
+                    TaskContinuationOptions.OnlyOnFaulted);
             }
         }
 
