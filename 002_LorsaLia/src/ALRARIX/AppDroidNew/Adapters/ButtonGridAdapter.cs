@@ -60,15 +60,17 @@ namespace ALRARIX.AppDroidNew.Adapters
                 view = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.GridItemSoundButton, parent, false);
                 view.Click += (sender, e) =>
                 {
-                    // The handler captures the position at inflation time, so a reused view
-                    // reports its first position.
-                    Dlog.v("SingleShotClicked", position);
-                    OnClick?.Invoke(position);
+                    // The handler reads the position stored on the view, so a reused view
+                    // reports its current position.
+                    int clickedPosition = (int)((View)sender).Tag;
+                    Dlog.v("SingleShotClicked", clickedPosition);
+                    OnClick?.Invoke(clickedPosition);
                     Android.Views.Animations.Animation animationw = AnimationUtils.LoadAnimation(parent.Context, Resource.Animation.tiny_shake);
                     view.StartAnimation(animationw);
                 };
             }
 
+            view.Tag = position;
             ImageView imageItem = view.FindViewById<ImageView>(Resource.Id.imageItem);
             TextView titleItem = view.FindViewById<TextView>(Resource.Id.titleItem);
             ImageView iconBack = view.FindViewById<ImageView>(Resource.Id.iconback);
