@@ -43,10 +43,35 @@ namespace ALRARIX.AppDroidNew.Adapters {
                 titles.Add(i, presetList[i].Name);
             }
             
-            // Subscriptions are never removed, so this adapter lives as long as the bus holds
-            // these handlers.
-            RedEventBus.Instance.Subscribe<LazyLoadingEvent>(LazyLoadingEventReceived);
-            RedEventBus.Instance.Subscribe<RestoreNameEvent>(LazyLoadingRestoreNameEventReceived);
+            // Subscriptions are removed when the adapter is detached from its RecyclerView and
+            // taken again when it is attached.
+            loadingToken = RedEventBus.Instance.Subscribe<LazyLoadingEvent>(LazyLoadingEventReceived);
+            restoreToken = RedEventBus.Instance.Subscribe<RestoreNameEvent>(LazyLoadingRestoreNameEventReceived);
+        }
+
+        private SubscriptionToken loadingToken;
+        private SubscriptionToken restoreToken;
+
+        public override void OnAttachedToRecyclerView(RecyclerView recyclerView) {
+            base.OnAttachedToRecyclerView(recyclerView);
+            if (loadingToken == null) {
+                loadingToken = RedEventBus.Instance.Subscribe<LazyLoadingEvent>(LazyLoadingEventReceived);
+            }
+            if (restoreToken == null) {
+                restoreToken = RedEventBus.Instance.Subscribe<RestoreNameEvent>(LazyLoadingRestoreNameEventReceived);
+            }
+        }
+
+        public override void OnDetachedFromRecyclerView(RecyclerView recyclerView) {
+            if (loadingToken != null) {
+                RedEventBus.Instance.Unsubscribe(loadingToken);
+                loadingToken = null;
+            }
+            if (restoreToken != null) {
+                RedEventBus.Instance.Unsubscribe(restoreToken);
+                restoreToken = null;
+            }
+            base.OnDetachedFromRecyclerView(recyclerView);
         }
 
         

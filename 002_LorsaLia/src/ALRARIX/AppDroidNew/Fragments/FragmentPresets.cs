@@ -362,6 +362,14 @@ namespace ALRARIX.AppDroidNew.Fragments
         }
 
 
+        public override void OnDestroyView()
+        {
+            // Detaching the adapter ends its bus subscriptions (OnDetachedFromRecyclerView); the
+            // next OnCreateView makes a new one.
+            presetRecyclerview.SetAdapter(null);
+            base.OnDestroyView();
+        }
+
         public override void OnPause()
         {
             Dlog.v($"FragmentPresets", $"OnPause");
