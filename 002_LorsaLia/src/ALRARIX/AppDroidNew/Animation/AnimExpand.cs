@@ -23,9 +23,9 @@ namespace ALRARIX.AppDroidNew.Animation {
         /// </summary>
         public static void Expand(View v) 
         {
-            // Measure takes MeasureSpecs; these raw constants are passed as they stand, so the
-            // measured height depends on how they decode as specs.
-            v.Measure(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent);
+            // Measure takes MeasureSpecs: width matches the parent exactly, height is unconstrained.
+            v.Measure(View.MeasureSpec.MakeMeasureSpec(((View)v.Parent).Width, MeasureSpecMode.Exactly),
+                View.MeasureSpec.MakeMeasureSpec(0, MeasureSpecMode.Unspecified));
             var targetHeight = v.MeasuredHeight;
             Dlog.v("TARGETHEIGHT: ",targetHeight);
             
