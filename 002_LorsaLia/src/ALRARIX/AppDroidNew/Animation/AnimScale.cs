@@ -81,9 +81,9 @@ namespace ALRARIX.AppDroidNew.Animation {
                 ObjectAnimator.OfFloat(view, "scaleX", toScale),
                 ObjectAnimator.OfFloat(view, "scaleY", toScale));
             
-            // The view is hidden at the end whatever toScale is, even when scaling up.
+            // The view is hidden at the end only when it was scaled down to nothing.
             animSetXY.AnimationEnd += (b, e) => {
-                if (view != null) {
+                if (view != null && toScale <= 0) {
                     view.Visibility = Android.Views.ViewStates.Invisible;
                 }
             };
