@@ -119,8 +119,20 @@ namespace ALRARIX.AppDroidNew
             // creation reads this archive.
             files = Google.Android.Vending.Expansion.ZipFile.APKExpansionSupport.GetAPKExpansionZipFile(Android.App.Application.Context, 16, 16);
 
-            buttonPlayTest.Click += (object sender, EventArgs e) =>
+            buttonPlayTest.Click += async (object sender, EventArgs e) =>
             {
+                // One loop at a time: Play during a run does nothing; Play after Stop waits for
+                // the old loop to end and then starts the new run.
+                if (runTask != null && !runTask.IsCompleted)
+                {
+                    if (!StopNow)
+                        return;
+                    Task old = runTask;
+                    await Task.WhenAny(old);
+                    if (runTask != old)
+                        return;
+                }
+
                 Errors = 0;
                 StreamIsNull = 0;
                 StopNow = false;
@@ -135,7 +147,7 @@ namespace ALRARIX.AppDroidNew
                 // The loop runs off the UI thread so its awaits do not block the screen; an
                 // exception inside it, such as a non-numeric field, ends the task without any
                 // message.
-                Task.Run(RunTest);
+                runTask = Task.Run(RunTest);
             };
 
             buttonStop.Click += (object sender, EventArgs e) =>
@@ -397,6 +409,7 @@ namespace ALRARIX.AppDroidNew
         AssetFileDescriptor fileAfd;
 
         int stalled = 0;
+        Task runTask;
 
         /// <summary>
         /// The previous latency mode is put back in the finally block right after it is set, so by
