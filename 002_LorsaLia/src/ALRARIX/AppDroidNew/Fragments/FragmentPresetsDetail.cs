@@ -286,6 +286,9 @@ namespace ALRARIX.AppDroidNew.Fragments
 				sliderLightningBrightness.SelectedMaxValue = LightningBrightness.UserValue;
 			}
 
+			switchManualColor.Checked = ManualSkyColor.Active;
+			switchDynamicSaturation.Checked = DynamicSkySat.Active;
+
 			switchManualColor.Click += delegate {
 				
 				ManualSkyColor.Active = switchManualColor.Checked;
@@ -973,7 +976,7 @@ namespace ALRARIX.AppDroidNew.Fragments
 
 			// Only user-saved presets can be deleted: built-in presets occupy indices
 			// 0..UIPresetNames.Count-1, and user presets follow them in UIAllPresetNames.
-			if(e.Uipresetindex >= scene.Uipresets.Data.UIPresetNames.Count && e.Uipresetindex <= scene.Uipresets.Data.UIAllPresetNames.Count) {
+			if(e.Uipresetindex >= scene.Uipresets.Data.UIPresetNames.Count && e.Uipresetindex < scene.Uipresets.Data.UIAllPresetNames.Count) {
 
 				var name = scene.Uipresets.Data.UIAllPresetNames[e.Uipresetindex];
 
