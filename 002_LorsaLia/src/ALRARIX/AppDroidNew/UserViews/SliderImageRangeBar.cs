@@ -186,9 +186,11 @@ namespace ALRARIX.AppDroidNew.UserViews
                 rectTrack.Set(Imagepaint);
                 rectTrack.Inset((float)padding, (Height - Height * trackHeightPercentage) * 0.5f);
 
+                // Without a foreground attribute foregroundImage is null and only the thumbs are
+                // drawn.
+                if (foregroundImage != null)
+                {
                 int imageClipLeft = 0;
-                // Without a foreground attribute foregroundImage is null, this throws, and the
-                // catch below leaves the view undrawn.
                 int imageClipRight = foregroundImage.Width;
 
                 if (isRangeBar)
@@ -235,6 +237,7 @@ namespace ALRARIX.AppDroidNew.UserViews
                 }
 
                 canvas.DrawBitmap(foregroundImage, imageClipRect, imageRect, paintForegroundTrack);
+                }
                 if (isRangeBar)
                 {
                     // The min thumb is drawn before the max thumb, so the max thumb is on top
