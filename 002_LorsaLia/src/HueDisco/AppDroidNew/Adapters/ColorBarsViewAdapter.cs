@@ -155,6 +155,13 @@ namespace HueDisco.AppDroidNew.Adapters
 
 			itemHolder.SetColor(colorsArray[position]);
 
+			previousPosition = position;
+		}
+		public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup viewGroup, int i)
+		{
+			var view = (CardView)layoutInflater.Inflate(Resource.Layout.colorBarRow, viewGroup, false);
+			var itemHolder = new ColorItemHolder(view, this);
+
 			//This is for the handle only
 			itemHolder.handleView.Touch += (s, e) =>
 			{
@@ -165,12 +172,7 @@ namespace HueDisco.AppDroidNew.Adapters
 				}
 			};
 
-			previousPosition = position;
-		}
-		public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup viewGroup, int i)
-		{
-			var view = (CardView)layoutInflater.Inflate(Resource.Layout.colorBarRow, viewGroup, false);
-			return new ColorItemHolder(view, this);
+			return itemHolder;
 
 		}
 	}
