@@ -110,10 +110,10 @@ namespace HueDisco.AppDroidNew.Animation
 
 
 
-            // Always hides the view at the end, whatever toScale was.
+            // Hides the view at the end when it was scaled down to 0.
             animSet.AnimationEnd += (object sender, EventArgs e) =>
             {
-                if (view != null)
+                if (view != null && toScale == 0)
                 {
                     view.Visibility = ViewStates.Invisible;
                 }
