@@ -91,7 +91,7 @@ namespace HueDisco.AppDroidNew
 			toolbar.SetTitle(Resource.String.app_name);
 			this.SupportActionBar.SetDisplayHomeAsUpEnabled(true);
 
-			toolbar.NavigationClick += delegate { base.OnBackPressed(); };
+			toolbar.NavigationClick += delegate { OnBackPressed(); };
 
 			fab = FindViewById<FloatingActionButton>(Resource.Id.fab);
 			fab.Click += delegate
@@ -499,7 +499,7 @@ namespace HueDisco.AppDroidNew
 
 			// Bundles only take Java Integer lists, so each colour int is boxed before saving.
 			IList<Integer> saveColors = new List<Integer>();
-			foreach (int color in themeData.Colors)
+			foreach (int color in colorsAdapter.Colors)
 			{
 				saveColors.Add(new Integer(color));
 			}
@@ -511,24 +511,25 @@ namespace HueDisco.AppDroidNew
 		}
 
 		/// <summary>
-		/// The adapter is not cleared here, and applyThemeDataToView adds the restored colours with
-		/// AddAll.
+		/// The restored colours go to the adapter only (AddAll replaces its list): an edited theme's
+		/// own list changes only when the editor saves it.
 		/// </summary>
 		protected override void OnRestoreInstanceState(Bundle savedInstanceState)
 		{
 			base.OnRestoreInstanceState(savedInstanceState);
 
 			IList<Integer> restoredcolors = savedInstanceState.GetIntegerArrayList("colors");
-			themeData.Colors.Clear();
+			List<int> colors = new List<int>();
 			foreach (Integer cc in restoredcolors)
 			{
-				themeData.Colors.Add(cc.IntValue());
+				colors.Add(cc.IntValue());
 			}
 
 			themeData.Name = savedInstanceState.GetString("title", "");
 			themeData.PickOrderRandomly = savedInstanceState.GetBoolean("isPickOrderRandomly");
 
 			applyThemeDataToView();
+			colorsAdapter.AddAll(colors);
 		}
 
 		private void applyThemeDataToView()
