@@ -207,8 +207,10 @@ namespace HueDisco.AppDroidNew.Fragments {
 			float max_ = 0;
 			// If several nodes carry the GradientRange tag, the values of the last one are shown.
 			foreach (NodeMapFromToRange range in  discoGraph.GetNodesByTagName("GradientRange")) {
-				max_ = range.ToMax;
-				min_ = range.ToMin;
+				// Stored inverted (see GradientRange_OnRangeChanged); the graph's own 0..1 reads
+				// back reversed, so the lower of the two is the min thumb.
+				max_ = System.Math.Max(1 - range.ToMax, 1 - range.ToMin);
+				min_ = System.Math.Min(1 - range.ToMax, 1 - range.ToMin);
 			}
 			gradientRange.SelectedMinValue = min_;
 			gradientRange.SelectedMaxValue = max_;
