@@ -54,9 +54,9 @@ namespace HueDisco.AppDroidNew.Fragments
 		public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
 		{
 			View view = inflater.Inflate(Resource.Layout.fragment_disco_container, container, false);
-			// Disco is shown first by default, and ShowCorrectSubFragment can switch to strobe or
-			// beats afterwards.
-			SlideInDisco();
+			// The screen for the active solution is shown, and ShowCorrectSubFragment can switch to
+			// strobe or beats afterwards.
+			ShowCorrectSubFragment();
 
 			if (!fragmentsCreated)
 			{
