@@ -350,6 +350,15 @@ namespace Android.Widget
 
 		public event EventHandler<ItemSelectedEventArgs> ItemSelected;
 
+		/// <summary>As on Android: before the first report it sets the entry that report gives; after it, a change is reported.</summary>
+		public void SetSelection(int position, bool animate)
+		{
+			if (!reported)
+				SelectedItemPosition = position;
+			else
+				Select(position);
+		}
+
 		internal void Select(int position)
 		{
 			if (position < 0 || position >= ChildCount)

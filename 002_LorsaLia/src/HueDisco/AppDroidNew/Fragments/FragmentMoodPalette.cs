@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Android.App;
 using Android.Content;
 using Android.OS;
@@ -43,6 +44,9 @@ namespace HueDisco.AppDroidNew.Fragments
 
 		NodeGraphBase scene;
 		NodeMoodPalette moodNode;
+		// The entry each spinner shows. Android reports it once when the spinner is first shown;
+		// that report is not the user's choice, so the handlers skip it.
+		int sameColorShown, cycleShown, transitionShown;
 
 		View themeSelect;
 		PaletteImage paletteImage;
@@ -121,8 +125,15 @@ namespace HueDisco.AppDroidNew.Fragments
 			rangeBarBri.OnMaxChanged += RangeBarBri_OnMaxChanged;
 			rangeBarSat.OnMaxChanged += RangeBarSat_OnMaxChanged;
 
-			// Android fires ItemSelected once on attach, so the node receives the spinner's
-			// current choice immediately.
+			int sameColorPos = Array.IndexOf(new[] { SameColorEnum.SameColorNone, SameColorEnum.SameColorAdjacent, SameColorEnum.SameColorAdjacentPalette, SameColorEnum.SameColorOpposite, SameColorEnum.SameColorOppositePalette }, moodNode.SameColorMode);
+			if (sameColorPos >= 0) { sameColorShown = sameColorPos; spinnerSameColor.SetSelection(sameColorPos, false); }
+			int cyclePos = moodNode.CycleTimes.ToList().IndexOf(moodNode.CycleTime);
+			if (cyclePos >= 0) { cycleShown = cyclePos; spinnerCycleTime.SetSelection(cyclePos, false); }
+			int transitionPos = Array.IndexOf(new[] { TransitionTypeEnum.TransitionTypeAll, TransitionTypeEnum.TransitionTypeEven, TransitionTypeEnum.TransitionTypeRandomNeighbours, TransitionTypeEnum.TransitionTypeRandomAll }, moodNode.TransitionMode);
+			if (transitionPos >= 0) { transitionShown = transitionPos; spinnerMoodTransitionTime.SetSelection(transitionPos, false); }
+
+			// Android fires ItemSelected once on attach with the shown entry; the handlers skip it,
+			// so a setting no entry shows (e.g. Sometimes, Snap) is kept.
 			spinnerSameColor.ItemSelected += SpinnerSameColor_ItemSelected;
 			spinnerCycleTime.ItemSelected += SpinnerCycleTime_ItemSelected;
 			spinnerMoodTransitionTime.ItemSelected += SpinnerMoodTransitionTime_ItemSelected;
@@ -155,6 +166,9 @@ namespace HueDisco.AppDroidNew.Fragments
 		/// </summary>
 		void SpinnerSameColor_ItemSelected(object sender, AdapterView.ItemSelectedEventArgs e)
 		{
+			if (e.Position == sameColorShown)
+				return;
+			sameColorShown = e.Position;
 			if (e.Position == 0)
 			{
 				moodNode.SameColorMode = SameColorEnum.SameColorNone;
@@ -179,6 +193,9 @@ namespace HueDisco.AppDroidNew.Fragments
 
 		void SpinnerCycleTime_ItemSelected(object sender, AdapterView.ItemSelectedEventArgs e)
 		{
+			if (e.Position == cycleShown)
+				return;
+			cycleShown = e.Position;
 			// The spinner must list no more entries than CycleTimes, otherwise indexing throws.
 			moodNode.CycleTime = moodNode.CycleTimes[e.Position];
 		}
@@ -188,6 +205,9 @@ namespace HueDisco.AppDroidNew.Fragments
 		/// </summary>
 		void SpinnerMoodTransitionTime_ItemSelected(object sender, AdapterView.ItemSelectedEventArgs e)
 		{
+			if (e.Position == transitionShown)
+				return;
+			transitionShown = e.Position;
 			if (e.Position == 0)
 			{
 				moodNode.TransitionMode = TransitionTypeEnum.TransitionTypeAll;
