@@ -838,6 +838,7 @@ namespace HueDisco.AppDroidNew
 			
 		protected override void OnDestroy()
 		{
+			BusProvider.Instance.Unregister(this);
 			base.OnDestroy();
 		}
 
