@@ -102,6 +102,12 @@ namespace HueDisco.AppDroidNew
 				global::HockeyApp.Android.CrashManager.Register(this, HockeyApp.ID);
 		}
 
+		protected override void OnDestroy()
+		{
+			BusProvider.Instance.Unregister(this);
+			base.OnDestroy();
+		}
+
 
 		[MelnoVex.LibPortable.EventBus.Subscribe]
 		public void onEvent(SettingsModelChangedEvent e)
