@@ -38,6 +38,8 @@ namespace HueDisco.AppDroidNew
 				new Handler(Looper.MainLooper).Post(() =>
 				{
 					//do work on ui thread here
+					if (finishedToken == null)
+						return;
 					ConnectingText.SetText("Loading Graphs " + obj.Percentage, TextView.BufferType.Normal);
 
 					// Only the event at 100 percent unsubscribes and opens the main screen, so
@@ -45,11 +47,22 @@ namespace HueDisco.AppDroidNew
 					if (obj.Percentage == 100)
 					{
 						RedEventBus.Instance.Unsubscribe(finishedToken);
+						finishedToken = null;
 						startMainActivity();
 					}
 				});
 
 			});
+		}
+
+		protected override void OnDestroy()
+		{
+			if (finishedToken != null)
+			{
+				RedEventBus.Instance.Unsubscribe(finishedToken);
+				finishedToken = null;
+			}
+			base.OnDestroy();
 		}
 
 		private string TAG = "SetupSolutionsActivity";
