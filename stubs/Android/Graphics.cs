@@ -217,6 +217,9 @@ namespace Android.Graphics.Drawables
 		public void SetTint(int tintColor) { }
 
 		public void SetTintMode(PorterDuff.Mode tintMode) { }
+
+		/// <summary>Each GetDrawable here already gives a drawable of its own, so there is no shared state to copy.</summary>
+		public virtual Drawable Mutate() => this;
 	}
 
 	public class BitmapDrawable : Drawable

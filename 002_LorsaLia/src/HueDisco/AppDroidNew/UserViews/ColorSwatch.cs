@@ -49,7 +49,7 @@ namespace HueDisco.AppDroidNew.UserViews
 
         void Initialize(Context context)
         {
-            bgDrawable = (GradientDrawable)ContextCompat.GetDrawable(context, Resource.Drawable.round_rect);
+            bgDrawable = (GradientDrawable)ContextCompat.GetDrawable(context, Resource.Drawable.round_rect).Mutate();
             Background = bgDrawable;
             
             SetAdjustViewBounds(true);
