@@ -49,7 +49,7 @@ namespace HueDisco.AppDroidNew.UserViews
 
         void Initialize(Context context)
         {
-            bgDrawable = (GradientDrawable)ContextCompat.GetDrawable(context, Resource.Drawable.circle);
+            bgDrawable = (GradientDrawable)ContextCompat.GetDrawable(context, Resource.Drawable.circle).Mutate();
             Background = bgDrawable;
 
             SetAdjustViewBounds(true);
