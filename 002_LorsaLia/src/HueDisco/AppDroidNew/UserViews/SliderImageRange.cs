@@ -138,8 +138,8 @@ namespace HueDisco.AppDroidNew.UserViews
 				canvas.DrawRect (borderRect, paint);
 
 
-				// Without a foreground image this throws, and the catch below skips the rest of
-				// the draw, including the thumbs.
+				// Without a foreground image only the track and the thumbs are drawn.
+				if (foregroundImage != null) {
 				int left = 0, right = foregroundImage.Width;
 				if (isRangeBar) {
 					// Source crop in image pixels, chosen the same way as the screen rect below,
@@ -175,6 +175,7 @@ namespace HueDisco.AppDroidNew.UserViews
 
 
 				canvas.DrawBitmap(foregroundImage, foreColorRect, actualForeColorRect, null);
+				}
 
 				if (isRangeBar)
 				{
