@@ -370,215 +370,213 @@ namespace LorsaLia.Carbon
         /// </summary>
         public void Setup(AssetManager assets, bool autoSetupLazy = true)
         {
-            // Guarded by the initialized flag rather than a null check, so on a repeat call a
-            // graph that was created but never set up gets a new instance here. AddSolution then
-            // keeps the earlier registration, because it skips titles and objects that already
-            // exist.
-            if (MedievalMarket_Initialized == false)
+            // Guarded by a null check, so on a repeat call a graph that already exists is kept
+            // and is not created, registered or prepared again.
+            if (solution_MedievalMarket == null)
             {
                 solution_MedievalMarket = new MedievalMarket();
                 AddSolution(@"MedievalMarket", solution_MedievalMarket);
                 solution_MedievalMarket.Prepare();
             }
-            if (BloodyBattlefield_Initialized == false)
+            if (solution_BloodyBattlefield == null)
             {
                 solution_BloodyBattlefield = new BloodyBattlefield();
                 AddSolution(@"BloodyBattlefield", solution_BloodyBattlefield);
                 solution_BloodyBattlefield.Prepare();
             }
-            if (DeadlyDungeon_Initialized == false)
+            if (solution_DeadlyDungeon == null)
             {
                 solution_DeadlyDungeon = new DeadlyDungeon();
                 AddSolution(@"DeadlyDungeon", solution_DeadlyDungeon);
                 solution_DeadlyDungeon.Prepare();
             }
-            if (TavernInn_Initialized == false)
+            if (solution_TavernInn == null)
             {
                 solution_TavernInn = new TavernInn();
                 AddSolution(@"TavernInn", solution_TavernInn);
                 solution_TavernInn.Prepare();
             }
-            if (VoyageOfDiscovery_Initialized == false)
+            if (solution_VoyageOfDiscovery == null)
             {
                 solution_VoyageOfDiscovery = new VoyageOfDiscovery();
                 AddSolution(@"VoyageOfDiscovery", solution_VoyageOfDiscovery);
                 solution_VoyageOfDiscovery.Prepare();
             }
-            if (EnigmaticCastle_Initialized == false)
+            if (solution_EnigmaticCastle == null)
             {
                 solution_EnigmaticCastle = new EnigmaticCastle();
                 AddSolution(@"EnigmaticCastle", solution_EnigmaticCastle);
                 solution_EnigmaticCastle.Prepare();
             }
-            if (DampForest_Initialized == false)
+            if (solution_DampForest == null)
             {
                 solution_DampForest = new DampForest();
                 AddSolution(@"DampForest", solution_DampForest);
                 solution_DampForest.Prepare();
             }
-            if (TreasureMine_Initialized == false)
+            if (solution_TreasureMine == null)
             {
                 solution_TreasureMine = new TreasureMine();
                 AddSolution(@"TreasureMine", solution_TreasureMine);
                 solution_TreasureMine.Prepare();
             }
-            if (SailingOversea_Initialized == false)
+            if (solution_SailingOversea == null)
             {
                 solution_SailingOversea = new SailingOversea();
                 AddSolution(@"SailingOversea", solution_SailingOversea);
                 solution_SailingOversea.Prepare();
             }
-            if (ForlornCathedral_Initialized == false)
+            if (solution_ForlornCathedral == null)
             {
                 solution_ForlornCathedral = new ForlornCathedral();
                 AddSolution(@"ForlornCathedral", solution_ForlornCathedral);
                 solution_ForlornCathedral.Prepare();
             }
-            if (SoggySwamp_Initialized == false)
+            if (solution_SoggySwamp == null)
             {
                 solution_SoggySwamp = new SoggySwamp();
                 AddSolution(@"SoggySwamp", solution_SoggySwamp);
                 solution_SoggySwamp.Prepare();
             }
-            if (SecretiveSewer_Initialized == false)
+            if (solution_SecretiveSewer == null)
             {
                 solution_SecretiveSewer = new SecretiveSewer();
                 AddSolution(@"SecretiveSewer", solution_SecretiveSewer);
                 solution_SecretiveSewer.Prepare();
             }
-            if (Masquerade_Initialized == false)
+            if (solution_Masquerade == null)
             {
                 solution_Masquerade = new Masquerade();
                 AddSolution(@"Masquerade", solution_Masquerade);
                 solution_Masquerade.Prepare();
             }
-            if (Lighthouse_Initialized == false)
+            if (solution_Lighthouse == null)
             {
                 solution_Lighthouse = new Lighthouse();
                 AddSolution(@"Lighthouse", solution_Lighthouse);
                 solution_Lighthouse.Prepare();
             }
-            if (DragonFlight_Initialized == false)
+            if (solution_DragonFlight == null)
             {
                 solution_DragonFlight = new DragonFlight();
                 AddSolution(@"DragonFlight", solution_DragonFlight);
                 solution_DragonFlight.Prepare();
             }
-            if (TombOfHorror_Initialized == false)
+            if (solution_TombOfHorror == null)
             {
                 solution_TombOfHorror = new TombOfHorror();
                 AddSolution(@"TombOfHorror", solution_TombOfHorror);
                 solution_TombOfHorror.Prepare();
             }
-            if (LavafilledCavern_Initialized == false)
+            if (solution_LavafilledCavern == null)
             {
                 solution_LavafilledCavern = new LavafilledCavern();
                 AddSolution(@"LavafilledCavern", solution_LavafilledCavern);
                 solution_LavafilledCavern.Prepare();
             }
-            if (HauntedMansion_Initialized == false)
+            if (solution_HauntedMansion == null)
             {
                 solution_HauntedMansion = new HauntedMansion();
                 AddSolution(@"HauntedMansion", solution_HauntedMansion);
                 solution_HauntedMansion.Prepare();
             }
-            if (IceAge_Initialized == false)
+            if (solution_IceAge == null)
             {
                 solution_IceAge = new IceAge();
                 AddSolution(@"IceAge", solution_IceAge);
                 solution_IceAge.Prepare();
             }
-            if (MedievalTown_Initialized == false)
+            if (solution_MedievalTown == null)
             {
                 solution_MedievalTown = new MedievalTown();
                 AddSolution(@"MedievalTown", solution_MedievalTown);
                 solution_MedievalTown.Prepare();
             }
-            if (DesertedDesert_Initialized == false)
+            if (solution_DesertedDesert == null)
             {
                 solution_DesertedDesert = new DesertedDesert();
                 AddSolution(@"DesertedDesert", solution_DesertedDesert);
                 solution_DesertedDesert.Prepare();
             }
-            if (Graveyard_Initialized == false)
+            if (solution_Graveyard == null)
             {
                 solution_Graveyard = new Graveyard();
                 AddSolution(@"Graveyard", solution_Graveyard);
                 solution_Graveyard.Prepare();
             }
-            if (OldWesternTown_Initialized == false)
+            if (solution_OldWesternTown == null)
             {
                 solution_OldWesternTown = new OldWesternTown();
                 AddSolution(@"OldWesternTown", solution_OldWesternTown);
                 solution_OldWesternTown.Prepare();
             }
-            if (SecretGarden_Initialized == false)
+            if (solution_SecretGarden == null)
             {
                 solution_SecretGarden = new SecretGarden();
                 AddSolution(@"SecretGarden", solution_SecretGarden);
                 solution_SecretGarden.Prepare();
             }
-            if (LunaticAsylum_Initialized == false)
+            if (solution_LunaticAsylum == null)
             {
                 solution_LunaticAsylum = new LunaticAsylum();
                 AddSolution(@"LunaticAsylum", solution_LunaticAsylum);
                 solution_LunaticAsylum.Prepare();
             }
-            if (ColossalCave_Initialized == false)
+            if (solution_ColossalCave == null)
             {
                 solution_ColossalCave = new ColossalCave();
                 AddSolution(@"ColossalCave", solution_ColossalCave);
                 solution_ColossalCave.Prepare();
             }
-            if (TheAlchemistsLab_Initialized == false)
+            if (solution_TheAlchemistsLab == null)
             {
                 solution_TheAlchemistsLab = new TheAlchemistsLab();
                 AddSolution(@"TheAlchemistsLab", solution_TheAlchemistsLab);
                 solution_TheAlchemistsLab.Prepare();
             }
-            if (SirensSong_Initialized == false)
+            if (solution_SirensSong == null)
             {
                 solution_SirensSong = new SirensSong();
                 AddSolution(@"SirensSong", solution_SirensSong);
                 solution_SirensSong.Prepare();
             }
-            if (Harbour_Initialized == false)
+            if (solution_Harbour == null)
             {
                 solution_Harbour = new Harbour();
                 AddSolution(@"Harbour", solution_Harbour);
                 solution_Harbour.Prepare();
             }
-            if (WildWestSaloon_Initialized == false)
+            if (solution_WildWestSaloon == null)
             {
                 solution_WildWestSaloon = new WildWestSaloon();
                 AddSolution(@"WildWestSaloon", solution_WildWestSaloon);
                 solution_WildWestSaloon.Prepare();
             }
-            if (GiantInvasion_Initialized == false)
+            if (solution_GiantInvasion == null)
             {
                 solution_GiantInvasion = new GiantInvasion();
                 AddSolution(@"GiantInvasion", solution_GiantInvasion);
                 solution_GiantInvasion.Prepare();
             }
-            if (WesternHorseRanch_Initialized == false)
+            if (solution_WesternHorseRanch == null)
             {
                 solution_WesternHorseRanch = new WesternHorseRanch();
                 AddSolution(@"WesternHorseRanch", solution_WesternHorseRanch);
                 solution_WesternHorseRanch.Prepare();
             }
-            if (SunkenCity_Initialized == false)
+            if (solution_SunkenCity == null)
             {
                 solution_SunkenCity = new SunkenCity();
                 AddSolution(@"SunkenCity", solution_SunkenCity);
                 solution_SunkenCity.Prepare();
             }
-            if (ChinaTown_Initialized == false)
+            if (solution_ChinaTown == null)
             {
                 solution_ChinaTown = new ChinaTown();
                 AddSolution(@"ChinaTown", solution_ChinaTown);
                 solution_ChinaTown.Prepare();
             }
-            if (RagingRiver_Initialized == false)
+            if (solution_RagingRiver == null)
             {
                 solution_RagingRiver = new RagingRiver();
                 AddSolution(@"RagingRiver", solution_RagingRiver);
@@ -607,17 +605,17 @@ namespace LorsaLia.Carbon
             // Settings, SingleShots and ScenePreviews are prepared but never passed to
             // AddSolution, so they are not in Solutions or SolutionsDictionary and have no start
             // index.
-            if (Settings_Initialized == false)
+            if (solution_Settings == null)
             {
                 solution_Settings = new Settings();
                 solution_Settings.Prepare();
             }
-            if (SingleShots_Initialized == false)
+            if (solution_SingleShots == null)
             {
                 solution_SingleShots = new SingleShots();
                 solution_SingleShots.Prepare();
             }
-            if (ScenePreviews_Initialized == false)
+            if (solution_ScenePreviews == null)
             {
                 solution_ScenePreviews = new ScenePreviews();
                 solution_ScenePreviews.Prepare();
