@@ -96,7 +96,7 @@ namespace CoreSharedLibrary.AudioPlayer
         public bool IsPlaying()
         {
             if(Stream != 0)
-            return  Bass.ChannelIsActive(Stream).Equals(PlaybackState.Playing);
+            return  Bass.ChannelIsActive(Stream).Equals(PlaybackState.Playing) && !BassMix.ChannelHasFlag(Stream, BassFlags.MixerChanPause);
             return false;
         }
         public bool InitDeviceDone { get; private set; }
@@ -106,10 +106,12 @@ namespace CoreSharedLibrary.AudioPlayer
             
             FilePath = filePath;
 
-            if (IsPlaying())
+            if (Stream != 0)
             {
                 // Writes the field directly, so OnStreamChanged is not raised. The previous
-                // channel is neither stopped nor freed here.
+                // channel is stopped and freed first.
+                Stop();
+                Bass.StreamFree(_stream);
                 _stream = 0;
             }
             
@@ -262,8 +264,15 @@ namespace CoreSharedLibrary.AudioPlayer
                 return 0;
             }
             // The mixer level packs left in the low word and right in the high word. For example,
-            // 0x40004000 (1073758208) divided by int.MaxValue gives about 0.5.
-            return (float)(Math.Abs(BassMix.ChannelGetLevel(Stream)) / (double)int.MaxValue);
+            // 0x40004000 gives 0x4000 per channel, and the louder one divided by 32768 gives 0.5.
+            int level = BassMix.ChannelGetLevel(Stream);
+            if (level == -1)
+            {
+                return 0;
+            }
+            int left = level & 0xffff;
+            int right = (level >> 16) & 0xffff;
+            return Math.Max(left, right) / 32768f;
         }
 
         public float GetDecibelLevels()
@@ -357,14 +366,14 @@ namespace CoreSharedLibrary.AudioPlayer
         {
             // An FFT of 512 samples yields 256 values, and 256 yields 128.
             float[] data = new float[256];
-            Bass.ChannelGetData(Stream, data, (int)DataFlags.FFT512);
+            BassMix.ChannelGetData(Stream, data, (int)DataFlags.FFT512);
             return data;
         }
 
         public float[] GetFFT256()
         {
             float[] data = new float[128];
-            Bass.ChannelGetData(Stream, data, (int)DataFlags.FFT256);
+            BassMix.ChannelGetData(Stream, data, (int)DataFlags.FFT256);
             return data;
         }
 
@@ -377,7 +386,7 @@ namespace CoreSharedLibrary.AudioPlayer
         {
             if(Stream != 0 && IsPlaying())
             {
-                Bass.ChannelPause(Stream);
+                BassMix.ChannelFlags(Stream, BassFlags.MixerChanPause, BassFlags.MixerChanPause);
                 AudioPlayingCounter.SamplesPlayingCount--;
             }
         }

@@ -133,6 +133,7 @@ namespace ManagedBass
         public static bool Active(Channel channel)
         {
             return channel.State == PlaybackState.Playing
+                && (channel.MixFlags & BassFlags.MixerChanPause) == 0
                 && (channel.Kind == ChannelKind.Record || channel.Parent == null || Active(channel.Parent));
         }
 

@@ -15,6 +15,7 @@ namespace ManagedBass
         MusicSurround = 0x800,
         FxFreeSource = 0x10000,
         MixerNonStop = 0x20000,
+        MixerChanPause = 0x40000,
         Decode = 0x200000
     }
 
