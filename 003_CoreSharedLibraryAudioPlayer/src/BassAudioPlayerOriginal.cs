@@ -108,7 +108,6 @@ namespace CoreSharedLibrary.AudioPlayer
             {
                 // A playing previous stream is freed and the handle set to 0, which raises
                 // OnStreamChanged before the new stream exists.
-                Bass.StreamFree(Stream);
                 StopAndRelease();
                 Stream = 0;
             }
@@ -389,9 +388,9 @@ namespace CoreSharedLibrary.AudioPlayer
 
         public void FadeIn(int fadeInTime)
         {
-            // The volume drops to 0 within 1 ms and then rises to 1 over fadeInTime ms, whatever
+            // The volume drops to 0 at once and then rises to 1 over fadeInTime ms, whatever
             // the stored volume.
-            Bass.ChannelSlideAttribute(Stream, ChannelAttribute.Volume, 0, 1,false);
+            Bass.ChannelSetAttribute(Stream, ChannelAttribute.Volume, 0);
             Bass.ChannelSlideAttribute(Stream, ChannelAttribute.Volume, 1, fadeInTime,false);
         }
 
