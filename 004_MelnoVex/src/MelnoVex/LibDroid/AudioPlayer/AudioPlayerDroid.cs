@@ -49,8 +49,8 @@ namespace MelnoVex.LibDroid.AudioPlayer
 
 		/// <summary>
 		/// CurrentPosition updates coarsely, so while it is unchanged the wall-clock time since it
-		/// last changed is added. Example: position 1200 held for 35 ms gives 1235. This also keeps
-		/// climbing while the player is paused at a nonzero position.
+		/// last changed is added. Example: position 1200 held for 35 ms gives 1235. This only
+		/// happens while the player is playing.
 		/// </summary>
 		public int GetProgressInMs()
 		{
@@ -60,7 +60,7 @@ namespace MelnoVex.LibDroid.AudioPlayer
 				return currentMs;
 			}
 
-			if (currentMs == lastProgress)
+			if (currentMs == lastProgress && mediaPlayer.IsPlaying)
 			{
 				// update
 				var y = (int)((long)currentMs + (getCurrentMS () - lastProgressClockTime));
