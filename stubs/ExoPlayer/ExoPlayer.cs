@@ -64,6 +64,9 @@ namespace Com.Google.Android.Exoplayer2
 			source = null;
 			clock.Reset();
 		}
+
+		/// <summary>Frees the player; it is not used again.</summary>
+		public void Release() => Stop();
 	}
 }
 
@@ -107,6 +110,9 @@ namespace Com.Google.Android.Exoplayer2.Upstream
 			Uri = dataSpec.Uri;
 			return length;
 		}
+
+		/// <summary>Closes the file; Uri is cleared, as ExoPlayer does.</summary>
+		public void Close() => Uri = null;
 	}
 }
 

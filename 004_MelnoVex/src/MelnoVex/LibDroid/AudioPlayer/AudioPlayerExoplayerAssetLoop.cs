@@ -150,6 +150,11 @@ namespace MelnoVex.LibDroid.AudioPlayer
 		public void StopAndRelease()
 		{
 			Stop();
+			if (mediaPlayer != null)
+			{
+				mediaPlayer.Release();
+				mediaPlayer = null;
+			}
 		}
 	}
 }
