@@ -101,6 +101,7 @@ namespace MelnoVex.LibDroid.AudioPlayer
 						fds.Open(ds);
 
 						ExtractorMediaSource dsf = new ExtractorMediaSource(fds.Uri, new DefaultDataSourceFactory(Android.App.Application.Context, "com.google.android.exoplayer2"), new DefaultExtractorsFactory(), null, null);
+						fds.Close();
 						LoopingMediaSource loopingSource = new LoopingMediaSource(dsf, int.MaxValue);
 						mediaPlayer.PlayWhenReady = true;
 						mediaPlayer.Prepare(loopingSource);
@@ -168,6 +169,8 @@ namespace MelnoVex.LibDroid.AudioPlayer
 		public void StopAndRelease()
 		{
 			Stop();
+			if (mediaPlayer != null)
+				mediaPlayer.Release();
 		}
 	}
 }
