@@ -81,7 +81,7 @@ namespace MelnoVex.LibDroid.AudioPlayerCarbon
 				Android.Net.Uri mad = Android.Net.Uri.Parse(@"asset:///" + completeFileName);
 				Dlog.v(@">> uri", mad);
 				ExtractorMediaSource dsf = new ExtractorMediaSource(mad, new DefaultDataSourceFactory(Android.App.Application.Context, "com.google.android.exoplayer2"), new DefaultExtractorsFactory(), null, null);
-				LoopingMediaSource loopingSource = new LoopingMediaSource(dsf, loopState == true ? int.MaxValue : 0);
+				LoopingMediaSource loopingSource = new LoopingMediaSource(dsf, loopState == true ? int.MaxValue : 1);
 				mediaPlayer.PlayWhenReady = true;
 				mediaPlayer.Prepare(loopingSource);
 				mediaPlayer.Volume = volume;
@@ -142,6 +142,8 @@ namespace MelnoVex.LibDroid.AudioPlayerCarbon
 		public void StopAndRelease()
 		{
 			Stop();
+			if (mediaPlayer != null)
+				mediaPlayer.Release();
 		}
 
 		public Action OnComplete
