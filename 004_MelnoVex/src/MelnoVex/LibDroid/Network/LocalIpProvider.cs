@@ -15,7 +15,7 @@ namespace MelnoVex.LibDroid.Network
             WifiManager wifiManager = (WifiManager)context.GetSystemService(Context.WifiService);
             int intaddress = wifiManager.ConnectionInfo.IpAddress;
 
-            string ipAddressString = new IPAddress(intaddress).ToString();
+            string ipAddressString = new IPAddress((long)(uint)intaddress).ToString();
 
             Dlog.v("WIFIIP ipAddressString", ipAddressString);
 
