@@ -137,7 +137,16 @@ namespace MelnoVex.LibDroid.ScreenCapture
         public void RequestNewPalette()
         {
             Dlog.s("R1");
-            mImageReader = ImageReader.NewInstance(Config.VIRTUAL_DISPLAY_WIDTH, Config.VIRTUAL_DISPLAY_HEIGHT, (ImageFormatType)PixelFormat.Rgba8888, 3);
+            if (mVirtualDisplay != null)
+            {
+                mVirtualDisplay.Release();
+            }
+            // One reader is kept for the provider's life: closing it would also close an image
+            // that ImageToPaletteRunnable may still be reading on the background thread.
+            if (mImageReader == null)
+            {
+                mImageReader = ImageReader.NewInstance(Config.VIRTUAL_DISPLAY_WIDTH, Config.VIRTUAL_DISPLAY_HEIGHT, (ImageFormatType)PixelFormat.Rgba8888, 3);
+            }
             Dlog.s("R2");
             mVirtualDisplay = createVirtualDisplay();
             Dlog.s("R3");
