@@ -69,8 +69,10 @@ namespace MelnoVex.LibPortable.DiscoPlayer
             // replaced.
             Cancel();
             active = true;
-            tokenSource = new System.Threading.CancellationTokenSource();
-            stopToken = tokenSource.Token;
+            var loopSource = new System.Threading.CancellationTokenSource();
+            var loopToken = loopSource.Token;
+            tokenSource = loopSource;
+            stopToken = loopToken;
 
             await Task.Run(async () =>
             {
@@ -79,7 +81,7 @@ namespace MelnoVex.LibPortable.DiscoPlayer
                     // Kept short so a slow bridge cannot hold up a 50 ms tick for long.
                     client.Timeout = TimeSpan.FromMilliseconds(100);
 
-                    while (tokenSource.IsCancellationRequested == false)
+                    while (loopSource.IsCancellationRequested == false)
                     {
                         long start = DateTime.Now.Ticks / TimeSpan.TicksPerMillisecond;
                         DoDisco(this.levelProvider.GetCurrentLevel(), client);
@@ -98,7 +100,7 @@ namespace MelnoVex.LibPortable.DiscoPlayer
                         {
                             // Cancelling throws here; the exception is logged and the loop
                             // condition then ends the loop.
-                            await Task.Delay((int)time, stopToken);
+                            await Task.Delay((int)time, loopToken);
                         }
                         catch (TaskCanceledException e)
                         {
@@ -112,7 +114,10 @@ namespace MelnoVex.LibPortable.DiscoPlayer
                 }
             });
 
-            active = false;
+            if (tokenSource == loopSource)
+            {
+                active = false;
+            }
         }
 
         /// <summary>
