@@ -91,16 +91,16 @@ namespace MelnoVex.LibPortable.FxModel
 
             Dlog.s("load active favorites: [" + ActiveFavoritesResourceNamesStringArray + "]");
 
-            // Splitting an empty stored string yields one empty entry, so a count of 1 means
-            // nothing useful was saved.
+            // Splitting an empty stored string yields one empty entry, so the count alone cannot
+            // tell whether anything was saved.
             List<String> ActiveFavoritesResourceNames = new List<String>(ActiveFavoritesResourceNamesStringArray.Split(delimiterChar));
 
             Dlog.s("load active favorites count: " + ActiveFavoritesResourceNames.Count);
 
 
-            // With one or no saved names every playable effect defaults to favourite; with more,
+            // With no saved names every playable effect defaults to favourite; otherwise,
             // only the listed ones do.
-            Boolean defaultSelection = ActiveFavoritesResourceNames.Count > 1 ? false : true;
+            Boolean defaultSelection = ActiveFavoritesResourceNamesStringArray.Length > 0 ? false : true;
 
             Dlog.v("defaultSelection", defaultSelection);
 
