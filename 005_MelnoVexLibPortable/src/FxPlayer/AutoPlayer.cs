@@ -130,6 +130,9 @@ namespace MelnoVex.LibPortable.FxPlayer {
                 // Random.Next throws if the minimum is greater than the maximum.
                 await Task.Delay(rnd.Next(delayMin, delayMax), stopToken)
                 .ContinueWith((t) => {
+                    if (t.IsCanceled) {
+                        return Task.FromResult(0);
+                    }
                     return AutoPlayNextEffect();
                 });
             }
