@@ -89,7 +89,11 @@ namespace MelnoVex.LibPortable.FxPlayer
                 ActionGoingToPlayResource?.Invoke(fxID);
                 if(!stopToken.IsCancellationRequested) {
                     // A short 400 ms announcement pause before each pattern plays.
-                    await Task.Delay(400, stopToken);
+                    try {
+                        await Task.Delay(400, stopToken);
+                    } catch (OperationCanceledException) {
+                        return;
+                    }
                 }
             }
 
