@@ -29,6 +29,7 @@ namespace MelnoVex.LibPortable.FxPlayer
         public event Action StartedPlaying;
         public event Action StoppedPlaying;
         private string previousAction = "";
+        private readonly object playKeyLock = new object();
         Random random = new Random();
         string myLightOdd = "";
         string myLightEven = "";
@@ -185,6 +186,7 @@ namespace MelnoVex.LibPortable.FxPlayer
                 myLightEven = lightsModel.RandomEvenLight;
 
                 int keysRemoved = 0;
+                var pendingKeys = new List<Task>();
                 using (var client = new HttpClient())
                 {
                     client.Timeout = TimeSpan.FromMilliseconds(100);
@@ -246,11 +248,11 @@ namespace MelnoVex.LibPortable.FxPlayer
                                     // the odd and even lights.
                                     if (lightsModel.ActiveLightsDataRows.Count > 1)
                                     {
-                                        // The tasks are not awaited, so several keys can be in
+                                        // The tasks are not awaited here, so several keys can be in
                                         // flight at once and they share previousAction and the
                                         // light fields.
-                                        _ = playKey(keyToPlayTrack1, progressProvider, client, TrackOdd);
-                                        _ = playKey(keyToPlayTrack2, progressProvider, client, TrackEven);
+                                        pendingKeys.Add(playKey(keyToPlayTrack1, progressProvider, client, TrackOdd));
+                                        pendingKeys.Add(playKey(keyToPlayTrack2, progressProvider, client, TrackEven));
                                     }
                                     else
                                     {
@@ -260,11 +262,11 @@ namespace MelnoVex.LibPortable.FxPlayer
                                         // track 2.
                                         if (keyTrack1List.Count % 2 != 0)
                                         {
-                                            _ = playKey(keyToPlayTrack1, progressProvider, client, TrackOdd);
+                                            pendingKeys.Add(playKey(keyToPlayTrack1, progressProvider, client, TrackOdd));
                                         }
                                         else
                                         {
-                                            _ = playKey(keyToPlayTrack2, progressProvider, client, TrackOdd);
+                                            pendingKeys.Add(playKey(keyToPlayTrack2, progressProvider, client, TrackOdd));
                                         }
                                     }
                                 }
@@ -289,6 +291,15 @@ namespace MelnoVex.LibPortable.FxPlayer
                                 Dlog.v(TAG, e.Message);
                             }
                         }
+                    }
+
+                    try
+                    {
+                        await Task.WhenAll(pendingKeys);
+                    }
+                    catch (Exception e)
+                    {
+                        Dlog.v(TAG, e.Message);
                     }
                 }
 
@@ -333,79 +344,85 @@ namespace MelnoVex.LibPortable.FxPlayer
             int keyTime = currentKey.keyTime;
             string currentAction = currentKey.action;
 
-            // Action "i" sends nothing, and it also leaves previousAction unchanged.
-            if (currentAction.Equals("i"))
+            int bulbsToPlay = 1;
+            var puts = new List<Task>();
+            lock (playKeyLock)
             {
-                return;
-            }
-
-            // An empty action that follows a group or multi-bulb key becomes "r", so the next key
-            // moves to a new random light instead of reusing the last one.
-            if (previousAction.Equals("g") ||
-                previousAction.Equals("a") ||
-                previousAction.Equals("2") ||
-                previousAction.Equals("3") ||
-                previousAction.Equals("4") ||
-                previousAction.Equals("5") ||
-                previousAction.Equals("6") ||
-                previousAction.Equals("7") ||
-                previousAction.Equals("8") ||
-                previousAction.Equals("9"))
-            {
-                if (currentAction.Equals(""))
+                // Action "i" sends nothing, and it also leaves previousAction unchanged.
+                if (currentAction.Equals("i"))
                 {
-                    currentAction = "r";
+                    return;
                 }
-            }
-            previousAction = currentAction;
 
-            if (currentAction.Equals("rrc") || currentAction.Equals("rc"))
-            {
-                // The hue is drawn in the range 0 to 65534 and written onto the cloned key.
-                currentKey.hue = random.Next(0, 65535);
-            }
-
-            if (currentAction.Equals("rrc") || currentAction.Equals("r"))
-            {
-                Dlog.v("CurrentCommand: ", currentAction);
-                if (trackNr == TrackOdd)
+                // An empty action that follows a group or multi-bulb key becomes "r", so the next key
+                // moves to a new random light instead of reusing the last one.
+                if (previousAction.Equals("g") ||
+                    previousAction.Equals("a") ||
+                    previousAction.Equals("2") ||
+                    previousAction.Equals("3") ||
+                    previousAction.Equals("4") ||
+                    previousAction.Equals("5") ||
+                    previousAction.Equals("6") ||
+                    previousAction.Equals("7") ||
+                    previousAction.Equals("8") ||
+                    previousAction.Equals("9"))
                 {
-                    // Picks a different light from the one used last on this track, keeping odd
-                    // and even lights separate.
-                    myLight = lightsModel.getRandomUniqueLightOdd(myLight);
-                    Dlog.v("odd myLight", myLight);
+                    if (currentAction.Equals(""))
+                    {
+                        currentAction = "r";
+                    }
+                }
+                previousAction = currentAction;
+
+                if (currentAction.Equals("rrc") || currentAction.Equals("rc"))
+                {
+                    // The hue is drawn in the range 0 to 65534 and written onto the cloned key.
+                    currentKey.hue = random.Next(0, 65535);
+                }
+
+                if (currentAction.Equals("rrc") || currentAction.Equals("r"))
+                {
+                    Dlog.v("CurrentCommand: ", currentAction);
+                    if (trackNr == TrackOdd)
+                    {
+                        // Picks a different light from the one used last on this track, keeping odd
+                        // and even lights separate.
+                        myLight = lightsModel.getRandomUniqueLightOdd(myLight);
+                        Dlog.v("odd myLight", myLight);
+                    }
+                    else
+                    {
+                        myLight = lightsModel.getRandomUniqueLightEven(myLight);
+                        Dlog.v("even myLight", myLight);
+                    }
+                }
+
+                if (currentAction.Equals("a") ||
+                    currentAction.Equals("2") ||
+                    currentAction.Equals("3") ||
+                    currentAction.Equals("4") ||
+                    currentAction.Equals("5") ||
+                    currentAction.Equals("6") ||
+                    currentAction.Equals("7") ||
+                    currentAction.Equals("8") ||
+                    currentAction.Equals("9"))
+                {
+                    if (currentAction.Equals("a"))
+                    {
+                        // Action "a" uses allCommandMaxCount (4). The digits 2 to 9 light that many
+                        // bulbs, and every other action lights one bulb.
+                        bulbsToPlayCount = allCommandMaxCount;
+                    }
+                    else
+                    {
+                        bulbsToPlayCount = Int32.Parse(currentAction);
+                    }
                 }
                 else
                 {
-                    myLight = lightsModel.getRandomUniqueLightEven(myLight);
-                    Dlog.v("even myLight", myLight);
+                    bulbsToPlayCount = 1;
                 }
-            }
-
-            if (currentAction.Equals("a") ||
-                currentAction.Equals("2") ||
-                currentAction.Equals("3") ||
-                currentAction.Equals("4") ||
-                currentAction.Equals("5") ||
-                currentAction.Equals("6") ||
-                currentAction.Equals("7") ||
-                currentAction.Equals("8") ||
-                currentAction.Equals("9"))
-            {
-                if (currentAction.Equals("a"))
-                {
-                    // Action "a" uses allCommandMaxCount (4). The digits 2 to 9 light that many
-                    // bulbs, and every other action lights one bulb.
-                    bulbsToPlayCount = allCommandMaxCount;
-                }
-                else
-                {
-                    bulbsToPlayCount = Int32.Parse(currentAction);
-                }
-            }
-            else
-            {
-                bulbsToPlayCount = 1;
+                bulbsToPlay = bulbsToPlayCount;
             }
 
 
@@ -445,58 +462,64 @@ namespace MelnoVex.LibPortable.FxPlayer
                 Dlog.v(TAG, e.Message);
             }
 
-            string on = "";
-            // "on":true is sent only when the light is not marked on, or for group keys. This
-            // keeps commands short once a light is known to be on.
-            if (!lightsModel.MapLightIsOn.ContainsKey(myLight) || lightsModel.MapLightIsOn[myLight] == false || currentAction.Equals("g"))
+            lock (playKeyLock)
             {
-                on = "\"on\":true, ";
-                lightsModel.MapLightIsOn[myLight] = true;
-            }
-
-
-            currentCommand = "{ " + on + "\"transitiontime\":" + currentKey.transitiontime.ToString() + ", \"bri\":" + currentKey.bri.ToString() + ", \"sat\":" + currentKey.sat.ToString() + ", \"hue\":" + currentKey.hue.ToString() + "}";
-
-
-            var url = BridgeModel.getLightStateUrl(myLight);
-
-            var currentGroup = trackNr == TrackOdd ? lightsModel.GetActiveOddGroupID() : lightsModel.GetActiveEvenGroupID();
-
-            // A group key falls back to a single light when this track has no active group ID.
-            if (currentAction.Equals("g") && !currentGroup.Equals(""))
-            {
-                url = BridgeModel.getGroupStateUrl(currentGroup);
-                _ = client.PutAsync(url, new StringContent(currentCommand, System.Text.Encoding.UTF8, "application/json"));
-            }
-            else if (bulbsToPlayCount == 1)
-            {
-                url = BridgeModel.getLightStateUrl(myLight);
-                _ = client.PutAsync(url, new StringContent(currentCommand, System.Text.Encoding.UTF8, "application/json"));
-            }
-            else
-            {
-                List<string> randomizedActiveLights = new List<string>();
-                randomizedActiveLights = trackNr == TrackOdd ? lightsModel.RandomizedActiveOddLights : lightsModel.RandomizedActiveEvenLights;
-
-                // The bulb count is capped by the lights available. For example, action "5" with 3
-                // odd lights lights 3 of them.
-                int maxCountAvailable = randomizedActiveLights.Count <= bulbsToPlayCount ? randomizedActiveLights.Count : bulbsToPlayCount;
-
-                for (int i = 0; i < maxCountAvailable; i++)
+                string on = "";
+                // "on":true is sent only when the light is not marked on, or for group keys. This
+                // keeps commands short once a light is known to be on.
+                if (!lightsModel.MapLightIsOn.ContainsKey(myLight) || lightsModel.MapLightIsOn[myLight] == false || currentAction.Equals("g"))
                 {
-                    url = BridgeModel.getLightStateUrl(randomizedActiveLights[i]);
-                    _ = client.PutAsync(url, new StringContent(currentCommand, System.Text.Encoding.UTF8, "application/json"));
+                    on = "\"on\":true, ";
+                    lightsModel.MapLightIsOn[myLight] = true;
+                }
+
+
+                currentCommand = "{ " + on + "\"transitiontime\":" + currentKey.transitiontime.ToString() + ", \"bri\":" + currentKey.bri.ToString() + ", \"sat\":" + currentKey.sat.ToString() + ", \"hue\":" + currentKey.hue.ToString() + "}";
+
+
+                var url = BridgeModel.getLightStateUrl(myLight);
+
+                var currentGroup = trackNr == TrackOdd ? lightsModel.GetActiveOddGroupID() : lightsModel.GetActiveEvenGroupID();
+
+                // A group key falls back to a single light when this track has no active group ID.
+                if (currentAction.Equals("g") && !currentGroup.Equals(""))
+                {
+                    url = BridgeModel.getGroupStateUrl(currentGroup);
+                    puts.Add(client.PutAsync(url, new StringContent(currentCommand, System.Text.Encoding.UTF8, "application/json")));
+                }
+                else if (bulbsToPlay == 1)
+                {
+                    url = BridgeModel.getLightStateUrl(myLight);
+                    puts.Add(client.PutAsync(url, new StringContent(currentCommand, System.Text.Encoding.UTF8, "application/json")));
+                }
+                else
+                {
+                    List<string> randomizedActiveLights = new List<string>();
+                    randomizedActiveLights = trackNr == TrackOdd ? lightsModel.RandomizedActiveOddLights : lightsModel.RandomizedActiveEvenLights;
+
+                    // The bulb count is capped by the lights available. For example, action "5" with 3
+                    // odd lights lights 3 of them.
+                    int maxCountAvailable = randomizedActiveLights.Count <= bulbsToPlay ? randomizedActiveLights.Count : bulbsToPlay;
+
+                    for (int i = 0; i < maxCountAvailable; i++)
+                    {
+                        url = BridgeModel.getLightStateUrl(randomizedActiveLights[i]);
+                        puts.Add(client.PutAsync(url, new StringContent(currentCommand, System.Text.Encoding.UTF8, "application/json")));
+                    }
+                }
+
+                if (trackNr == TrackOdd)
+                {
+                    myLightOdd = myLight;
+                }
+                else
+                {
+                    myLightEven = myLight;
                 }
             }
 
-            if (trackNr == TrackOdd)
-            {
-                myLightOdd = myLight;
-            }
-            else
-            {
-                myLightEven = myLight;
-            }
+            // Awaited so the client stays alive until the requests are done.
+            await Task.WhenAll(puts);
         }
 
     }
