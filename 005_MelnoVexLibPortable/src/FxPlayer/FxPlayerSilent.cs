@@ -272,6 +272,7 @@ namespace MelnoVex.LibPortable.FxPlayer
                 myLight = lightsModel.RandomLight;
                 url = BridgeModel.getLightStateUrl(myLight);
             }
+            string keyLight = myLight;
 
             if (currentAction.Equals("a") ||
                 currentAction.Equals("2") ||
@@ -337,10 +338,10 @@ namespace MelnoVex.LibPortable.FxPlayer
             string on = "";
             // The on flag is tracked per light, so that "on":true is sent only after a reset or an
             // off command.
-            if (!lightsModel.MapLightIsOn.ContainsKey(myLight) || lightsModel.MapLightIsOn[myLight] == false || currentAction.Equals("g"))
+            if (!lightsModel.MapLightIsOn.ContainsKey(keyLight) || lightsModel.MapLightIsOn[keyLight] == false || currentAction.Equals("g"))
             {
                 on = "\"on\":true, ";
-                lightsModel.MapLightIsOn[myLight] = true;
+                lightsModel.MapLightIsOn[keyLight] = true;
             }
 
 
@@ -368,12 +369,12 @@ namespace MelnoVex.LibPortable.FxPlayer
             }
             else if (bulbsToPlayCount == 1)
             {
-                url = BridgeModel.getLightStateUrl(myLight);
+                url = BridgeModel.getLightStateUrl(keyLight);
                 _ = client.PutAsync(url, new StringContent(currentCommand, System.Text.Encoding.UTF8, "application/json"));
                 if (briMult == -1.0f)
                 {
                     // The light is marked off so the next key for it turns it back on.
-                    lightsModel.MapLightIsOn[myLight] = false;
+                    lightsModel.MapLightIsOn[keyLight] = false;
                 }
             }
             else
