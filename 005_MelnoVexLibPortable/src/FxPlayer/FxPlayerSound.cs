@@ -182,6 +182,7 @@ namespace MelnoVex.LibPortable.FxPlayer
                 myLight = lightsModel.RandomLight;
                 url = BridgeModel.getLightStateUrl(myLight);
                 int keysRemoved = 0;
+                var pendingKeys = new List<Task>();
 
                 using (var client = new HttpClient())
                 {
@@ -233,7 +234,7 @@ namespace MelnoVex.LibPortable.FxPlayer
                                     }
                                     // Not awaited, so the 5 ms polling continues while the key
                                     // waits out its delay.
-                                    playKey(keyToPlay, audioPlayer, client);
+                                    pendingKeys.Add(playKey(keyToPlay, audioPlayer, client));
                                 } else {
                                     if(DuckingEnabled)
                                     {
@@ -260,6 +261,14 @@ namespace MelnoVex.LibPortable.FxPlayer
                     // Silences the player whenever the loop ends, including when all keys were
                     // used before the sample finished.
                     audioPlayer.SetPlayerVolume(0);
+                    try
+                    {
+                        await Task.WhenAll(pendingKeys);
+                    }
+                    catch(Exception e)
+                    {
+                        Dlog.v(TAG, e.Message);
+                    }
                     return;
                 }
 
@@ -287,7 +296,7 @@ namespace MelnoVex.LibPortable.FxPlayer
                 {
                         // Not awaited: the loop restarts through Start, which cancels and replaces
                         // this run's token source.
-                        Start(FxID, startVolume, internalLooping, 0);
+                        Start(FxID, startVolume, internalLooping, pan);
                 }
             } 
             else if (tokenSource.IsCancellationRequested)
@@ -378,6 +387,9 @@ namespace MelnoVex.LibPortable.FxPlayer
             {
                 bulbsToPlayCount = 1;
             }
+            int keyBulbCount = bulbsToPlayCount;
+            string keyLight = myLight;
+            string keyUrl = url;
 
             // Scales the key object itself, so the same key is scaled again each time it is
             // played.
@@ -416,12 +428,12 @@ namespace MelnoVex.LibPortable.FxPlayer
 
             // The on flag is included for lights not yet recorded as on, and always for group
             // keys.
-            if (!lightsModel.MapLightIsOn.ContainsKey(myLight) ||
-                lightsModel.MapLightIsOn[myLight] == false ||
+            if (!lightsModel.MapLightIsOn.ContainsKey(keyLight) ||
+                lightsModel.MapLightIsOn[keyLight] == false ||
                 currentAction.Equals("g"))
             {
                 turnOnCommand = "\"on\":true, ";
-                lightsModel.MapLightIsOn[myLight] = true;
+                lightsModel.MapLightIsOn[keyLight] = true;
             }
 
             currentCommand = "{ " + turnOnCommand + "\"transitiontime\":" + currentKey.transitiontime + ", \"bri\":" + currentKey.bri + ", \"sat\":" + currentKey.sat + ", \"hue\":" + currentKey.hue + "}";
@@ -430,25 +442,27 @@ namespace MelnoVex.LibPortable.FxPlayer
             if (currentAction.Equals("g") && !activeGroupID.Equals(""))
             {
                 String groupurl = BridgeModel.getGroupStateUrl(activeGroupID);
-                client.PutAsync(groupurl, new StringContent(currentCommand, Encoding.UTF8, "application/json"));
+                await client.PutAsync(groupurl, new StringContent(currentCommand, Encoding.UTF8, "application/json"));
             }
             else
             {
-                if (bulbsToPlayCount == 1)
+                if (keyBulbCount == 1)
                 {
-                    client.PutAsync(url, new StringContent(currentCommand, Encoding.UTF8, "application/json"));
+                    await client.PutAsync(keyUrl, new StringContent(currentCommand, Encoding.UTF8, "application/json"));
                 }
                 else
                 {
                     List<String> lightsToPlay = lightsModel.RandomizedActiveLights;
                     // Sends to at most as many lights as are available, e.g. "5" with three active
                     // lights sends three.
-                    var lightsToPlayCount = lightsToPlay.Count <= bulbsToPlayCount ? lightsToPlay.Count : bulbsToPlayCount;
+                    var lightsToPlayCount = lightsToPlay.Count <= keyBulbCount ? lightsToPlay.Count : keyBulbCount;
+                    var puts = new List<Task>();
                     for (int i = 0; i < lightsToPlayCount; i++)
                     {
                         String url = BridgeModel.getLightStateUrl(lightsToPlay[i]);
-                        client.PutAsync(url, new StringContent(currentCommand, Encoding.UTF8, "application/json"));
+                        puts.Add(client.PutAsync(url, new StringContent(currentCommand, Encoding.UTF8, "application/json")));
                     }
+                    await Task.WhenAll(puts);
                 }
             }
 
