@@ -82,13 +82,14 @@ namespace MelnoVex.LibPortable.HttpCommander {
         /// </summary>
         public virtual void putJsonIgnoreResponse(String urlToPut, String body, int timeOut) {
 
-            using (var Client = new HttpClient()) {
+            var Client = new HttpClient();
+            {
 
                 MelnoVex.LibPortable.Debug.Dlog.v("put josn", "" + urlToPut + ", body: " + body);
                 Client.Timeout = TimeSpan.FromMilliseconds(timeOut);
-                // The client is disposed as soon as this returns, which can happen while the
-                // request is still running.
-                Client.PutAsync(urlToPut, new StringContent(body, Encoding.UTF8, "application/json"));
+                // The client is disposed once the request has finished.
+                Client.PutAsync(urlToPut, new StringContent(body, Encoding.UTF8, "application/json"))
+                    .ContinueWith(t => Client.Dispose());
             }
         }
     }
