@@ -71,7 +71,11 @@ namespace LibPortable_v2.LightCommands.SystemHueStream
         public void SystemStart()
         {
             connectionReady = false;
-            SystemInit();
+            SystemInit().ContinueWith(t =>
+            {
+                systemInitActive = false;
+                Dlog.v(TAG, t.Exception.GetBaseException().Message);
+            }, TaskContinuationOptions.OnlyOnFaulted);
                 
         }
 
@@ -116,7 +120,7 @@ namespace LibPortable_v2.LightCommands.SystemHueStream
 
             // An existing client whose bridge already reports active streaming is reused, and no
             // new registration or connect is done.
-            if (systemInitActive || (client != null && streamGroup != null))
+            if (client != null && (systemInitActive || streamGroup != null))
             {
                 if (await client.LocalHueClient.CheckConnection())
                 {
@@ -139,7 +143,8 @@ namespace LibPortable_v2.LightCommands.SystemHueStream
             }
 
 
-            // Marks setup as in progress; ConnectionIsActive or the end of this method clears it.
+            // Marks setup as in progress; ConnectionIsActive, the end of this method or a failed
+            // setup clears it.
             systemInitActive = true;
 
            
@@ -195,9 +200,9 @@ namespace LibPortable_v2.LightCommands.SystemHueStream
             // Only the first entertainment group is used.
             streamGroup = ents.FirstOrDefault();
             
-            // If the group is already streaming, this returns before entGroup is built, so
-            // entGroup keeps whatever value it already had.
-            if (streamGroup != null && streamGroup.Stream.Active)
+            // If the group is already streaming and entGroup was built before, this returns
+            // early and entGroup keeps the value it already had.
+            if (streamGroup != null && streamGroup.Stream.Active && entGroup != null)
             {
                 ConnectionIsActive();
                 return;
