@@ -77,12 +77,12 @@ namespace LibPortable_v2.LightCommands.SystemNanoLeaf
             color = new HSB();
             // Scales hue degrees to the HSB range, e.g. 180 becomes 32767; saturation and
             // brightness go from 0..1 to 0..255.
-            color.Hue = (int)(cmd.Hue.Value * 182.041666);
-            color.Saturation = (int)(cmd.Sat.Value * 255f);
-            color.Brightness = (int)Math.Round(cmd.Bri.Value * 255d);
+            color.Hue = (int)(cmd.Hue.GetValueOrDefault() * 182.041666);
+            color.Saturation = (int)(cmd.Sat.GetValueOrDefault() * 255f);
+            color.Brightness = (int)Math.Round(cmd.Bri.GetValueOrDefault() * 255d);
             
 
-            System.Console.WriteLine($"{(int)cmd.Hue.Value}  {cmd.Sat} {cmd.Bri}");
+            System.Console.WriteLine($"{(int)cmd.Hue.GetValueOrDefault()}  {cmd.Sat} {cmd.Bri}");
             System.Console.WriteLine($"{color.GetRGB().R}  {color.GetRGB().G}  {color.GetRGB().B}");
 
             // Each RGB component is multiplied by 255 and rounded before it is written into the
