@@ -77,7 +77,7 @@ namespace MelnoVex.LibPortable.LightCommands.Data
             }
             else
             {
-                // With no hue, colour 0,0 is still sent because the values always carry X and Y.
+                // With no hue the colour is 0,0, which the values leave out.
                 ikea_color_X = 0;
                 ikea_color_Y = 0;
             }
@@ -166,7 +166,9 @@ namespace MelnoVex.LibPortable.LightCommands.Data
 
                             commandsCreated++;
 
-                            //Create color command
+                            //Create color command, only when a colour is given (not 0,0)
+                            if (x != 0 || y != 0)
+                            {
                             Int32 transitionTime4Colors = (Int32)(Math.Ceiling(cmd.Transitiontime.Value / 2f));
 
                             data.SetDelay(commandsCreated, dimtime);
@@ -177,6 +179,7 @@ namespace MelnoVex.LibPortable.LightCommands.Data
                             data.GetValues(commandsCreated).Add(TransitionTime, transitionTime4Colors);
 
                             commandsCreated++;
+                            }
 
                             return data;
                         }
@@ -201,9 +204,12 @@ namespace MelnoVex.LibPortable.LightCommands.Data
                 }
             }
 
-            // Colour is always written, even when it is 0,0 from a hue-less command.
-            Values.Add(LightColorX, ikea_color_X);
-            Values.Add(LightColorY, ikea_color_Y);
+            // Colour is written only when it is not 0,0, as given for a hue-less command.
+            if (ikea_color_X != 0 || ikea_color_Y != 0)
+            {
+                Values.Add(LightColorX, ikea_color_X);
+                Values.Add(LightColorY, ikea_color_Y);
+            }
 
             if (cmd.On != null)
             {
