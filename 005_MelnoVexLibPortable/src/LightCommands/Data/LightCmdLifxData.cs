@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Runtime.Serialization;
 using Newtonsoft.Json;
 
@@ -34,8 +35,8 @@ namespace MelnoVex.LibPortable.LightCommands.Data
                 List<String> colorStringList = new List<String>();
 
                 //Colorstring: 'hue:120 saturation:0.5' 
-                if (cmd.Hue != null) colorStringList.Add("hue:" + (cmd.Hue));
-                if (cmd.Sat != null) colorStringList.Add("saturation:" + (cmd.Sat));
+                if (cmd.Hue != null) colorStringList.Add("hue:" + cmd.Hue.Value.ToString(CultureInfo.InvariantCulture));
+                if (cmd.Sat != null) colorStringList.Add("saturation:" + cmd.Sat.Value.ToString(CultureInfo.InvariantCulture));
 
                 color = String.Join(" ", colorStringList.ToArray());
             }
