@@ -35,6 +35,9 @@ namespace MelnoVex.LibPortable.LightCommands.System
 
         private HttpClient client = new HttpClient();
 
+        // Serialises cue handling across instances, since the lights model and its map are static.
+        private static readonly object cueLock = new object();
+
         public List<String> Previous_bulbsToPlayList { get; private set; }
 
         private int previousBulbsToPlayCount = 1;
@@ -58,6 +61,10 @@ namespace MelnoVex.LibPortable.LightCommands.System
             // Cues are dropped rather than queued while disconnected or disabled.
             if (BridgeModel.IsConnected == false || Enabled == false) return;
 
+            String cueLightIndex, cueUrl, cueAction;
+            int cueBulbsCount;
+            lock (cueLock)
+            {
             this.currentAction = cmd.Action;
 
             //Execute first light command, afterward reuse last executed light, if current light_command action is empty.
@@ -105,6 +112,12 @@ namespace MelnoVex.LibPortable.LightCommands.System
                 bulbsToPlayCount = 1;
             }
 
+            cueLightIndex = currentLightIndex;
+            cueUrl = currentUrl;
+            cueAction = currentAction;
+            cueBulbsCount = bulbsToPlayCount;
+            }
+
             int delay = cmd.DelayInMs;
             // Measured HTTP latency is added so the command is sent that much later.
             if (DelayProviderHttp.HttpLatencyInMS > 0)
@@ -125,6 +138,13 @@ namespace MelnoVex.LibPortable.LightCommands.System
                 Dlog.v(TAG, ex.Message);
             }
 
+            lock (cueLock)
+            {
+            currentLightIndex = cueLightIndex;
+            currentUrl = cueUrl;
+            currentAction = cueAction;
+            bulbsToPlayCount = cueBulbsCount;
+
             Dlog.s("<---------------------------------------------");
 
             //Change overridden properties in cmd
@@ -140,7 +160,7 @@ namespace MelnoVex.LibPortable.LightCommands.System
                 cmd.On = true;
                 lightsModel.MapLightIsOn[currentLightIndex] = true;
             }
-            else if (!lightsModel.MapLightIsOn.ContainsKey(currentLightIndex)  || lightsModel.MapLightIsOn[currentLightIndex] == false)
+            else if (!lightsModel.MapLightIsOn.ContainsKey(currentLightIndex)  || lightsModel.MapLightIsOn[currentLightIndex] == false || bulbsToPlayCount != 1 || currentAction.Equals("p"))
             {
                 Dlog.s("2");
                 cmd.On = true;
@@ -212,7 +232,7 @@ namespace MelnoVex.LibPortable.LightCommands.System
                         String url = BridgeModel.getLightStateUrl(bulbIdentifier);
                         HttpContent content = new StringContent(payload, Encoding.UTF8, "application/json");
                         client.PutAsync(url, content);
-
+                        lightsModel.MapLightIsOn[bulbIdentifier] = cmd.On == true;
                     }
 
                     Dlog.v("bulbsToPlayList.count", bulbsToPlayList.Count);
@@ -227,6 +247,7 @@ namespace MelnoVex.LibPortable.LightCommands.System
             catch (Exception exception) 
             {
                 Console.WriteLine(exception.Message);
+            }
             }
         }
 
