@@ -202,6 +202,11 @@ public class lightsModelIkea : LibPortable_v2.LightCommands.ILightState
 
            }
 
+           if (count > 0)
+           {
+             noselectedlightssaved = false;
+           }
+
 
             this.allLights = loadedLights;
 
@@ -347,7 +352,7 @@ public class lightsModelIkea : LibPortable_v2.LightCommands.ILightState
 
 
 		public virtual string getRandomUniqueLight(string oldLight) {
-			if (activeLights != null) {
+			if (activeLights != null && activeLights.Count > 0) {
 				// With a single active light, that light is returned even when it equals oldLight.
 				// Looping would never end in that case.
 				if (activeLights.Count > 1) {
