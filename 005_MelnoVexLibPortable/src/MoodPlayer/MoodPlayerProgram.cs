@@ -47,11 +47,12 @@ namespace MelnoVex.LibPortable.MoodPlayer
             active = true;
             tokenSource = new CancellationTokenSource();
             stopToken = tokenSource.Token;
+            var loopToken = stopToken;
 
             getTimeNowInMS();
             await Task.Run(async () => //https://msdn.microsoft.com/en-us/library/hh873184.aspx#BKMK_Using
             {
-                while (!tokenSource.IsCancellationRequested)
+                while (!loopToken.IsCancellationRequested)
                 {
                     long a = getTimeNowInMS();
 
@@ -70,7 +71,7 @@ namespace MelnoVex.LibPortable.MoodPlayer
                     // an exception, ends the loop.
                     try
                     {
-                        await Task.Delay((int)calculatedDelay, stopToken);
+                        await Task.Delay((int)calculatedDelay, loopToken);
                     }
                     catch (TaskCanceledException te)
                     {
@@ -84,7 +85,10 @@ namespace MelnoVex.LibPortable.MoodPlayer
                 }
             });
             // Reached after the loop exits from cancellation.
-            active = false;
+            if (stopToken == loopToken)
+            {
+                active = false;
+            }
         }
 
         long getTimeNowInMS()
