@@ -87,12 +87,13 @@ namespace MelnoVex.LibPortable.PalettePlayer
             currenPaletteProvider.StartProviding(); //start the recording if not active
             tokenSource = new CancellationTokenSource();
             stopToken = tokenSource.Token;
+            CancellationTokenSource loopSource = tokenSource;
 
             // Completes only after cancellation, so the lines that follow run at shutdown.
             await Task.Run(async () =>
             {
 
-                while (!tokenSource.IsCancellationRequested)
+                while (!loopSource.IsCancellationRequested)
                 {
                     long loopStartTime = getTimeNowInMS();
 
@@ -123,7 +124,14 @@ namespace MelnoVex.LibPortable.PalettePlayer
                         // Half the loop period, so a slow bridge cannot hold one iteration much
                         // beyond a second.
                         client.Timeout = TimeSpan.FromMilliseconds(500);
-                        await client.PutAsync(url, new StringContent(json, Encoding.UTF8, "application/json"));
+                        try
+                        {
+                            await client.PutAsync(url, new StringContent(json, Encoding.UTF8, "application/json"));
+                        }
+                        catch (Exception e)
+                        {
+                            Dlog.v(TAG, e.Message);
+                        }
                     }
 
                     long passedTimeInLoop = getTimeNowInMS() - loopStartTime;
@@ -142,7 +150,7 @@ namespace MelnoVex.LibPortable.PalettePlayer
                         {
                             // Cancellation ends this wait early, and the loop condition then
                             // exits.
-                            await Task.Delay((int)waitTime, stopToken);
+                            await Task.Delay((int)waitTime, loopSource.Token);
                         }
                         catch (TaskCanceledException e)
                         {
@@ -157,8 +165,11 @@ namespace MelnoVex.LibPortable.PalettePlayer
             });
 
 
-            currenPaletteProvider.StopProviding();
-            active = false;
+            if (tokenSource == loopSource)
+            {
+                currenPaletteProvider.StopProviding();
+                active = false;
+            }
         }
 
 
