@@ -142,10 +142,11 @@ namespace MelnoVex.LibPortable.PresetEffectsPlayer
 
                 if (stopToken.IsCancellationRequested == false)
                 {
-                    // Each round schedules the next as a continuation, even when the wait was
+                    // Each round schedules the next as a continuation, unless the wait was
                     // cancelled. The chain ends when a round finds active false or an empty FxID.
                     await Task.Delay(waitDelay, stopToken).ContinueWith(t =>
                     {
+                        if (t.IsCanceled) return Task.FromResult(0);
                         return AutoPlayNextEffect();
                     });
                 }
