@@ -66,6 +66,7 @@ namespace MelnoVex.LibPortable.PresetEffectsPlayer
         private float sleepTimerVolumeFadeMultiplier = 1.0f;
 
         private bool playing = false;
+        private bool fadingOut = false;
         private string playingPresetId = "";
         public string OS = "";
 
@@ -297,7 +298,7 @@ namespace MelnoVex.LibPortable.PresetEffectsPlayer
 
             // Asking for the preset already playing does nothing. A different preset stops the
             // current one at once, without a fade.
-            if (playing && playingPresetId.Equals(PresetID))
+            if (playing && !fadingOut && playingPresetId.Equals(PresetID))
             {
                 Dlog.s("Return, dit zijn we al aan het spelen");
                 return;
@@ -436,6 +437,7 @@ namespace MelnoVex.LibPortable.PresetEffectsPlayer
             if (StopVolumeFader != null && playing)
             {
                 StopVolumeFader.StartToFade();
+                fadingOut = true;
             }
             else if (playing)
             {
@@ -454,6 +456,7 @@ namespace MelnoVex.LibPortable.PresetEffectsPlayer
         {
             Dlog.v("PresetPlayer", "Stop()");
             StopVolumeFader = null;
+            fadingOut = false;
 
             if (this.Data == null)
             {
