@@ -181,9 +181,10 @@ namespace MelnoVex.LibPortable.SensorsModel
                     // earlier sensors.
                     var response = await http.GetStringAsync(BridgeModel.GetSensorsUrl());
 
-                    // sensorActionModelsList is not cleared, so each call appends another model
+                    // Both lists are cleared, so each call builds one model
                     // for every sensor.
                     motionSensorsQ42.Clear();
+                    sensorActionModelsList.Clear();
                     JToken jToken = JToken.Parse(response);
                     if (jToken.Type == JTokenType.Object)
                     {
