@@ -42,6 +42,8 @@ namespace MelnoVex.LibPortable.SleepTimer
             active = true;
             tokenSource = new CancellationTokenSource();
             stopToken = tokenSource.Token;
+            CancellationTokenSource runTokenSource = tokenSource;
+            CancellationToken runToken = stopToken;
             timeInMsToTriggerAlarm = timeInMs;
             sleepTimerId = SleepTimerID;
             long timeStart = getTimeNowInMS();
@@ -52,7 +54,7 @@ namespace MelnoVex.LibPortable.SleepTimer
             {
                 // The loop only ends on cancellation; after the end time it keeps posting finished
                 // and stop events each pass until something calls Cancel.
-                while (!tokenSource.IsCancellationRequested)
+                while (!runTokenSource.IsCancellationRequested)
                 {
                     long startDiff = getTimeNowInMS();
                     // check time
@@ -89,7 +91,7 @@ namespace MelnoVex.LibPortable.SleepTimer
                         try {
                             // Cancel throws TaskCanceledException here, which is caught so the
                             // while check can end the loop.
-                            await Task.Delay((int)timeToWait, stopToken);
+                            await Task.Delay((int)timeToWait, runToken);
                         } catch (TaskCanceledException e) {
                             Dlog.v(TAG, e.Message);
                         } catch (Exception e) {
@@ -100,7 +102,9 @@ namespace MelnoVex.LibPortable.SleepTimer
                 return;
             });
             // Clears active again after the loop, since the loop ends only through Cancel.
-            active = false;
+            if (tokenSource == runTokenSource) {
+                active = false;
+            }
         }
 
         public SleepTimerLogic()
