@@ -52,9 +52,10 @@ namespace Carbon.Nodes.AppControls
             base.Activate();
 
 
-            // Assigns the field rather than Pos, so loading neither recomputes Min/Max nor writes
-            // back to preferences.
+            // Assigns the field rather than Pos, so loading does not write back to preferences.
+            // Min/Max are recomputed right after.
             position = SharedPreferences().getFloat(VariableName, DefaultPosition);
+            updateResults();
 
             eventTokens += RedEventBus.Instance.Subscribe<Nodes.AppControls.Events.ResetUserPrefs>(ResetUserPrefsNow);
 
