@@ -525,14 +525,14 @@ namespace Carbon.Nodes.AppRuntime
 
         public void ResetSolutionPrefsDataToDefault()
         {
-            // Shares the same dictionary instance with CustomDataDefault, as in the failed-load
-            // path.
-            CustomData = CustomDataDefault;
+            // Copies CustomDataDefault so later Set calls leave the defaults untouched.
+            CustomData = new Dictionary<string, object>(CustomDataDefault);
             saveCustomDataPrefs();
         }
 
         public void SetString(string name, string value)
         {
+            loadCustomDataPrefs();
             Dlog.FlowMessage("LOCK ENTER");
             // Only the write is locked. The getters read without the lock, and a setter replacing
             // CustomData switches which object gets locked.
@@ -563,6 +563,7 @@ namespace Carbon.Nodes.AppRuntime
 
         public void SetInt(string name, int value)
         {
+            loadCustomDataPrefs();
             lock (CustomData)
                 CustomData[name] = value;
             saveCustomDataPrefs();
@@ -583,6 +584,7 @@ namespace Carbon.Nodes.AppRuntime
 
         public void SetFloat(string name, float value)
         {
+            loadCustomDataPrefs();
             lock (CustomData)
                 CustomData[name] = value;
             saveCustomDataPrefs();
@@ -603,6 +605,7 @@ namespace Carbon.Nodes.AppRuntime
 
         public void SetDouble(string name, double value)
         {
+            loadCustomDataPrefs();
             lock (CustomData)
                 CustomData[name] = value;
             saveCustomDataPrefs();
@@ -623,6 +626,7 @@ namespace Carbon.Nodes.AppRuntime
 
         public void SetBool(string name, bool value)
         {
+            loadCustomDataPrefs();
             lock (CustomData)
                 CustomData[name] = value;
             saveCustomDataPrefs();
