@@ -105,10 +105,10 @@ namespace Carbon.Nodes.Audio
                 // up.
                 if (active && enabledOverride) {
                     resetFadingSystem();
-                    Start();
                     if (fadeTime > 0)  {
                         FadeIn();
                     }
+                    Start();
                 } else {
                     // With a fade time set, deactivation only begins a fade-out. Stop() is called
                     // later by Update once the fader reaches 0.
@@ -122,10 +122,9 @@ namespace Carbon.Nodes.Audio
         }
 
         private void resetFadingSystem() {
-            // The fader is reset to full only if a fade was running, so a plain restart keeps
-            // fadervolume as it is.
+            // The fader is always reset to full, so a restart after a finished fade-out is audible.
+            fadervolume = 1;
             if (fadingIn ||fadingOut) {
-                fadervolume = 1;
                 fadingIn = false;
                 fadingOut = false;
             }
@@ -268,6 +267,9 @@ namespace Carbon.Nodes.Audio
             updateVolume();
             audioPlayer.SetLooping(looping);
             audioPlayer.PlaySample(Filepath);
+            if (tempo != 1f) {
+                updateTempo();
+            }
             if (CallBackOnStart != null) {
                 CallBackOnStart();
             }
@@ -378,14 +380,13 @@ namespace Carbon.Nodes.Audio
         }
 
         private void updateTempo() {
-            // A handle of 0 means nothing is playing yet, so the tempo is only stored and not
-            // applied.
+            // A handle of 0 means nothing is playing yet, so the tempo is only stored here and
+            // applied by Start.
             if (audioPlayer.Stream == 0) {
                 return;
             }
-            // Wraps the current stream in a tempo stream. FxFreeSource makes BASS free the source
-            // channel when the tempo stream is freed.
-            audioPlayer.Stream = BassFx.TempoCreate(audioPlayer.Stream, BassFlags.FxFreeSource);
+            // The player's stream is already a tempo stream (BassAudioPlayer.GetStream) that plays
+            // in the mixer, so the tempo is set on it rather than on a new, unplayed wrapper.
             Bass.ChannelSetAttribute(audioPlayer.Stream, ChannelAttribute.Tempo, tempo);
         }
 
