@@ -183,7 +183,9 @@ namespace Carbon.Nodes.Audio
                     // Blends the rescaled value with the raw one by normalizeAmount. For example,
                     // with low 0.2, high 0.6 and raw 0.4, the rescaled value is 0.5, and at amount
                     // 0.5 the result is 0.45.
-                    double normvalue = ((_spectrumdata[i] - normLow) / (normHigh - normLow))*normalizeAmount + _spectrumdata[i] * (1.0f - normalizeAmount);
+                    double normRange = normHigh - normLow;
+                    double rescaled = normRange > 0 ? (_spectrumdata[i] - normLow) / normRange : _spectrumdata[i];
+                    double normvalue = rescaled*normalizeAmount + _spectrumdata[i] * (1.0f - normalizeAmount);
                     _spectrumdataNorm.Add((float)(normvalue).Clamp(0, 1));
                 }
                 // The same list instances are reassigned, so consumers get a change notification
