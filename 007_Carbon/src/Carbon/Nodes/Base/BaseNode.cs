@@ -322,7 +322,7 @@ namespace Carbon.Nodes.Base
         //Is an output connected
         public bool IsOutputConnected(string propertyName)
         {
-            if (OutConnections.ContainsKey(propertyName) && OutConnections[propertyName] != null)
+            if (OutConnections.ContainsKey(propertyName) && OutConnections[propertyName] != null && OutConnections[propertyName].Count > 0)
                 return true;
             return false;
         }
