@@ -356,7 +356,7 @@ namespace Carbon.Nodes.Light
             if (transitionType.Equals(TransitionTypes.Mix))
                 tTime = randomGenerator.Next(0,4);
             if (transitionType.Equals(TransitionTypes.TransitionMinMax))
-                tTime = randomGenerator.Next(TransitionMin,TransitionMax);
+                tTime = randomGenerator.Next(Math.Min(TransitionMin, TransitionMax), Math.Max(TransitionMin, TransitionMax) + 1);
             return tTime;
 
         }
