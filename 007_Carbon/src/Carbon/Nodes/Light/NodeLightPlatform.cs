@@ -123,7 +123,7 @@ namespace Carbon.Nodes.Light
             System.Console.WriteLine("apiplatform:" + value.ToString());
 
             // A system is built only once per platform; choosing an already built platform leaves
-            // updated false, so currentLightSystem is not switched or restarted.
+            // updated false, so currentLightSystem is switched to it but not restarted.
             if (!LightSystem.ContainsKey(LightCmdFactory.CurrentPlatform.ToString()))
             {
                 if (LightCmdFactory.CurrentPlatform.Equals(LightCmdFactory.ApiPlatform.Hue))
@@ -179,6 +179,8 @@ namespace Carbon.Nodes.Light
                 currentLightSystem = LightSystem[LightCmdFactory.CurrentPlatform.ToString()];
                 currentLightSystem.SystemStart();
             }
+            else if (LightSystem.TryGetValue(LightCmdFactory.CurrentPlatform.ToString(), out ILightSystemInterface existing))
+                currentLightSystem = existing;
         }
 
         public static void StartPlayingFxFile(LightCmd cmd, int fromSolution)
@@ -314,7 +316,9 @@ namespace Carbon.Nodes.Light
         {
             lock (LightCommandsToProcess)
             {
-                LightCommandsToProcess = LightCommandsToProcess.OrderByDescending(o => o.Priority).ToList();
+                List<LightCmd> sorted = LightCommandsToProcess.OrderByDescending(o => o.Priority).ToList();
+                LightCommandsToProcess.Clear();
+                LightCommandsToProcess.AddRange(sorted);
             }
         }
 
