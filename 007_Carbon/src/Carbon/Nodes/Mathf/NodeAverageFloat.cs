@@ -5,7 +5,7 @@ namespace Carbon.Nodes.Mathf {
 
     // Average between 2 floating point values
     public class NodeAverageFloat : BaseNode {
-        private float result;
+        private float result = 1;
 
         public NodeAverageFloat() {
 
