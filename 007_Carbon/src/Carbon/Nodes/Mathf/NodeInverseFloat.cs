@@ -11,10 +11,9 @@ namespace Carbon.Nodes.Mathf {
         }
         private float input = 1;
         /// <summary>
-        /// Starts at 2, not the 0 that the default input gives, until Input is first set to
-        /// something else.
+        /// Starts at 0, which the default input gives.
         /// </summary>
-        private float outvalue = 2;
+        private float outvalue = 0;
 
         [PropIn]
         public float Input {
