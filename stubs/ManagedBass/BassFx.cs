@@ -52,6 +52,19 @@ namespace ManagedBass.Fx
             });
         }
 
+        /// <summary>Ends the BPM callback that BPMCallbackSet set on the channel.</summary>
+        public static bool BPMFree(int Handle)
+        {
+            return Engine.Run(() =>
+            {
+                var channel = Engine.Get(Handle);
+                if (channel == null)
+                    return false;
+                channel.Bpm = null;
+                return true;
+            });
+        }
+
         /// <summary>Calls Procedure with the position in seconds of each beat as it plays.</summary>
         public static bool BPMBeatCallbackSet(int Handle, BPMBeatProcedure Procedure, IntPtr User = default)
         {

@@ -14,6 +14,7 @@ namespace Carbon.Nodes.Nodes.Audio
     public class NodeBassBpmDetect : NodeBaseTick
     {
         int _stream;
+        bool _started;
 
         public NodeBassBpmDetect()
         {
@@ -24,7 +25,12 @@ namespace Carbon.Nodes.Nodes.Audio
         public int Stream
         {
             get { return _stream; }
-            set { _stream = value;
+            set { int old = _stream; _stream = value;
+                if (_started && value != old)
+                {
+                    if (old != 0) { BassFx.BPMFree(old); }
+                    if (value != 0) { BassFx.BPMCallbackSet(value, HandleBPMProcedure, 2, 0, BassFlags.DecodeBPM); }
+                }
             }
         }
 
@@ -71,8 +77,9 @@ namespace Carbon.Nodes.Nodes.Audio
         public override void Start()
         {
             base.Start();
+            _started = true;
             // A zero handle means no stream is connected, so no callback is registered. Setting
-            // Stream after Start registers nothing.
+            // Stream after Start registers the callback on the new handle.
             if (_stream != 0)
             {
                 // Asks for a tempo report every 2 seconds of audio, with 0 meaning the default BPM
