@@ -100,7 +100,10 @@ namespace Carbon.Nodes.Nodes.Effects
         // Turning Enabled on restarts playback only while Active is also true; any other change
         // stops everything at once, without a fade.
         if (enabledOverride && active)
+        {
+          this.mixer = new BassMixer(true);
           this.Start();
+        }
         else
           this.Stop();
       }
@@ -125,6 +128,7 @@ namespace Carbon.Nodes.Nodes.Effects
           // Cancels a fade still in progress and stops the old mixer before a new mixer replaces
           // it.
           this.resetFadingSystem();
+          this.Stop();
 
 
           this.mixer = new BassMixer(true);
@@ -665,6 +669,7 @@ namespace Carbon.Nodes.Nodes.Effects
       this.pleasePlayFxList.Clear();
       foreach (SingleFxItemPlayer player in playingEffects)
 			{
+				NodeLightPlatform.StoppedPlayingFxFile(player.FxFilePriorityCmd);
 				player.Destroy();
 			}
 			playingEffects.Clear();
