@@ -27,6 +27,7 @@ namespace Carbon.Nodes.Nodes.Effects
       set
       {
         fxList = value;
+        itemToPick = 0;
         // Weights are rebuilt on each assignment, but edits to items inside the same list need
         // UpdateWeights called explicitly.
         UpdateWeights();
