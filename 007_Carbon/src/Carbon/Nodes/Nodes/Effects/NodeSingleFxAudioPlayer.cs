@@ -312,6 +312,7 @@ namespace Carbon.Nodes.Nodes.Effects
           DelayInMs = nextPlayTime - audioPlayer.GetProgressInMs()
 
         }, Solution.Index);
+        keyPos++;
       }
     }
 
