@@ -374,9 +374,8 @@ namespace Carbon.Nodes.Nodes.HueDisco
         int paletteIndex = 0;
         void PlayPaletteBeat(int distanceToNextBeatInMs)
         {
-            // An empty list gets past this check, but Colors[index] then throws. The palette must
-            // have at least one entry.
-            if(Colors==null)
+            // A missing or empty palette plays nothing on this beat.
+            if(Colors==null || Colors.Count == 0)
             {
                 return;
             }
