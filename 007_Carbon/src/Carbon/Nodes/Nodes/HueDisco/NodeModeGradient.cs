@@ -253,8 +253,12 @@ namespace Carbon.Nodes.Nodes.HueDisco
                 commandB.SetSat(commandA.Sat.Value);
                 commandB.SetBri(commandA.Bri.Value);
 
-                // There is no null check on the light system here, unlike in the branch below.
+                // With no light system set, nothing is queued, as in the branch below.
                 // With an odd lamp count, the extra lamp gets colour B.
+                if (NodeLightPlatform.CurrentLightSystem == null)
+                {
+                    return;
+                }
                 var lights = NodeLightPlatform.CurrentLightSystem.RandomizedSelectedLightsIdentifiers();
                 var half = lights.Count / 2;
 
