@@ -176,7 +176,7 @@ namespace Carbon.Nodes.Time {
             active = true;
 
             tokenSource = new CancellationTokenSource();
-            stopToken = tokenSource.Token;
+            CancellationToken stopToken = this.stopToken = tokenSource.Token;
 
             // The start time is set again after the Start calls, so time spent starting nodes is
             // not counted in Progress.
@@ -199,31 +199,38 @@ namespace Carbon.Nodes.Time {
 
                     Solution?.SolutionsBankBase?.SleepTimer.UpdateTimer();
 
+                    ITick[] tickers;
+                    IUpdate[] updaters;
+                    lock (_syncLock) {
+                        tickers = TickerObjects.ToArray();
+                        updaters = UpdateObjects.ToArray();
+                    }
+
 
 
                     // call Tick on all sceneobjects
-                    for (int x = 0; x < TickerObjects.Count; x++) {
+                    for (int x = 0; x < tickers.Length; x++) {
                         if (stopToken.IsCancellationRequested) break;
-                        if (x < TickerObjects.Count) {
-                            TickerObjects[x].EarlyUpdate();
+                        if (x < tickers.Length) {
+                            tickers[x].EarlyUpdate();
                         }
                     }
 
 
                     // call Tick on all update sceneobjects
-                    for (int x = 0; x < UpdateObjects.Count; x++) {
+                    for (int x = 0; x < updaters.Length; x++) {
                         if (stopToken.IsCancellationRequested) break;
-                        if (x < UpdateObjects.Count) {
-                            UpdateObjects[x].Update();
+                        if (x < updaters.Length) {
+                            updaters[x].Update();
                         }
                     }
 
 
                     // call Tick on all sceneobjects
-                    for (int x = 0; x < TickerObjects.Count; x++) {
+                    for (int x = 0; x < tickers.Length; x++) {
                         if (stopToken.IsCancellationRequested) break;
-                        if (x < TickerObjects.Count) {
-                            TickerObjects[x].Update();
+                        if (x < tickers.Length) {
+                            tickers[x].Update();
                         }
                     }
 
@@ -231,10 +238,10 @@ namespace Carbon.Nodes.Time {
 
 
                     // call Tick on all sceneobjects
-                    for (int x = 0; x < TickerObjects.Count; x++) {
+                    for (int x = 0; x < tickers.Length; x++) {
                         if (stopToken.IsCancellationRequested) break;
-                        if (x < TickerObjects.Count) {
-                            TickerObjects[x].LateUpdate();
+                        if (x < tickers.Length) {
+                            tickers[x].LateUpdate();
                         }
                     }
 
@@ -264,6 +271,8 @@ namespace Carbon.Nodes.Time {
                 }
             });
             Console.WriteLine("NODETICKER STOP PART!");
+            // A run replaced by a newer Start leaves the nodes, which that Start has started, to it.
+            if (this.stopToken != stopToken) return;
             // Call stop on all tickers
             for (int x = 0; x < TickerObjects.Count; x++) {
                 if (x < TickerObjects.Count) {
