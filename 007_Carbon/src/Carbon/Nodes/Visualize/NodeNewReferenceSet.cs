@@ -54,12 +54,12 @@ namespace Carbon.Nodes.Visualize {
         }
 
         /// <summary>
-        /// Each tick subtracts timeToFade / FrameRate, clamped at 0; at 20 FPS with TimeToFade 1,
+        /// Each tick subtracts 1 / (timeToFade * FrameRate), clamped at 0; at 20 FPS with TimeToFade 1,
         /// Out drops 0.05 per tick and reaches 0 after 20 ticks.
         /// </summary>
         public override void Update() {
             if (!Enabled) return;
-            float f = Out - (timeToFade / FrameRate);
+            float f = Out - (1f / (timeToFade * FrameRate));
             if (f < 0) {
                 f = 0;
             }
