@@ -32,12 +32,14 @@ namespace Nodes.Data
 			}
 			set
 			{
-				// As written, the type is recorded and OnPropertyAdded raised only when the key
-				// already existed. New keys get no type entry.
+				// The type is recorded and OnPropertyAdded raised only when the key is new.
 				bool added = false;
-				if (values.ContainsKey(name))
+				if (!values.ContainsKey(name))
 				{
-					valuesTypes[name] = value.GetType().ToString();
+					if (value != null)
+					{
+						valuesTypes[name] = value.GetType().ToString();
+					}
 					added = true;
 				}
 				values[name] = value;
@@ -271,10 +273,9 @@ namespace Nodes.Data
 
 		public string GetValueNameString(string name)
 		{
-			// Strings are not value types, so the String case below is never reached and string
-			// entries return the name. Numbers are shown with "#.##", which gives an empty string
-			// for 0.
-			if (Contains(name) && this[name].GetType().IsValueType)
+			// Strings are not value types, so they are let through explicitly. Numbers are shown
+			// with "#.##", which gives an empty string for 0.
+			if (Contains(name) && (this[name].GetType().IsValueType || this[name] is string))
 			{
 				switch (this[name].GetType().ToString())
 				{
