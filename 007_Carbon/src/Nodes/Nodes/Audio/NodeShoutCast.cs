@@ -106,10 +106,12 @@ namespace Nodes.Nodes.Audio
 			Dlog.v("encoder", encoder);
 			Dlog.v("lasterror", Bass.LastError);
 			// The server address is built as "host:port", so ServerUrl must not already carry a
-			// port. The bitrate is given as 128 and the stream is listed as public.
-			BassEnc.CastInit(encoder, serverUrl + ":" + port, password, "audio/mpeg", streamname, websiteurl, genre, null, null, 128, true);
+			// port. The bitrate is given as 80 and the stream is listed as public.
+			bool castOk = BassEnc.CastInit(encoder, serverUrl + ":" + port, password, "audio/ogg", streamname, websiteurl, genre, null, null, 80, true);
+			debugState(castOk);
 			// Unpausing before CastInit succeeds would encode audio with nowhere to send it.
-			ManagedBass.Enc.BassEnc.EncodeSetPaused(encoder, false);
+			if (castOk)
+				ManagedBass.Enc.BassEnc.EncodeSetPaused(encoder, false);
 		}
 		private void debugState(bool state)
 		{
