@@ -68,6 +68,7 @@ namespace Nodes.Nodes.Audio
 
 		int mixer;
 		int encoder;
+		int pcmEncoder;
 		public NodeTickerLoop ParentTickerLoop { get; set; }
 		public NodeWavWriter()
 		{
@@ -76,9 +77,10 @@ namespace Nodes.Nodes.Audio
 		{
 
 
+			Stop ();
 			// A PCM encoder with 16-bit integer output is started on the same file path as the Ogg
-			// encoder below. Its handle is not kept, so Stop never ends it.
-			ManagedBass.Enc.BassEnc.EncodeStart(Solution.MainMixerNode.Mixer, filename, EncodeFlags.PCM | EncodeFlags.ConvertFloatTo16BitInt, (ManagedBass.Enc.EncoderProcedure)null, IntPtr.Zero);
+			// encoder below. Its handle is kept so that Stop ends it too.
+			pcmEncoder = ManagedBass.Enc.BassEnc.EncodeStart(Solution.MainMixerNode.Mixer, filename, EncodeFlags.PCM | EncodeFlags.ConvertFloatTo16BitInt, (ManagedBass.Enc.EncoderProcedure)null, IntPtr.Zero);
 			// Ogg at a fixed 320 kbps (min and max equal), started paused so that Active decides
 			// whether writing begins.
 			encoder = BassEnc_Ogg.Start(Solution.MainMixerNode.Mixer, "-M 320 -m 320",EncodeFlags.NoHeader | EncodeFlags.Pause | EncodeFlags.Queue,  filename);
@@ -105,6 +107,7 @@ namespace Nodes.Nodes.Audio
 		{
 
 			ManagedBass.Enc.BassEnc.EncodeStop(encoder);
+			ManagedBass.Enc.BassEnc.EncodeStop(pcmEncoder);
 		}
 
 		public void Init()
