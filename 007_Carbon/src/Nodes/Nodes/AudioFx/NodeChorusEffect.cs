@@ -263,6 +263,7 @@ namespace Nodes.Nodes.AudioFx
         public override void Start()
         {
             base.Start();
+            appliedOn = 0;
             dataChanged();
         }
 
@@ -270,8 +271,8 @@ namespace Nodes.Nodes.AudioFx
         {
             base.Stop();
             // Because appliedOn still equals the stream, the following dataChanged sets parameters
-            // on the disposed effect and does not reattach it. Changing Stream to a different
-            // value is what attaches it again.
+            // on the disposed effect and does not reattach it; the next Start clears appliedOn and
+            // attaches it again.
             effect?.Dispose();
             dataChanged();
         }
