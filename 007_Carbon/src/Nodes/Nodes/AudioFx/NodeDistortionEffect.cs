@@ -188,6 +188,7 @@ namespace Nodes.Nodes.AudioFx {
 
         public override void Start () {
             base.Start();
+            appliedOn = 0;
             dataChanged();
         }
 
