@@ -122,13 +122,14 @@ namespace Nodes.Nodes.AudioFx
         public override void Start()
         {
             base.Start();
+            appliedOn = 0;
             dataChanged();
         }
 
         public override void Stop()
         {
             base.Stop();
-            // After Dispose, appliedOn still holds the stream, so the next call skips
+            // After Dispose, appliedOn still holds the stream, so calls before the next Start skip
             // re-attaching.
             effect?.Dispose();
             dataChanged();
