@@ -55,12 +55,11 @@ namespace Nodes.Nodes.RandomPlay
 
 		void PlayNextPreset()
 		{
-			if (active)
+			if (active && this.ParentTickerLoop != null)
 			{
 				// Looging after
 				playTime = SecondsToPlay * 1000;
-				// Needs ParentTickerLoop set; otherwise this throws when Active is set before
-				// attachment.
+				// Needs ParentTickerLoop set; before attachment nothing plays until Start runs.
 				lastPlayedTime = this.ParentTickerLoop.GetCurrentTimeInMs();
 
 				// and do it
