@@ -184,11 +184,10 @@ namespace Nodes.Nodes.Sensors
 			if (!SensorID.Equals(""))
 			{
 				var url = BridgeModel.GetSensorsConfigUrl(SensorID);
-				using (var http = new HttpClient())
-				{
-					http.Timeout = TimeSpan.FromMilliseconds(3000);
-					var response = http.PutAsync(url, new StringContent("{\"on\":true}", Encoding.UTF8, "application/json"));
-				}
+				var http = new HttpClient();
+				http.Timeout = TimeSpan.FromMilliseconds(3000);
+				var response = http.PutAsync(url, new StringContent("{\"on\":true}", Encoding.UTF8, "application/json"));
+				response.ContinueWith(t => http.Dispose());
 			}
 
 		}
