@@ -129,8 +129,8 @@ namespace Tradfri.Connect
         /// <summary>
         /// Returns false when there is no Wi-Fi, when the saved gateway cannot be reached or
         /// answers without info, or when no devices load. Returns true once connected, and also
-        /// after a scan finishes. A saved IP that cannot be reached falls through both cases and
-        /// returns true without scanning.
+        /// after a scan finishes. A saved IP that cannot be reached publishes
+        /// CouldNotConnectToPreviousIP.
         /// </summary>
         public async Task<bool> Start([System.Runtime.CompilerServices.CallerMemberName] string callerMember = "")
         {
@@ -212,6 +212,12 @@ namespace Tradfri.Connect
                 }
             }
 
+            if (prefsExist && !ipreachable)
+            {
+                PublishState(GatewayStateEvent.State.CouldNotConnectToPreviousIP);
+                return false;
+            }
+
             // *********************
             // CASE 2 NO PREF FILE
             // *********************
@@ -224,6 +230,7 @@ namespace Tradfri.Connect
                 scanningTokenSource = new CancellationTokenSource();
                 
                 stopScanningToken = scanningTokenSource.Token;
+                var runToken = stopScanningToken;
 
                 gatewayIPs.Clear();
                 Show("Start scanning for gateways");
@@ -243,6 +250,10 @@ namespace Tradfri.Connect
 
                 }
 
+                if (runToken.IsCancellationRequested)
+                {
+                    return false;
+                }
                 PublishState(GatewayStateEvent.State.StartMediumScan);
                 List<IZeroconfHost> gateways = new List<IZeroconfHost>();
                 try
@@ -255,6 +266,10 @@ namespace Tradfri.Connect
 
 
                 }
+                if (runToken.IsCancellationRequested)
+                {
+                    return false;
+                }
                 // FindGateways always returns an empty list, so the 30 s long scan always runs
                 // unless cancellation skips it. This call has no try/catch, so a cancel here comes
                 // out of Start as an exception.
@@ -265,6 +280,10 @@ namespace Tradfri.Connect
                     await FindGateways(30);
                 }
 
+                if (runToken.IsCancellationRequested)
+                {
+                    return false;
+                }
                 PublishState(GatewayStateEvent.State.FinishedScanningForGateways);
             }
             return true;
