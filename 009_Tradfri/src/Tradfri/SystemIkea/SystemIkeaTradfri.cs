@@ -203,7 +203,7 @@ namespace Tradfri.SystemIkea
                 {
                     Dlog.s("Assing previous list");
                     // "p" replays the previous bulb list with the previous count.
-                    lightIndices = Previous_bulbsToPlayList;
+                    lightIndices = Previous_bulbsToPlayList ?? new List<string>();
                     bulbsToPlayCount = previousBulbsToPlayCount;
 
 
