@@ -12,7 +12,9 @@ namespace HueDisco.AppDroidNew.Animation
         /// </summary>
         public static void Expand(View v)
         {
-            v.Measure(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent);
+            // Measure takes MeasureSpecs: width matches the parent exactly, height is unconstrained.
+            v.Measure(View.MeasureSpec.MakeMeasureSpec(((View)v.Parent).Width, MeasureSpecMode.Exactly),
+                View.MeasureSpec.MakeMeasureSpec(0, MeasureSpecMode.Unspecified));
             int targetHeight = v.MeasuredHeight;
 
             Dlog.v("TARGETHEIGHT: " , targetHeight);
