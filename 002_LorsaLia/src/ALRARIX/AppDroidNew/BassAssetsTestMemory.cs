@@ -86,13 +86,23 @@ namespace ALRARIX.AppDroidNew
             this.files = APKExpansionSupport.GetAPKExpansionZipFile(global::Android.App.Application.Context, 16, 16);
 
 			// run the test button click
-			this.buttonPlayTest.Click += (sender, e) =>
+			this.buttonPlayTest.Click += async (sender, e) =>
 			{
+				// One loop at a time; Play after Stop waits for the old loop to end.
+				if (runTask != null && !runTask.IsCompleted)
+				{
+					if (!StopNow)
+						return;
+					Task old = runTask;
+					await Task.WhenAny(old);
+					if (runTask != old)
+						return;
+				}
                 Errors = 0;   // set to zero
 				StreamIsNull = 0;
 				StopNow = false;
 				this.stalled = 0;
-				Task.Run(this.RunTest);
+				runTask = Task.Run(this.RunTest);
 			};
 
 			// stop run test button click
@@ -246,6 +256,7 @@ namespace ALRARIX.AppDroidNew
 
 		// tester flags
 		int stalled;
+		Task runTask;
 
 		/// <summary>
 		/// Runs the test.

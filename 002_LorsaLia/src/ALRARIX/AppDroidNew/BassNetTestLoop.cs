@@ -52,6 +52,7 @@ namespace ALRARIX.AppDroidNew
         public int StreamIsNull { get; private set; }
 
         public bool StopNow { get; private set; } = false;
+        Task runTask;
 
         protected override void OnCreate(Bundle savedInstanceState)
         {
@@ -95,13 +96,24 @@ namespace ALRARIX.AppDroidNew
 
             files = Google.Android.Vending.Expansion.ZipFile.APKExpansionSupport.GetAPKExpansionZipFile(Android.App.Application.Context, 16, 16);
 
-            buttonPlayTest.Click += (object sender, EventArgs e) =>
+            buttonPlayTest.Click += async (object sender, EventArgs e) =>
             {
+                // One loop at a time; Play after Stop waits for the old loop to end.
+                if (runTask != null && !runTask.IsCompleted)
+                {
+                    if (!StopNow)
+                        return;
+                    Task old = runTask;
+                    await Task.WhenAny(old);
+                    if (runTask != old)
+                        return;
+                }
+
                 Errors = 0;
                 StreamIsNull = 0;
                 StopNow = false;
 
-                Task.Run(RunTest);
+                runTask = Task.Run(RunTest);
             };
 
             buttonStop.Click += (object sender, EventArgs e) =>
