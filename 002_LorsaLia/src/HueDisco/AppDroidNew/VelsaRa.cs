@@ -54,7 +54,9 @@ namespace HueDisco.AppDroidNew
 
 			// Not awaited; the list is filled once loading finishes, after OnCreate has already
 			// returned.
-			setupActivity();
+			setupActivity().ContinueWith(
+				t => Dlog.v("VelsaRa", "Loading the app list failed: " + t.Exception.GetBaseException().Message),
+				System.Threading.Tasks.TaskContinuationOptions.OnlyOnFaulted);
 		}
 
 		protected override void OnResume() {

@@ -78,9 +78,11 @@ namespace HueDisco.AppDroidNew.Fragments
         public override void OnResume()
         {
             base.OnResume();
-            // The task is not awaited. Exceptions from loading are not seen here, and createScreen
+            // The task is not awaited. Exceptions from loading are logged, and createScreen
             // can run after the fragment has been detached.
-            setupVelsaRa();
+            setupVelsaRa().ContinueWith(
+                t => Dlog.v("FragmentVelsaRa", "Loading the app list failed: " + t.Exception.GetBaseException().Message),
+                TaskContinuationOptions.OnlyOnFaulted);
         }
 
         async Task setupVelsaRa()
