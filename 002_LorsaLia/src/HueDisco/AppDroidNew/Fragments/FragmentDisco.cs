@@ -66,6 +66,8 @@ namespace HueDisco.AppDroidNew.Fragments {
 
 		NodeLowPass dbLevel;
 		NodeLowPass changeLevel;
+		// The entry the style spinner shows; Android reports it once when first shown, not as a choice.
+		int transitionStyleShown;
 
 		public override void OnCreate(Bundle savedInstanceState) {
 			base.OnCreate(savedInstanceState);
@@ -223,6 +225,8 @@ namespace HueDisco.AppDroidNew.Fragments {
 			satSlider.OnMaxChanged += SatSlider_OnMaxChanged;
 
 
+			int stylePos = Array.IndexOf(new[] { TransitionTypes.SlowRandom, TransitionTypes.MedRandom, TransitionTypes.FastRandom, TransitionTypes.HypeRandom }, bigHit.TransitionType);
+			if (stylePos >= 0) { transitionStyleShown = stylePos; spinnerTransitionStyle.SetSelection(stylePos, false); }
 			spinnerTransitionStyle.ItemSelected += SpinnerTransitionStyle_ItemSelected;
 			themeSelect.Click += ThemeSelect_Click;
 			title.Click += ThemeSelect_Click;
@@ -364,6 +368,9 @@ namespace HueDisco.AppDroidNew.Fragments {
 
 		private void SpinnerTransitionStyle_ItemSelected(object sender, AdapterView.ItemSelectedEventArgs e) {
 			Dlog.v("item", e.Position);
+			if (e.Position == transitionStyleShown)
+				return;
+			transitionStyleShown = e.Position;
 			// Spinner positions 0 to 3 map to slow, medium, fast and hype random transitions. Any
 			// other position leaves the players unchanged.
 			foreach (NodeLightCommandProducerTime time in discoGraph.GetNodesByTagName("Player")) {

@@ -42,6 +42,8 @@ namespace HueDisco.AppDroidNew.Fragments
 
 		private NodeGraphBase scene;
 		private NodeModeGradient moodNode;
+		// The entry each spinner shows; Android reports it once when first shown, not as a choice.
+		int sameColorShown, cycleShown, transitionShown;
 
 		private Android.Views.View themeSelect;
 		private PaletteImage paletteImage;
@@ -126,6 +128,12 @@ namespace HueDisco.AppDroidNew.Fragments
 			rangeBarHue.OnRangeChanged += RangeBarHue_OnRangeChanged;
 			rangeBarBri.OnMaxChanged += RangeBarBri_OnMaxChanged;
 			rangeBarSat.OnMaxChanged += RangeBarSat_OnMaxChanged;
+			int sameColorPos = System.Array.IndexOf(new[] { SameColorEnum.None, SameColorEnum.IfSameCameraColor, SameColorEnum.POP1SameColor, SameColorEnum.IfSamePresetColor, SameColorEnum.AllSamePresetColor }, moodNode.SameColorMode);
+			if (sameColorPos >= 0) { sameColorShown = sameColorPos; spinnerSameColor.SetSelection(sameColorPos, false); }
+			int cyclePos = moodNode.CycleTimes.IndexOf(moodNode.CycleTime);
+			if (cyclePos >= 0) { cycleShown = cyclePos; spinnerCycleTime.SetSelection(cyclePos, false); }
+			int transitionPos = System.Array.IndexOf(new[] { TransitionTypeEnum.Sudden, TransitionTypeEnum.Smooth, TransitionTypeEnum.Flash, TransitionTypeEnum.One }, moodNode.TransitionMode);
+			if (transitionPos >= 0) { transitionShown = transitionPos; spinnerMoodTransitionTime.SetSelection(transitionPos, false); }
 			spinnerSameColor.ItemSelected += SpinnerSameColor_ItemSelected;
 			spinnerCycleTime.ItemSelected += SpinnerCycleTime_ItemSelected;
 			spinnerMoodTransitionTime.ItemSelected += SpinnerMoodTransitionTime_ItemSelected;
@@ -164,6 +172,9 @@ namespace HueDisco.AppDroidNew.Fragments
 		/// </summary>
 		void SpinnerSameColor_ItemSelected(object sender, AdapterView.ItemSelectedEventArgs e)
 		{
+			if (e.Position == sameColorShown)
+				return;
+			sameColorShown = e.Position;
 			if (e.Position == 0)
 			{
 				moodNode.SameColorMode = SameColorEnum.None;
@@ -192,6 +203,9 @@ namespace HueDisco.AppDroidNew.Fragments
 
 		void SpinnerCycleTime_ItemSelected(object sender, AdapterView.ItemSelectedEventArgs e)
 		{
+			if (e.Position == cycleShown)
+				return;
+			cycleShown = e.Position;
 			// The position indexes CycleTimes directly, so the spinner's item count must not
 			// exceed that list.
 			moodNode.CycleTime = moodNode.CycleTimes[e.Position];
@@ -202,6 +216,9 @@ namespace HueDisco.AppDroidNew.Fragments
 		/// </summary>
 		void SpinnerMoodTransitionTime_ItemSelected(object sender, AdapterView.ItemSelectedEventArgs e)
 		{
+			if (e.Position == transitionShown)
+				return;
+			transitionShown = e.Position;
 			if (e.Position == 0)
 			{
 				moodNode.TransitionMode = TransitionTypeEnum.Sudden;
