@@ -412,9 +412,9 @@ namespace CoreSharedLibrary.AudioPlayer
 
         public void FadeIn(int fadeInTime)
         {
-            // The volume first drops to 0 within 1 ms and then slides to 1 over fadeInTime ms. The
+            // The volume drops to 0 at once and then slides to 1 over fadeInTime ms. The
             // fade always ends at 1, not at the stored volume.
-            Bass.ChannelSlideAttribute(Stream, ChannelAttribute.Volume, 0, 1,false);
+            Bass.ChannelSetAttribute(Stream, ChannelAttribute.Volume, 0);
             Bass.ChannelSlideAttribute(Stream, ChannelAttribute.Volume, 1, fadeInTime,false);
         }
 
