@@ -144,7 +144,7 @@ namespace CoreSharedLibraryv2.AudioPlayer
         }
 
         /// <summary>
-        /// Peak level of the stream, left and right packed as BASS gives them, over int.MaxValue.
+        /// Peak level of the stream: the louder of the left and right words that BASS packs, over 32768.
         /// </summary>
         public float GetNormalizedLevels()
         {
@@ -152,7 +152,12 @@ namespace CoreSharedLibraryv2.AudioPlayer
             {
                 return 0;
             }
-            return (float)(Math.Abs(Bass.ChannelGetLevel(Stream)) / (double)int.MaxValue);
+            int level = Bass.ChannelGetLevel(Stream);
+            if (level == -1)
+            {
+                return 0;
+            }
+            return Math.Max(level & 0xffff, (level >> 16) & 0xffff) / 32768f;
         }
 
         public int GetProgressInMs()
