@@ -94,7 +94,7 @@ namespace CoreSharedLibrary.AudioPlayer
         public bool IsPlaying()
         {
             if(Stream != 0)
-            return  Bass.ChannelIsActive(Stream).Equals(PlaybackState.Playing);
+            return  Bass.ChannelIsActive(Stream).Equals(PlaybackState.Playing) && !BassMix.ChannelHasFlag(Stream, BassFlags.MixerChanPause);
             return false;
         }
 
@@ -104,9 +104,9 @@ namespace CoreSharedLibrary.AudioPlayer
             
             FilePath = filePath;
 
-            if (IsPlaying())
+            if (Stream != 0)
             {
-                // A playing previous stream is freed and the handle set to 0, which raises
+                // A previous stream is freed and the handle set to 0, which raises
                 // OnStreamChanged before the new stream exists.
                 StopAndRelease();
                 Stream = 0;
@@ -252,8 +252,13 @@ namespace CoreSharedLibrary.AudioPlayer
                 return 0;
             }
             // The packed level holds left in the low word and right in the high word. For example,
-            // 0x40004000 divided by int.MaxValue is about 0.5.
-            return (float)(Math.Abs(BassMix.ChannelGetLevel(Stream)) / (double)int.MaxValue);
+            // 0x40004000 gives 0x4000 per channel, and the louder one divided by 32768 gives 0.5.
+            int level = BassMix.ChannelGetLevel(Stream);
+            if (level == -1)
+            {
+                return 0;
+            }
+            return Math.Max(level & 0xffff, (level >> 16) & 0xffff) / 32768f;
         }
 
         public float GetDecibelLevels()
@@ -344,14 +349,14 @@ namespace CoreSharedLibrary.AudioPlayer
         {
             // The output holds half the FFT size: 256 values for FFT512 and 128 for FFT256.
             float[] data = new float[256];
-            Bass.ChannelGetData(Stream, data, (int)DataFlags.FFT512);
+            BassMix.ChannelGetData(Stream, data, (int)DataFlags.FFT512);
             return data;
         }
 
         public float[] GetFFT256()
         {
             float[] data = new float[128];
-            Bass.ChannelGetData(Stream, data, (int)DataFlags.FFT256);
+            BassMix.ChannelGetData(Stream, data, (int)DataFlags.FFT256);
             return data;
         }
 
@@ -364,7 +369,7 @@ namespace CoreSharedLibrary.AudioPlayer
         {
             if(Stream != 0 && IsPlaying())
             {
-                Bass.ChannelPause(Stream);
+                BassMix.ChannelFlags(Stream, BassFlags.MixerChanPause, BassFlags.MixerChanPause);
                 AudioPlayingCounter.SamplesPlayingCount--;
             }
         }
