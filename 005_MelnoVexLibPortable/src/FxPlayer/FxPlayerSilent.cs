@@ -149,6 +149,7 @@ namespace MelnoVex.LibPortable.FxPlayer
                 url = BridgeModel.getLightStateUrl(myLight);
 
                 int keysRemoved = 0;
+                var pendingKeys = new List<Task>();
                 using (var client = new HttpClient())
                 {
                     client.Timeout = TimeSpan.FromMilliseconds(100);
@@ -188,7 +189,7 @@ namespace MelnoVex.LibPortable.FxPlayer
 
                                 if (PlayHttpCommands == true)
                                 {
-                                    _ = playKey(keyToPlay, progressProvider, client);
+                                    pendingKeys.Add(playKey(keyToPlay, progressProvider, client));
                                 }
                             }
                         }
@@ -206,6 +207,15 @@ namespace MelnoVex.LibPortable.FxPlayer
                         {
                             Dlog.v(TAG, e.Message);
                         }
+                    }
+
+                    try
+                    {
+                        await Task.WhenAll(pendingKeys);
+                    }
+                    catch (Exception e)
+                    {
+                        Dlog.v(TAG, e.Message);
                     }
                 }
             });
@@ -302,6 +312,7 @@ namespace MelnoVex.LibPortable.FxPlayer
 
             // The multiplier is read once per key, so the -1 off check below uses the same value
             // that scaled bri.
+            int keyBulbCount = bulbsToPlayCount;
             float briMult = brightnessMultiplier != null ? brightnessMultiplier() : 1.0f;
             currentKey.bri = (int)((float)currentKey.bri * briMult);
             currentKey.sat = (int)((float)currentKey.sat * SatMult);
@@ -355,11 +366,12 @@ namespace MelnoVex.LibPortable.FxPlayer
 
 
             var currentGroup = lightsModel.GetActiveGroupID();
+            var puts = new List<Task>();
 
             if (currentAction.Equals("g") && !currentGroup.Equals(""))
             {
                 url = BridgeModel.getGroupStateUrl(currentGroup);
-                _ = client.PutAsync(url, new StringContent(currentCommand, System.Text.Encoding.UTF8, "application/json"));
+                puts.Add(client.PutAsync(url, new StringContent(currentCommand, System.Text.Encoding.UTF8, "application/json")));
                 if (briMult == -1.0f)
                 {
                     // The group is off, so every light goes back to unknown and the next command
@@ -367,10 +379,10 @@ namespace MelnoVex.LibPortable.FxPlayer
                     lightsModel.resetLightOnOffMap();
                 }
             }
-            else if (bulbsToPlayCount == 1)
+            else if (keyBulbCount == 1)
             {
                 url = BridgeModel.getLightStateUrl(keyLight);
-                _ = client.PutAsync(url, new StringContent(currentCommand, System.Text.Encoding.UTF8, "application/json"));
+                puts.Add(client.PutAsync(url, new StringContent(currentCommand, System.Text.Encoding.UTF8, "application/json")));
                 if (briMult == -1.0f)
                 {
                     // The light is marked off so the next key for it turns it back on.
@@ -380,12 +392,12 @@ namespace MelnoVex.LibPortable.FxPlayer
             else
             {
                 var randomLights = lightsModel.RandomizedActiveLights;
-                int maxCountAvailable = randomLights.Count <= bulbsToPlayCount ? randomLights.Count : bulbsToPlayCount;
+                int maxCountAvailable = randomLights.Count <= keyBulbCount ? randomLights.Count : keyBulbCount;
 
                 for (int i = 0; i < maxCountAvailable; i++)
                 {
                     url = BridgeModel.getLightStateUrl(randomLights[i]);
-                    _ = client.PutAsync(url, new StringContent(currentCommand, System.Text.Encoding.UTF8, "application/json"));
+                    puts.Add(client.PutAsync(url, new StringContent(currentCommand, System.Text.Encoding.UTF8, "application/json")));
                 }
                 if (briMult == -1.0f)
                 {
@@ -395,6 +407,7 @@ namespace MelnoVex.LibPortable.FxPlayer
                     }
                 }
             }
+            await Task.WhenAll(puts);
         }
 
     }
