@@ -92,6 +92,7 @@ namespace MelnoVex.LibPortable.FxPlayer {
                 return;
             }
             
+            CancellationToken token = stopToken;
             String fxID = RandomFxProvider.GetNextFxID();
             // An empty ID means there is nothing to play, and the player stops itself.
             if(fxID.Equals("")) {
@@ -106,15 +107,18 @@ namespace MelnoVex.LibPortable.FxPlayer {
             if (CurrentType.Equals(AutoPlayerType.EffectsAutoPlayer) && active) {
                 BusProvider.Instance.Post(new GoingToPlayResource(fxID));
                 ActionGoingToPlayResource?.Invoke(fxID);
-                if (!stopToken.IsCancellationRequested) {
-                    // A stop during this delay throws TaskCanceledException out of the loop.
-                    await Task.Delay(1000, stopToken);
+                if (!token.IsCancellationRequested) {
+                    try {
+                        await Task.Delay(1000, token);
+                    } catch (OperationCanceledException) {
+                        return;
+                    }
                 }
             }
 
             // Effects always play at full volume; moods use the saved mood volume.
             float playFxVolume = CurrentType.Equals(AutoPlayerType.EffectsAutoPlayer) ? 1.0f : fxPlayerModel.VolumeMood;
-            if (active && !stopToken.IsCancellationRequested && !stopToken.IsCancellationRequested) {
+            if (active && !token.IsCancellationRequested) {
                 await FxPlayer.Start(fxID, playFxVolume);
             }
 
@@ -126,9 +130,9 @@ namespace MelnoVex.LibPortable.FxPlayer {
                 delayMin = (int)(fxPlayerModel.GetDelayMin() * 1000);
                 delayMax = (int)(fxPlayerModel.GetDelayMax() * 1000);
             }
-            if (active && !stopToken.IsCancellationRequested && !stopToken.IsCancellationRequested) {
+            if (active && !token.IsCancellationRequested) {
                 // Random.Next throws if the minimum is greater than the maximum.
-                await Task.Delay(rnd.Next(delayMin, delayMax), stopToken)
+                await Task.Delay(rnd.Next(delayMin, delayMax), token)
                 .ContinueWith((t) => {
                     if (t.IsCanceled) {
                         return Task.FromResult(0);

@@ -76,6 +76,7 @@ namespace MelnoVex.LibPortable.FxPlayer
                 return;
             }
 
+            CancellationToken token = stopToken;
             String fxID = RandomFxProvider.GetNextFxID();
             if(fxID.Equals("")) {
                 string message = "The are no favorites to play! Auto Player has stopped.";
@@ -84,27 +85,30 @@ namespace MelnoVex.LibPortable.FxPlayer
                 return;
             }
 
-            if (active && !stopToken.IsCancellationRequested) {
+            if (active && !token.IsCancellationRequested) {
                 BusProvider.Instance.Post(new GoingToPlayResource(fxID));
                 ActionGoingToPlayResource?.Invoke(fxID);
-                if(!stopToken.IsCancellationRequested) {
+                if(!token.IsCancellationRequested) {
                     // A short 400 ms announcement pause before each pattern plays.
                     try {
-                        await Task.Delay(400, stopToken);
+                        await Task.Delay(400, token);
                     } catch (OperationCanceledException) {
                         return;
                     }
                 }
             }
 
-            if (active && !stopToken.IsCancellationRequested) {
+            if (active && !token.IsCancellationRequested) {
                 await FxPlayer.Start(fxID, false);
             }
 
-            if (active && !stopToken.IsCancellationRequested && !stopToken.IsCancellationRequested) {
+            if (active && !token.IsCancellationRequested) {
                 // No pause between patterns; the next one is queued right away.
-                await Task.Delay(0, stopToken)
+                await Task.Delay(0, token)
                 .ContinueWith((t) => {
+                    if (t.IsCanceled) {
+                        return Task.FromResult(0);
+                    }
                     return AutoPlayNextEffect();
                 });
             }

@@ -109,7 +109,11 @@ namespace MelnoVex.LibPortable.PresetEffectsPlayer
             if (initialStart)
             {
                 initialStart = false;
-                if (active && !stopToken.IsCancellationRequested) await Task.Delay(InitialDelay, stopToken);
+                if (active && !stopToken.IsCancellationRequested)
+                {
+                    try { await Task.Delay(InitialDelay, stopToken); }
+                    catch (OperationCanceledException) { return; }
+                }
             }
             Dlog.s("ap7");
             Dlog.s("ap8");
