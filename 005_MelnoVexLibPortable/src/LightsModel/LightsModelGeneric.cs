@@ -210,6 +210,12 @@ namespace MelnoVex.LibPortable.LightsModel
 					lightsDictionary.Add(bdr.index, bdr);
 				}
 
+				// The defaults are picked once; later loads keep the user's selection.
+				if (counter > 0)
+				{
+					noselectedlightssaved = false;
+				}
+
 				data.allLights = loadedLights;
 
 				resetLightOnOffMap();
@@ -856,7 +862,7 @@ namespace MelnoVex.LibPortable.LightsModel
 
 			lock (_listLock)
 			{
-				if (data.activeLights != null)
+				if (data.activeLights != null && data.activeLights.Count > 0)
 				{
 					if (data.activeLights.Count > 1)
 					{
