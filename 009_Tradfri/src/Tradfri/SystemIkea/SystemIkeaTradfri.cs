@@ -62,10 +62,17 @@ namespace Tradfri.SystemIkea
         Random randomGenerator = new Random();
 
         private int previousBulbsToPlayCount = 1;
+
+        // Serialises cue handling across instances, since the lights model and its map are static.
+        private static readonly object cueLock = new object();
  
         public async Task ExecuteLightCmd(LightCmd cmd)
         {
             if (!Enabled) {return;}
+            string cueLightIndex, cueAction;
+            int cueBulbsCount;
+            lock (cueLock)
+            {
             currentAction = cmd.Action;
             if (currentAction.Equals("g"))
             {
@@ -128,6 +135,11 @@ namespace Tradfri.SystemIkea
                 bulbsToPlayCount = 1;
             }
 
+            cueLightIndex = currentLightIndex;
+            cueAction = currentAction;
+            cueBulbsCount = bulbsToPlayCount;
+            }
+
 
             // The wait is the command delay plus any positive measured HTTP latency; for example,
             // 200 ms plus 50 ms gives 250 ms. An exception from the wait is only logged, and the
@@ -150,6 +162,12 @@ namespace Tradfri.SystemIkea
             {
                 Dlog.v(TAG, e.Message);
             }
+
+            lock (cueLock)
+            {
+            currentLightIndex = cueLightIndex;
+            currentAction = cueAction;
+            bulbsToPlayCount = cueBulbsCount;
 
             Dlog.v("currentLightIndex", currentLightIndex);
             Dlog.s("<---------------------------------------------");
@@ -234,6 +252,7 @@ namespace Tradfri.SystemIkea
 
             // Kept for a following "p" command.
             previousBulbsToPlayCount = bulbsToPlayCount;
+            }
         }
         /// <summary>
         /// Sends up to three payloads in order, each after its own delay. A later payload is sent

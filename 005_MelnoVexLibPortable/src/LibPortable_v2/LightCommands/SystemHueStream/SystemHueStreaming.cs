@@ -281,6 +281,10 @@ namespace LibPortable_v2.LightCommands.SystemHueStream
             if (!connectionReady) return;
             if (!Enabled) return;
             Dlog.v("ExecuteLightCmd", "HueStreaming");
+            string cueLightIndex, cueAction;
+            int cueBulbsCount;
+            lock (this)
+            {
             currentAction = cmd.Action;
 
             // When a group exists, "a" is played as a whole-group command "g".
@@ -327,6 +331,11 @@ namespace LibPortable_v2.LightCommands.SystemHueStream
                 bulbsToPlayCount = 1;
             }
 
+            cueLightIndex = currentLightIndex;
+            cueAction = currentAction;
+            cueBulbsCount = bulbsToPlayCount;
+            }
+
 
             // Adds the measured HTTP latency, e.g. a 100 ms delay plus 40 ms latency waits 140 ms.
             int delay = cmd.DelayInMs;
@@ -353,6 +362,11 @@ namespace LibPortable_v2.LightCommands.SystemHueStream
                 Dlog.v(SystemHueStreaming.TAG, e.Message);
             }
            
+            lock (this)
+            {
+            currentLightIndex = cueLightIndex;
+            currentAction = cueAction;
+            bulbsToPlayCount = cueBulbsCount;
 
             Dlog.v("currentLightIndex", currentLightIndex);
             Dlog.s("<---------------------------------------------");
@@ -387,7 +401,7 @@ namespace LibPortable_v2.LightCommands.SystemHueStream
 
 
             // Hue in degrees is scaled to 0..1 for the converter, e.g. 180 becomes 0.5.
-            float[] col = AColor.HSBtoRGB((float)(cmd.Hue / 360f), (float)cmd.Sat, (float)cmd.Bri);
+            float[] col = AColor.HSBtoRGB(cmd.Hue.GetValueOrDefault() / 360f, cmd.Sat.GetValueOrDefault(), cmd.Bri.GetValueOrDefault());
 
            
             RGBColor rgbCol = new RGBColor(col[0], col[1], col[2]);
@@ -458,6 +472,7 @@ namespace LibPortable_v2.LightCommands.SystemHueStream
 
 
                 }
+            }
             }
 
         }
