@@ -493,9 +493,8 @@ namespace Carbon.Nodes.AppRuntime
                     }
                     catch (Exception)
                     {
-                        // Assigns the default dictionary itself rather than a copy, so later Set
-                        // calls also change CustomDataDefault.
-                        CustomData = CustomDataDefault;
+                        // Copies CustomDataDefault so later Set calls leave the defaults untouched.
+                        CustomData = new Dictionary<string, object>(CustomDataDefault);
                     }
                 prefsLoaded = true;
             }

@@ -186,11 +186,16 @@ namespace Carbon.Nodes.Light
         public static void StartPlayingFxFile(LightCmd cmd, int fromSolution)
         {
             if (!IsAllowedToPlay(fromSolution)) return;
-            PlayingForegroundEffectFiles.Add(cmd);
-            // Highest priority first, and among equals the latest start first; the head is the
-            // only effect file allowed to play.
-            PlayingForegroundEffectFiles = PlayingForegroundEffectFiles.OrderByDescending(o => o.Priority).ThenByDescending(o=>o.StartTime).ToList();
-            FxFileAllowedToPlay = PlayingForegroundEffectFiles[0];
+            lock (PlayingForegroundEffectFiles)
+            {
+                PlayingForegroundEffectFiles.Add(cmd);
+                // Highest priority first, and among equals the latest start first; the head is the
+                // only effect file allowed to play.
+                List<LightCmd> sorted = PlayingForegroundEffectFiles.OrderByDescending(o => o.Priority).ThenByDescending(o=>o.StartTime).ToList();
+                PlayingForegroundEffectFiles.Clear();
+                PlayingForegroundEffectFiles.AddRange(sorted);
+                FxFileAllowedToPlay = PlayingForegroundEffectFiles[0];
+            }
 
           
 
@@ -204,17 +209,19 @@ namespace Carbon.Nodes.Light
                 {
                     PlayingForegroundEffectFiles.Remove(cmd);
                 }
-            }
 
-            PlayingForegroundEffectFiles = PlayingForegroundEffectFiles.OrderByDescending(o => o.Priority).ThenByDescending(o => o.StartTime).ToList();
+                List<LightCmd> sorted = PlayingForegroundEffectFiles.OrderByDescending(o => o.Priority).ThenByDescending(o => o.StartTime).ToList();
+                PlayingForegroundEffectFiles.Clear();
+                PlayingForegroundEffectFiles.AddRange(sorted);
 
-            // With no effect files left nothing blocks queued commands.
-            if (PlayingForegroundEffectFiles.Count > 0)
-            {
-                FxFileAllowedToPlay = PlayingForegroundEffectFiles[0];
+                // With no effect files left nothing blocks queued commands.
+                if (PlayingForegroundEffectFiles.Count > 0)
+                {
+                    FxFileAllowedToPlay = PlayingForegroundEffectFiles[0];
+                }
+                else
+                    FxFileAllowedToPlay = null;
             }
-            else
-                FxFileAllowedToPlay = null;
         }
 
         public override void EarlyUpdate()

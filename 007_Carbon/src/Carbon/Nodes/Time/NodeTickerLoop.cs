@@ -183,7 +183,9 @@ namespace Carbon.Nodes.Time {
             tickerStartTime = GetCurrentTimeInMs();
 
             // Call start on all tickers
-            foreach (ITick sceneobject in TickerObjects) {
+            ITick[] starting;
+            lock (_syncLock) starting = TickerObjects.ToArray();
+            foreach (ITick sceneobject in starting) {
                 sceneobject.Start();
             }
 
@@ -274,10 +276,10 @@ namespace Carbon.Nodes.Time {
             // A run replaced by a newer Start leaves the nodes, which that Start has started, to it.
             if (this.stopToken != stopToken) return;
             // Call stop on all tickers
-            for (int x = 0; x < TickerObjects.Count; x++) {
-                if (x < TickerObjects.Count) {
-                    TickerObjects[x].Stop();
-                }
+            ITick[] stopping;
+            lock (_syncLock) stopping = TickerObjects.ToArray();
+            for (int x = 0; x < stopping.Length; x++) {
+                stopping[x].Stop();
             }
             active = false;
         }
