@@ -131,7 +131,8 @@ namespace Nodes.Nodes.Audio
 			this.serverCast =  ManagedBass.Enc.BassEnc.ServerInit(encoder, port, 128 * 1000, 640 * 1000, EncodeServer.Default, null, IntPtr.Zero);
 
 			// Unpaused only after ServerInit, so the first encoded data goes to the server.
-			ManagedBass.Enc.BassEnc.EncodeSetPaused(encoder, false);
+			if (serverCast != 0)
+				ManagedBass.Enc.BassEnc.EncodeSetPaused(encoder, false);
 			Console.WriteLine(serverCast);
 		}
 		private async Task ListCasts()

@@ -214,6 +214,8 @@ namespace Nodes.Nodes.AudioFx
         public override void Start()
         {
             base.Start();
+            appliedOn = 0;
+            dataChanged();
         }
 
         public override void Stop()
