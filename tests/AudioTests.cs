@@ -5,12 +5,14 @@ using System.Threading;
 using CoreSharedLibrary.AudioPlayer;
 using CoreSharedLibrary.AudioRecorder;
 using CoreSharedLibrary.Environment;
+using ManagedBass;
 using Xunit;
 
 public class AudioTests
 {
     // A 16-bit stereo WAV: a 440 Hz tone of amplitude 0.5 for toneSeconds, then silence.
-    static string WriteWav(string name, double toneSeconds, double silenceSeconds)
+    // With leftOnly the right channel is silent.
+    static string WriteWav(string name, double toneSeconds, double silenceSeconds, bool leftOnly = false)
     {
         string dir = Path.Combine(Path.GetTempPath(), "audiotests");
         Directory.CreateDirectory(dir);
@@ -23,7 +25,7 @@ public class AudioTests
             for (int i = 0; i < frames; i++)
             {
                 short v = i < toneSeconds * rate ? (short)(16383 * Math.Sin(2 * Math.PI * 440 * i / rate)) : (short)0;
-                w.Write(v); w.Write(v);
+                w.Write(v); w.Write(leftOnly ? (short)0 : v);
             }
         }
         return dir + Path.DirectorySeparatorChar;
@@ -65,13 +67,27 @@ public class AudioTests
         Assert.Equal(paused, player.GetProgressInMs());
         Assert.False(player.IsPlaying());
 
+        int pausedStream = player.Stream;
         player.PlaySample("tone.wav");
+        Assert.Equal(PlaybackState.Stopped, Bass.ChannelIsActive(pausedStream));
         Assert.True(WaitUntil(() => player.GetProgressInMs() > 100));
         player.Stop();
         int stopped = player.GetProgressInMs();
         Thread.Sleep(200);
         Assert.Equal(stopped, player.GetProgressInMs());
         Assert.Equal(0, player.GetNormalizedLevels());
+    }
+
+    [Fact]
+    public void LevelOfAToneOnOneChannelIsItsPeak()
+    {
+        AppEnvironment.AudioPath = WriteWav("left.wav", 1, 0, leftOnly: true);
+        var player = new BassAudioPlayer();
+        player.PlaySample("left.wav");
+
+        Assert.True(WaitUntil(() => player.GetProgressInMs() > 100));
+        Assert.InRange(player.GetNormalizedLevels(), 0.45f, 0.55f);
+        player.Stop();
     }
 
     [Fact]

@@ -133,6 +133,9 @@ public class BridgeTests
 
         BusProvider.Instance.Post(new UserToggledBulbState(0));
         Assert.True(Hue.Selected("2,3"));
+        // The lights are loaded again on each change to the connected state.
+        Hue.Model.applyLoadedLightsToModel(Hue.Model.AllLights).Wait();
+        Assert.Equal(new[] { "2", "3" }, Hue.Model.SelectedLightsIndentifiers);
         AppCore.Instance.OnPause();
         var reloaded = new LightsModelGeneric("disco", false, "discoAGroup", false, false);
         reloaded.destroy();

@@ -78,4 +78,38 @@ public class EngineTests
         Assert.Equal(0.7f, other.UserValue);
         other.Destroy();
     }
+
+    [Fact]
+    public void SolutionSettingsKeepTheStoredKeysAndTheDefaults()
+    {
+        Platform.Setup();
+        new NodeGraphBase { SOLUTIONGUID = "Skept" }.SetBool("Kept", true);
+        new NodeGraphBase { SOLUTIONGUID = "Skept" }.SetInt("Volume", 3);
+        Assert.True(new NodeGraphBase { SOLUTIONGUID = "Skept" }.GetBool("Kept"));
+
+        var graph = new NodeGraphBase { SOLUTIONGUID = "Sreset" };
+        graph.ResetSolutionPrefsDataToDefault();
+        graph.SetBool("Changed", true);
+        Assert.False(graph.CustomDataDefault.ContainsKey("Changed"));
+    }
+
+    [Fact]
+    public void ChoosingAPlatformAgainSwitchesBackToItsLightSystem()
+    {
+        Hue.Connected();
+        var hue = new NodeLightPlatform { Platform = LightCmdFactory.ApiPlatform.Hue };
+        var system = NodeLightPlatform.CurrentLightSystem;
+        try
+        {
+            new NodeLightPlatform { Platform = LightCmdFactory.ApiPlatform.VirtualBulbs };
+            Assert.NotSame(system, NodeLightPlatform.CurrentLightSystem);
+            hue.Platform = LightCmdFactory.ApiPlatform.Hue;
+            Assert.Same(system, NodeLightPlatform.CurrentLightSystem);
+        }
+        finally
+        {
+            LightCmdFactory.CurrentPlatform = LightCmdFactory.ApiPlatform.Hue;
+            NodeLightPlatform.CurrentLightSystem = system;
+        }
+    }
 }

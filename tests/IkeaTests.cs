@@ -62,12 +62,22 @@ public class IkeaTests
                 Assert.NotEmpty(stored.PSK);
                 Assert.Equal(TradfriGatewayStandIn.DefaultLights.Split(';'), ikea.Gateway.Bulbs.Select(b => b.name));
 
+                // Started as the light platform starts it; a replay before any other command has nothing to replay.
+                var system = new SystemIkea();
+                system.SystemStart();
+                await system.ExecuteLightCmd(new LightCmd { Action = "p" });
                 var bulb = ikea.Gateway.Bulbs[1].index;
-                await new SystemIkea().ExecuteLightCmd(new LightCmd { Action = "sl", LightIdentifier = bulb, Hue = 0, Sat = 1, Bri = 1 });
+                await system.ExecuteLightCmd(new LightCmd { Action = "sl", LightIdentifier = bulb, Hue = 0, Sat = 1, Bri = 1 });
                 Assert.True(Platform.WaitUntil(() => (int)gateway.LightControl(long.Parse(bulb))["5850"] == 1));
                 var red = gateway.LightControl(long.Parse(bulb));
                 Assert.True((int)red["5709"] > 2 * (int)red["5710"], red.ToString());
                 Assert.Equal(0, (int)gateway.LightControl(long.Parse(ikea.Gateway.Bulbs[0].index))["5850"]);
+
+                // The stored gateway no longer answers: the app is told so.
+                gateway.Stop();
+                lock (states) states.Clear();
+                Assert.False(await ikea.Gateway.Start());
+                Assert.True(reached(CouldNotConnectToPreviousIP));
             }
             finally
             {

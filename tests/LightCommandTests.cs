@@ -1,4 +1,5 @@
 using MelnoVex.LibPortable.LightCommands;
+using MelnoVex.LibPortable.LightCommands.Data;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -30,5 +31,17 @@ public class LightCommandTests
         var cmd = new LightCmd { Hue = 0, Sat = 1, Bri = 1, On = false, Transitiontime = 2 };
 
         Assert.Equal("{\"on\":false,\"transitiontime\":2}", LightCmdFactory.HueProcessorXY(cmd, "LCT015"));
+    }
+
+    [Fact]
+    public void IkeaCommandWithoutAColourSendsNoColour()
+    {
+        foreach (var cmd in new[] { new LightCmd { Bri = 0.5f }, new LightCmd { On = true, Bri = 0.5f, Transitiontime = 4 } })
+        {
+            var data = LightCmdIkeaDataSplit.SplitCommand(cmd);
+
+            Assert.All(new[] { data.Values1, data.Values2, data.Values3 }, values => Assert.False(values.ContainsKey("5709")));
+            Assert.Contains(new[] { data.Values1, data.Values2 }, values => values.ContainsKey("5851"));
+        }
     }
 }

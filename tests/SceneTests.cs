@@ -6,6 +6,7 @@ using System.Threading.Tasks;
 using Android.StandIn;
 using Carbon.Nodes.AppRuntime;
 using Carbon.Nodes.Nodes.HueDisco;
+using Carbon.Nodes.Nodes.HueDisco.Enum;
 using CoreSharedLibrary.AudioPlayer;
 using CoreSharedLibrary.AudioRecorder;
 using HueBridge;
@@ -136,6 +137,13 @@ public class SceneTests
         }
         Assert.InRange(beats.Bpm, 100, 125);
         Assert.True(Sends());
+
+        // A theme's empty palette plays nothing on the beats, and the scene goes on.
+        var (mode, usePalette, colors) = (beats.BeatMode, beats.UsePalette, beats.Colors);
+        (beats.BeatMode, beats.UsePalette, beats.Colors) = (BeatTypes.Theme, true, new System.Collections.Generic.List<int>());
+        Thread.Sleep(1500);
+        (beats.BeatMode, beats.UsePalette, beats.Colors) = (mode, usePalette, colors);
+        Assert.False(playing.IsCompleted);
         bank.StopAllSolutions();
         Assert.True(playing.Wait(3000));
         Hue.AssertQuiet(bridge);

@@ -245,6 +245,40 @@ public class ScreenTests : IDisposable
         }
     }
 
+    [Fact]
+    public void AMoodsPanelShowsTheMoodsOwnSettingsAndLeavesThemAsTheyWere()
+    {
+        var kinds = new (string Name, Func<NodeGraphBase, object> Settings)[]
+        {
+            ("Love Shack", s => { var n = (NodeMoodPalette)s.GetNodesByTagName("Player")[0]; return (n.SameColorMode, n.TransitionMode, n.CycleTime); }),
+            ("Color Gradient", s => { var n = (NodeModeGradient)s.GetNodesByTagName("Player")[0]; return (n.SameColorMode, n.TransitionMode, n.CycleTime); }),
+        };
+        using (var bridge = new HueBridgeStandIn("127.0.0.167", linkButtonPressed: true) { Out = null })
+        {
+            bridge.Start();
+            foreach (var kind in kinds)
+            {
+                Started(bridge);
+                int row = AppCore.Instance.ThemesModel.MoodThemes.FindIndex(t => t.Name == kind.Name);
+                var scene = SolutionsBank.Instance.GetSolutionByIndex(AppCore.Instance.ThemesModel.MoodThemes[row].SolutionIndex);
+                object settings = kind.Settings(scene);
+                BeforeRefusal(main =>
+                {
+                    Host.Tap("navigation_dashboard");
+                    Host.Item("themeRecyclerview", row);
+                });
+                BeforeRefusal(main =>
+                {
+                    Host.Tap("navigation_dashboard");
+                    Host.Screen();
+                });
+                Assert.Equal(settings, kind.Settings(scene));
+                BeforeRefusal(main => Host.Menu("action_all_stop"));
+                Assert.True(Platform.WaitUntil(() => !AppCore.Instance.NowPlaying.IsPlaying));
+            }
+        }
+    }
+
     /// <summary>The colours of the editor's rows, top down.</summary>
     static int[] Colours()
     {
@@ -312,7 +346,8 @@ public class ScreenTests : IDisposable
             Host.Tap("button2");
             Assert.IsType<ColorEditorActivity>(Host.TopActivity);
             Assert.Equal(new[] { c[1], edited, c[0] }, Colours());
-            Host.Back();
+            // The toolbar's arrow asks as Back does.
+            Host.Tap("toolbar");
             Host.Tap("button1");
             Assert.True(App.Top(typeof(NoLicense)));
             Assert.Equal(themes, AppCore.Instance.ThemesModel.MoodThemes.Count);

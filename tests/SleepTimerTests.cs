@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using HueDisco.AppCorePortable;
 using HueDisco.AppCorePortable.SleepTimer;
 using MelnoVex.LibPortable.EventBus;
@@ -51,5 +52,20 @@ public class SleepTimerTests
 
         Assert.False(Platform.WaitUntil(() => Hue.SleepTimer.Has("finished"), 2500));
         Assert.False(AppCore.Instance.SleepTimerLogic.IsActive());
+    }
+
+    [Fact]
+    public void ARestartedSleepTimerCountsDownOnlyTheNewTime()
+    {
+        Hue.Created();
+        lock (Hue.SleepTimer.Calls) Hue.SleepTimer.Calls.Clear();
+
+        BusProvider.Instance.Post(new StartSleepTimerEvent(60000, SleepTimerData.SleepTimerID));
+        Assert.True(Platform.WaitUntil(() => Hue.SleepTimer.Recorded().Length > 1));
+        int restarted = Hue.SleepTimer.Recorded().Length;
+        BusProvider.Instance.Post(new StartSleepTimerEvent(1500, SleepTimerData.SleepTimerID));
+
+        Assert.True(Platform.WaitUntil(() => Hue.SleepTimer.Has("stop")));
+        Assert.Equal(new[] { "start", "update 00:01", "update 00:00", "finished", "stop" }, Hue.SleepTimer.Recorded().Skip(restarted));
     }
 }
