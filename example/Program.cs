@@ -14,7 +14,7 @@ static class Program
 {
 	static int Main()
 	{
-		string app = Path.Combine(FindRepository(), "002_LorsaLia", "src", "HueDisco", "AppDroidNew");
+		string app = Path.Combine(FindRepository(), "src", "HueDisco", "AppDroidNew");
 		string session = Path.Combine(Path.GetTempPath(), "huedisco-" + Guid.NewGuid().ToString("N"));
 		Host.ResourcesDir ??= Path.Combine(app, "Resources");
 		Host.AssetsDir ??= Directory.CreateDirectory(Path.Combine(session, "assets")).FullName;
@@ -73,7 +73,7 @@ static class Program
 	static string FindRepository()
 	{
 		for (var dir = new DirectoryInfo(AppContext.BaseDirectory); dir != null; dir = dir.Parent)
-			if (Directory.Exists(Path.Combine(dir.FullName, "002_LorsaLia")))
+			if (Directory.Exists(Path.Combine(dir.FullName, "src", "HueDisco")))
 				return dir.FullName;
 		return Directory.GetCurrentDirectory();
 	}

@@ -46,8 +46,8 @@ public static class App
         ForgetEarlierStart();
         BrigeSharedPreferences.Instance.ApiKey = "";
         string repository = AppContext.BaseDirectory;
-        while (!Directory.Exists(Path.Combine(repository, "002_LorsaLia"))) repository = Path.GetDirectoryName(repository);
-        Host.ResourcesDir = Path.Combine(repository, "002_LorsaLia", "src", "HueDisco", "AppDroidNew", "Resources");
+        while (!Directory.Exists(Path.Combine(repository, "src", "HueDisco"))) repository = Path.GetDirectoryName(repository);
+        Host.ResourcesDir = Path.Combine(repository, "src", "HueDisco", "AppDroidNew", "Resources");
         Host.AssetsDir = Directory.CreateDirectory(Path.Combine(Host.DataDir, "assets")).FullName;
         Host.Output = Output = new StringWriter();
         Host.Start(typeof(ApplicationStart));

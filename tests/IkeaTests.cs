@@ -16,7 +16,7 @@ using Xunit;
 using static Tradfri.Connect.Events.GatewayStateEvent.State;
 
 /// <summary>
-/// The IKEA connector (009) set up as its caller, the other version's AppCore, sets it up, with the
+/// The IKEA connector set up as its caller, the other version's AppCore, sets it up, with the
 /// reachability probe the app hands in, against the gateway stand-in.
 /// </summary>
 public class IkeaTests

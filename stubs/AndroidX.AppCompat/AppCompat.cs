@@ -1,4 +1,4 @@
-// Stand-in for AndroidX AppCompat as the other version's code (002 ALRARIX) names it: its alert
+// Stand-in for AndroidX AppCompat as the other version's code (ALRARIX) names it: its alert
 // dialog is the Android stand-in's alert dialog (a shown dialog is printed as one line; the icon is
 // not shown), and its switch is a compound button.
 using Android.Content;

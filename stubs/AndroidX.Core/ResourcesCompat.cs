@@ -1,4 +1,4 @@
-// Stand-in for AndroidX Core's ResourcesCompat as the other version's code (002 ALRARIX) calls it:
+// Stand-in for AndroidX Core's ResourcesCompat as the other version's code (ALRARIX) calls it:
 // a drawable from the app's resources, as the support library's ResourcesCompat gives it.
 using Android.Content.Res;
 using Android.Graphics.Drawables;

@@ -1,5 +1,5 @@
-// Stand-in for AndroidX RecyclerView (androidx.recyclerview.widget) as the 008 Java binding and the
-// other version's adapters (002 ALRARIX) name it: the adapter and view holder base classes that they
+// Stand-in for AndroidX RecyclerView (androidx.recyclerview.widget) as the sectioned-list Java binding and the
+// other version's adapters (ALRARIX) name it: the adapter and view holder base classes that they
 // extend, and the grid layout's span-size lookup.
 using System;
 using Android.Runtime;

@@ -1,4 +1,4 @@
-// Stand-in for ExoPlayer 2 (Com.Google.Android.Exoplayer2), the media player library that 004's
+// Stand-in for ExoPlayer 2 (Com.Google.Android.Exoplayer2), the media player library that the app's
 // Exo players build on. The player keeps its state: the prepared source, play-when-ready, the
 // volume and a position that moves on with the clock while it plays. It decodes nothing, so the
 // length of a source is unknown (C.TimeUnset) and playback runs until stopped.
@@ -133,7 +133,7 @@ namespace Com.Google.Android.Exoplayer2.Source
 	}
 }
 
-// Namespaces that 004's players import without taking a type from them.
+// Namespaces that the app's players import without taking a type from them.
 namespace Com.Google.Android.Exoplayer2.Source.Chunk { internal static class Imported { } }
 namespace Com.Google.Android.Exoplayer2.Upstream.Cache { internal static class Imported { } }
 namespace Com.Google.Android.Exoplayer2.Util { internal static class Imported { } }
