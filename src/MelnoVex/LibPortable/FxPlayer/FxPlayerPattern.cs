@@ -494,8 +494,7 @@ namespace MelnoVex.LibPortable.FxPlayer
                 }
                 else
                 {
-                    List<string> randomizedActiveLights = new List<string>();
-                    randomizedActiveLights = trackNr == TrackOdd ? lightsModel.RandomizedActiveOddLights : lightsModel.RandomizedActiveEvenLights;
+                    List<string> randomizedActiveLights = trackNr == TrackOdd ? lightsModel.RandomizedActiveOddLights : lightsModel.RandomizedActiveEvenLights;
 
                     // The bulb count is capped by the lights available. For example, action "5" with 3
                     // odd lights lights 3 of them.
