@@ -239,7 +239,7 @@ namespace LorsaLia.Carbon
 			x.PrefsGuidID = "N5b595ca759674a4f8f4bed0564655ae3";
 			// Looping with zero fade, so the track starts and stops as soon as its Active input
 			// changes.
-			x.FadeTime = (int) 0;
+			x.FadeTime = 0;
 			x.Tempo = 1f;
 			x.Looping = true;
 			x.Filepath = "water10.ogg";
@@ -302,7 +302,7 @@ namespace LorsaLia.Carbon
 			// NodeBassAudioFile
 			NodeBassAudioFile @as = new NodeBassAudioFile();
 			@as.PrefsGuidID = "N424f961ed2464079936363c4e212315f";
-			@as.FadeTime = (int) 0;
+			@as.FadeTime = 0;
 			@as.Tempo = 1f;
 			@as.Looping = true;
 			@as.Filepath = "water1.ogg";
@@ -511,7 +511,7 @@ namespace LorsaLia.Carbon
 			// NodeBassAudioFile
 			NodeBassAudioFile qr = new NodeBassAudioFile();
 			qr.PrefsGuidID = "N505f03c3417e43168d29ba15ad77bec4";
-			qr.FadeTime = (int) 0;
+			qr.FadeTime = 0;
 			// Starting pan only. Nothing is linked to this track's Panning, so the waves stay at
 			// this pan value.
 			qr.Panning = 0f;
@@ -624,11 +624,11 @@ namespace LorsaLia.Carbon
 			NodeAutoEffectsPlayer tg = new NodeAutoEffectsPlayer();
 			tg.PrefsGuidID = "N480504dd2b6a4edc8ce81fe655b99708";
 			tg.MixerVolume = 1f;
-			tg.FadeTime = (int) 0;
+			tg.FadeTime = 0;
 			// Splash effects may overlap one another. The bubble auto player below sets this to
 			// false.
 			tg.OverlapAllowed = true;
-			tg.PlayOffset = (int) 0;
+			tg.PlayOffset = 0;
 			tg.Panning = 0f;
 			tg.BriFxMult = 1f;
 			// -1 together with AllowOverrideColor is passed through unchanged. No override colour
@@ -637,8 +637,8 @@ namespace LorsaLia.Carbon
 			tg.AllowOverrideColor = true;
 			tg.OverrideOnState = true;
 			tg.StopImmediatelyWhenDeactivated = true;
-			tg.Priority = (int) 0;
-			tg.CurrentlyPlaying = (int) 0;
+			tg.Priority = 0;
+			tg.CurrentlyPlaying = 0;
 			tg.ModulateLevelsWithVolume = false;
 			tg.Name = "Fx AutoPlayer";
 			// The auto player's Volume comes from the modulated splash chain (tl..to). The
@@ -813,8 +813,8 @@ namespace LorsaLia.Carbon
 			ti.AllowOverrideColor = true;
 			ti.OverrideOnState = true;
 			ti.StopImmediatelyWhenDeactivated = true;
-			ti.Priority = (int) 0;
-			ti.CurrentlyPlaying = (int) 0;
+			ti.Priority = 0;
+			ti.CurrentlyPlaying = 0;
 			ti.ModulateLevelsWithVolume = false;
 			ti.Name = "Single Shot Effect";
 			ti.Tag = "Splashes";
@@ -974,7 +974,7 @@ namespace LorsaLia.Carbon
 			// NodeBassAudioFile
 			NodeBassAudioFile tq = new NodeBassAudioFile();
 			tq.PrefsGuidID = "Nef271c7603ca408e896317d511ec2733";
-			tq.FadeTime = (int) 0;
+			tq.FadeTime = 0;
 			tq.Tempo = 1f;
 			tq.Looping = true;
 			tq.Filepath = "water8.ogg";
@@ -1146,7 +1146,7 @@ namespace LorsaLia.Carbon
 			// NodeBassAudioFile
 			NodeBassAudioFile tz = new NodeBassAudioFile();
 			tz.PrefsGuidID = "Nbfbd50d820d04d8fba360fd1ea3773f5";
-			tz.FadeTime = (int) 0;
+			tz.FadeTime = 0;
 			tz.Tempo = 1f;
 			tz.Looping = true;
 			tz.Filepath = "wind10_eerie.ogg";
@@ -1317,7 +1317,7 @@ namespace LorsaLia.Carbon
 			// NodeBassAudioFile
 			NodeBassAudioFile uk = new NodeBassAudioFile();
 			uk.PrefsGuidID = "N494120133bec4313962ec20f6a89d277";
-			uk.FadeTime = (int) 0;
+			uk.FadeTime = 0;
 			// Starting pan only. No link drives this track's Panning, so it stays centred while
 			// water8 wanders.
 			uk.Panning = 0f;
@@ -1430,18 +1430,18 @@ namespace LorsaLia.Carbon
 			NodeAutoEffectsPlayer ur = new NodeAutoEffectsPlayer();
 			ur.PrefsGuidID = "Na3023f35f8b441fba870ab65d8cc29e7";
 			ur.MixerVolume = 1f;
-			ur.FadeTime = (int) 0;
+			ur.FadeTime = 0;
 			// Bubbles never overlap. A new bubble waits for the current one, unlike splashes.
 			ur.OverlapAllowed = false;
-			ur.PlayOffset = (int) 0;
+			ur.PlayOffset = 0;
 			ur.Panning = 0f;
 			ur.BriFxMult = 1f;
 			ur.OverrideColor = -1;
 			ur.AllowOverrideColor = true;
 			ur.OverrideOnState = true;
 			ur.StopImmediatelyWhenDeactivated = true;
-			ur.Priority = (int) 0;
-			ur.CurrentlyPlaying = (int) 0;
+			ur.Priority = 0;
+			ur.CurrentlyPlaying = 0;
 			ur.ModulateLevelsWithVolume = false;
 			ur.Name = "Fx AutoPlayer";
 			ur.Tag = "Bubbles";
@@ -1580,8 +1580,8 @@ namespace LorsaLia.Carbon
 			ut.AllowOverrideColor = true;
 			ut.OverrideOnState = true;
 			ut.StopImmediatelyWhenDeactivated = true;
-			ut.Priority = (int) 0;
-			ut.CurrentlyPlaying = (int) 0;
+			ut.Priority = 0;
+			ut.CurrentlyPlaying = 0;
 			ut.ModulateLevelsWithVolume = false;
 			ut.Name = "Single Shot Effect";
 			ut.Tag = "Bubbles";
@@ -1849,7 +1849,7 @@ namespace LorsaLia.Carbon
 			// NodeBassAudioFile
 			NodeBassAudioFile vi = new NodeBassAudioFile();
 			vi.PrefsGuidID = "N68f09cb4c0f54ff2b7338280f0667efd";
-			vi.FadeTime = (int) 0;
+			vi.FadeTime = 0;
 			vi.Tempo = 1f;
 			vi.Looping = true;
 			vi.Filepath = "rumble1.ogg";
@@ -2052,7 +2052,7 @@ namespace LorsaLia.Carbon
 			// NodeBassAudioFile
 			NodeBassAudioFile vr = new NodeBassAudioFile();
 			vr.PrefsGuidID = "N5fe2dc04e1fd432dae5099877fd3ba68";
-			vr.FadeTime = (int) 0;
+			vr.FadeTime = 0;
 			vr.Panning = 0f;
 			vr.Tempo = 1f;
 			vr.Looping = true;
