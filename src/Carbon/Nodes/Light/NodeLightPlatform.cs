@@ -189,12 +189,7 @@ namespace Carbon.Nodes.Light
             lock (PlayingForegroundEffectFiles)
             {
                 PlayingForegroundEffectFiles.Add(cmd);
-                // Highest priority first, and among equals the latest start first; the head is the
-                // only effect file allowed to play.
-                List<LightCmd> sorted = PlayingForegroundEffectFiles.OrderByDescending(o => o.Priority).ThenByDescending(o=>o.StartTime).ToList();
-                PlayingForegroundEffectFiles.Clear();
-                PlayingForegroundEffectFiles.AddRange(sorted);
-                FxFileAllowedToPlay = PlayingForegroundEffectFiles[0];
+                SortPlayingFxFiles();
             }
 
           
@@ -210,18 +205,21 @@ namespace Carbon.Nodes.Light
                     PlayingForegroundEffectFiles.Remove(cmd);
                 }
 
-                List<LightCmd> sorted = PlayingForegroundEffectFiles.OrderByDescending(o => o.Priority).ThenByDescending(o => o.StartTime).ToList();
-                PlayingForegroundEffectFiles.Clear();
-                PlayingForegroundEffectFiles.AddRange(sorted);
-
-                // With no effect files left nothing blocks queued commands.
-                if (PlayingForegroundEffectFiles.Count > 0)
-                {
-                    FxFileAllowedToPlay = PlayingForegroundEffectFiles[0];
-                }
-                else
-                    FxFileAllowedToPlay = null;
+                SortPlayingFxFiles();
             }
+        }
+
+        /// <summary>
+        /// Sorts the list in place, under the caller's lock: highest priority first, and among
+        /// equals the latest start first. The head is the only effect file allowed to play; with
+        /// no effect files left nothing blocks queued commands.
+        /// </summary>
+        static void SortPlayingFxFiles()
+        {
+            List<LightCmd> sorted = PlayingForegroundEffectFiles.OrderByDescending(o => o.Priority).ThenByDescending(o => o.StartTime).ToList();
+            PlayingForegroundEffectFiles.Clear();
+            PlayingForegroundEffectFiles.AddRange(sorted);
+            FxFileAllowedToPlay = PlayingForegroundEffectFiles.Count > 0 ? PlayingForegroundEffectFiles[0] : null;
         }
 
         public override void EarlyUpdate()
