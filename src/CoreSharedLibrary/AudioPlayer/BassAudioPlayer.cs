@@ -263,16 +263,20 @@ namespace CoreSharedLibrary.AudioPlayer
             {
                 return 0;
             }
-            // The mixer level packs left in the low word and right in the high word. For example,
-            // 0x40004000 gives 0x4000 per channel, and the louder one divided by 32768 gives 0.5.
-            int level = BassMix.ChannelGetLevel(Stream);
+            return LouderChannel(BassMix.ChannelGetLevel(Stream));
+        }
+
+        /// <summary>
+        /// A level as BASS packs it, left in the low word and right in the high word (-1 on error),
+        /// as the louder channel over 32768: 0x40004000 gives 0x4000 per channel, so 0.5.
+        /// </summary>
+        internal static float LouderChannel(int level)
+        {
             if (level == -1)
             {
                 return 0;
             }
-            int left = level & 0xffff;
-            int right = (level >> 16) & 0xffff;
-            return Math.Max(left, right) / 32768f;
+            return Math.Max(level & 0xffff, (level >> 16) & 0xffff) / 32768f;
         }
 
         public float GetDecibelLevels()

@@ -251,14 +251,7 @@ namespace CoreSharedLibrary.AudioPlayer
             {
                 return 0;
             }
-            // The packed level holds left in the low word and right in the high word. For example,
-            // 0x40004000 gives 0x4000 per channel, and the louder one divided by 32768 gives 0.5.
-            int level = BassMix.ChannelGetLevel(Stream);
-            if (level == -1)
-            {
-                return 0;
-            }
-            return Math.Max(level & 0xffff, (level >> 16) & 0xffff) / 32768f;
+            return BassAudioPlayer.LouderChannel(BassMix.ChannelGetLevel(Stream));
         }
 
         public float GetDecibelLevels()

@@ -152,12 +152,7 @@ namespace CoreSharedLibraryv2.AudioPlayer
             {
                 return 0;
             }
-            int level = Bass.ChannelGetLevel(Stream);
-            if (level == -1)
-            {
-                return 0;
-            }
-            return Math.Max(level & 0xffff, (level >> 16) & 0xffff) / 32768f;
+            return BassAudioPlayer.LouderChannel(Bass.ChannelGetLevel(Stream));
         }
 
         public int GetProgressInMs()
