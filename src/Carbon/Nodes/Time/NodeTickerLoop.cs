@@ -213,27 +213,21 @@ namespace Carbon.Nodes.Time {
                     // call Tick on all sceneobjects
                     for (int x = 0; x < tickers.Length; x++) {
                         if (stopToken.IsCancellationRequested) break;
-                        if (x < tickers.Length) {
-                            tickers[x].EarlyUpdate();
-                        }
+                        tickers[x].EarlyUpdate();
                     }
 
 
                     // call Tick on all update sceneobjects
                     for (int x = 0; x < updaters.Length; x++) {
                         if (stopToken.IsCancellationRequested) break;
-                        if (x < updaters.Length) {
-                            updaters[x].Update();
-                        }
+                        updaters[x].Update();
                     }
 
 
                     // call Tick on all sceneobjects
                     for (int x = 0; x < tickers.Length; x++) {
                         if (stopToken.IsCancellationRequested) break;
-                        if (x < tickers.Length) {
-                            tickers[x].Update();
-                        }
+                        tickers[x].Update();
                     }
 
                     OnUpdate?.Invoke();
@@ -242,9 +236,7 @@ namespace Carbon.Nodes.Time {
                     // call Tick on all sceneobjects
                     for (int x = 0; x < tickers.Length; x++) {
                         if (stopToken.IsCancellationRequested) break;
-                        if (x < tickers.Length) {
-                            tickers[x].LateUpdate();
-                        }
+                        tickers[x].LateUpdate();
                     }
 
 
