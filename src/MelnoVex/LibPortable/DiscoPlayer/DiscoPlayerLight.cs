@@ -69,10 +69,9 @@ namespace MelnoVex.LibPortable.DiscoPlayer
             // replaced.
             Cancel();
             active = true;
-            var loopSource = new System.Threading.CancellationTokenSource();
-            var loopToken = loopSource.Token;
-            tokenSource = loopSource;
-            stopToken = loopToken;
+            tokenSource = new System.Threading.CancellationTokenSource();
+            stopToken = tokenSource.Token;
+            var loopSource = tokenSource;
 
             await Task.Run(async () =>
             {
@@ -100,7 +99,7 @@ namespace MelnoVex.LibPortable.DiscoPlayer
                         {
                             // Cancelling throws here; the exception is logged and the loop
                             // condition then ends the loop.
-                            await Task.Delay((int)time, loopToken);
+                            await Task.Delay((int)time, loopSource.Token);
                         }
                         catch (TaskCanceledException e)
                         {
