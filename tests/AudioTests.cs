@@ -2,10 +2,14 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
+using System.Threading.Tasks;
+using Carbon.Nodes.AppRuntime;
+using Carbon.Nodes.Time;
 using CoreSharedLibrary.AudioPlayer;
 using CoreSharedLibrary.AudioRecorder;
 using CoreSharedLibrary.Environment;
 using ManagedBass;
+using Nodes.Nodes.Audio;
 using Xunit;
 
 public class AudioTests
@@ -76,6 +80,25 @@ public class AudioTests
         Thread.Sleep(200);
         Assert.Equal(stopped, player.GetProgressInMs());
         Assert.Equal(0, player.GetNormalizedLevels());
+    }
+
+    [Fact]
+    public async Task ChangeAttrChosenForActivateSetsTheAttributeWhenTheGraphPlays()
+    {
+        AppEnvironment.AudioPath = WriteWav("attr.wav", 3, 0);
+        var player = new BassAudioPlayer();
+        player.PlaySample("attr.wav");
+        Assert.True(WaitUntil(() => player.GetNormalizedLevels() > 0));
+        var graph = new NodeGraphBase { Index = 60 };
+        graph.AddNode(new NodeTickerLoop());
+        graph.AddNode(new NodeBassChangeAttr { ChangeWhen = NodeBassChangeAttr.ChangeAtLifeCycle.Activate, Attr = ChannelAttribute.Volume, Value = 0, Stream = player.Stream });
+
+        Task playing = graph.Play();
+        Assert.True(WaitUntil(() => player.GetNormalizedLevels() == 0));
+        Assert.True(player.IsPlaying());
+        graph.Stop(false);
+        await playing;
+        player.Stop();
     }
 
     [Fact]

@@ -7,10 +7,13 @@ using MelnoVex.LibPortable.Bridge.Events;
 using MelnoVex.LibPortable.Bridge.Models;
 using MelnoVex.LibPortable.Bridge.Preferences;
 using MelnoVex.LibPortable.EventBus;
+using MelnoVex.LibPortable.FxPlayer.Events;
 using MelnoVex.LibPortable.LightCommands;
 using MelnoVex.LibPortable.LightCommands.System;
 using MelnoVex.LibPortable.LightsModel;
 using MelnoVex.LibPortable.LightsModel.Events;
+using MelnoVex.LibPortable.SensorPollers;
+using MelnoVex.LibPortable.SensorsModel;
 using MelnoVex.LibPortable.Services;
 using MelnoVex.LibPortable.SleepTimer;
 using Xunit;
@@ -143,8 +146,32 @@ public class BridgeTests
 
         BusProvider.Instance.Post(new UserSelectLightsAllOff());
         Assert.True(Hue.Selected(""));
+        Assert.Equal("-1", Hue.Model.getRandomUniqueLightOdd("1"));
+        Assert.Equal("-1", Hue.Model.getRandomUniqueLightEven("1"));
         BusProvider.Instance.Post(new UserSelectLightsAllOn());
         Assert.True(Hue.Selected("1,2,3"));
+    }
+
+    [Fact]
+    public void MotionSensorKeepsPollingAfterAFailedPollAndPostsTheChosenActions()
+    {
+        Hue.Connected();
+        var sensor = new SensorFxActionModel { Id = "1", MotionDetectedStopMood = true };
+        var detector = new SensorMotionDetector(sensor);
+        using (var events = new BusRecorder())
+        {
+            _ = detector.Start();
+            Thread.Sleep(500);
+            Hue.Bridge.Stop();
+            Thread.Sleep(2000);
+            Hue.Bridge.Start();
+            Hue.Bridge.SetPresence("1", true);
+
+            Assert.Equal(MoodPlayerStateEvent.State.StopMoodAutoPlayer, events.WaitFor<MoodPlayerStateEvent>(e => true).CurrentState);
+            Assert.Empty(events.Of<FxPlayerStateEvent>());
+            detector.Cancel();
+            Hue.Bridge.SetPresence("1", false);
+        }
     }
 
     [Fact]

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Threading.Tasks;
 using Carbon.Nodes.AppControls;
 using Carbon.Nodes.AppRuntime;
@@ -42,6 +43,32 @@ public class EngineTests
         graph.Stop(false);
         await playing;
         Hue.AssertQuiet(bridge);
+    }
+
+    /// <summary>Notes the loop's calls that a node gets while it ticks, stops and leaves.</summary>
+    class TickProbe : NodeBaseTick
+    {
+        public readonly List<string> Calls = new List<string>();
+        public override void Update() { lock (Calls) Calls.Add("Update"); }
+        public override void Stop() { lock (Calls) Calls.Add("Stop"); }
+        public override void OnDetach() { lock (Calls) Calls.Add("OnDetach"); }
+        public List<string> Ends() { lock (Calls) return Calls.FindAll(c => c != "Update"); }
+    }
+
+    [Fact]
+    public async Task DestroyingARunningLoopStopsItsNodesBeforeDetachingThem()
+    {
+        var loop = new NodeTickerLoop();
+        var node = new TickProbe();
+        loop.Attach(node);
+        Task running = loop.Start();
+        Assert.True(Platform.WaitUntil(() => { lock (node.Calls) return node.Calls.Contains("Update"); }));
+
+        loop.Destroy();
+        await running;
+
+        Assert.Equal("Stop", node.Ends()[0]);
+        Assert.Equal("OnDetach", node.Ends()[^1]);
     }
 
     [Fact]

@@ -34,6 +34,14 @@ public class LightCommandTests
     }
 
     [Fact]
+    public void IkeaPayloadScalesDegreesToTheLightsHueRange()
+    {
+        var cmd = new LightCmd { Hue = 180, Sat = 1, Bri = 1 };
+
+        Assert.Equal(127, (int)JObject.Parse(new LightCmdIkeaData(cmd).ToString())["3311"][0]["5708"]);
+    }
+
+    [Fact]
     public void IkeaCommandWithoutAColourSendsNoColour()
     {
         foreach (var cmd in new[] { new LightCmd { Bri = 0.5f }, new LightCmd { On = true, Bri = 0.5f, Transitiontime = 4 } })

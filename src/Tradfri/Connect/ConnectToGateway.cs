@@ -290,7 +290,7 @@ namespace Tradfri.Connect
         }
         /// <summary>
         /// Wipes the saved gateway and rescans. Start is not awaited, so the flow runs on without
-        /// blocking the event handler.
+        /// blocking the event handler; a step that throws ends the scan as finished.
         /// </summary>
         void FindNewGateWayEventReceiver(FindNewGatewayEvent e)
         {
@@ -299,7 +299,7 @@ namespace Tradfri.Connect
             prefs.Data.ClearData();
             prefs.DeletePrefs();
             Stop(); // stop flow and start over.
-            Start("FindNewGateWayEventReceiver");
+            Start("FindNewGateWayEventReceiver").ContinueWith(t => PublishState(GatewayStateEvent.State.FinishedScanningForGateways), TaskContinuationOptions.OnlyOnFaulted);
         }
         void handleConnectToNewIP(ConnectToNewIPEvent e)
         {
@@ -345,7 +345,7 @@ namespace Tradfri.Connect
             prefs.Save();
             Dlog.s(prefs.Data);
             //***** RESTART AND HOPEFULLY CONNECT WITH THIS INFO
-            Start("handleQrReaderData");
+            Start("handleQrReaderData").ContinueWith(t => PublishState(GatewayStateEvent.State.CouldNotConnectToPreviousIP), TaskContinuationOptions.OnlyOnFaulted);
         }
 
         /// <summary>
@@ -377,7 +377,7 @@ namespace Tradfri.Connect
             prefs.Save();
             Dlog.s(prefs.Data);
             //***** RESTART AND HOPEFULLY CONNECT WITH THIS INFO
-            Start("handleQrReaderDataAndIpAdress");
+            Start("handleQrReaderDataAndIpAdress").ContinueWith(t => PublishState(GatewayStateEvent.State.CouldNotConnectToPreviousIP), TaskContinuationOptions.OnlyOnFaulted);
         }
 
         /// <summary>

@@ -298,10 +298,19 @@ namespace Carbon.Nodes.Time {
         }
 
         /// <summary>
-        /// Stops before detaching so nodes are not ticked after they lose their loop.
+        /// Stops before detaching so nodes are not ticked after they lose their loop. The run's own
+        /// stop pass would find the list already cleared, so a running loop stops its nodes here.
         /// </summary>
         public override void Destroy() {
+            bool running = active;
             Stop();
+            if (running) {
+                ITick[] stopping;
+                lock (_syncLock) stopping = TickerObjects.ToArray();
+                foreach (ITick sceneobject in stopping) {
+                    sceneobject.Stop();
+                }
+            }
             DetachAll();
         }
     }

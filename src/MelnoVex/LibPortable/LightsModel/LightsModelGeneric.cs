@@ -807,7 +807,7 @@ namespace MelnoVex.LibPortable.LightsModel
 		{
 
 			{
-				if (data.activeOddLights != null)
+				if (data.activeOddLights != null && data.activeOddLights.Count > 0)
 				{
 					if (data.activeOddLights.Count > 1)
 					{
@@ -834,7 +834,7 @@ namespace MelnoVex.LibPortable.LightsModel
 		{
 
 			{
-				if (data.activeEvenLights != null)
+				if (data.activeEvenLights != null && data.activeEvenLights.Count > 0)
 				{
 					if (data.activeEvenLights.Count > 1)
 					{

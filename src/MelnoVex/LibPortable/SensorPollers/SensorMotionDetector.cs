@@ -70,38 +70,47 @@ namespace MelnoVex.LibPortable.SensorPollers
             Dlog.v(TAG,"StartDetectionTask ()");
             while (!tokenSource.IsCancellationRequested)
             {
-                using (HttpClient client = new HttpClient())
+                // A poll that fails (bridge unreachable or timed out) is skipped, so polling goes on
+                // with the next one after the wait.
+                try
                 {
-                    string jsonResult = await client.GetStringAsync(BridgeModel.userUrl + "/sensors/" + SensorID);
-
-                    // The previous value is kept so that events fire only when presence changes,
-                    // not on every poll.
-                    bool oldP = sensorModel.Presence;
-                    MotionSensorState state = (MotionSensorState)JObject.Parse(jsonResult).GetValue("state").ToObject(typeof(MotionSensorState));
-                    Dlog.v("Presence " + SensorID + ": ", state.presence);
-                    sensorModel.Presence = state.presence;
-
-                    // The first poll compares against whatever Presence the model already held, so
-                    // a fresh model can fire at once.
-                    if (oldP != sensorModel.Presence)
+                    using (HttpClient client = new HttpClient())
                     {
-                        BusProvider.Instance.Post(new MotionPresenceChangedEvent(sensorModel.Id, sensorModel.NumberIndexInList));
-                        if (sensorModel.Presence == true)
-                        {
-                            if (sensorModel.MotionDetectedAutoPlayOn == true) BusProvider.Instance.Post(new FxPlayerStateEvent(FxPlayerStateEvent.State.StartFxAutoPlayer));
-                            if (sensorModel.MotionDetectedAutoPlayOff == true) BusProvider.Instance.Post(new FxPlayerStateEvent(FxPlayerStateEvent.State.StopFxAutoPlayer));
-                            if (sensorModel.MotionDetectedStartMood == true) BusProvider.Instance.Post(new MoodPlayerStateEvent(MoodPlayerStateEvent.State.StartMoodAutoPlayer));
-                            if (sensorModel.MotionDetectedStopMood == true) BusProvider.Instance.Post(new MoodPlayerStateEvent(MoodPlayerStateEvent.State.StopMoodAutoPlayer));
-                        }
-                        else
-                        {
-                            if (sensorModel.NoMotionAutoPlayOn == true) BusProvider.Instance.Post(new FxPlayerStateEvent(FxPlayerStateEvent.State.StartFxAutoPlayer));
-                            if (sensorModel.NoMotionAutoPlayOff == true) BusProvider.Instance.Post(new FxPlayerStateEvent(FxPlayerStateEvent.State.StopFxAutoPlayer));
-                            if (sensorModel.NoMotionStartMood == true) BusProvider.Instance.Post(new MoodPlayerStateEvent(MoodPlayerStateEvent.State.StartMoodAutoPlayer));
-                            if (sensorModel.NoMotionStopMood == true) BusProvider.Instance.Post(new MoodPlayerStateEvent(MoodPlayerStateEvent.State.StopMoodAutoPlayer));
-                        }
-                    }
+                        string jsonResult = await client.GetStringAsync(BridgeModel.userUrl + "/sensors/" + SensorID);
 
+                        // The previous value is kept so that events fire only when presence changes,
+                        // not on every poll.
+                        bool oldP = sensorModel.Presence;
+                        MotionSensorState state = (MotionSensorState)JObject.Parse(jsonResult).GetValue("state").ToObject(typeof(MotionSensorState));
+                        Dlog.v("Presence " + SensorID + ": ", state.presence);
+                        sensorModel.Presence = state.presence;
+
+                        // The first poll compares against whatever Presence the model already held, so
+                        // a fresh model can fire at once.
+                        if (oldP != sensorModel.Presence)
+                        {
+                            BusProvider.Instance.Post(new MotionPresenceChangedEvent(sensorModel.Id, sensorModel.NumberIndexInList));
+                            if (sensorModel.Presence == true)
+                            {
+                                if (sensorModel.MotionDetectedAutoPlayOn == true) BusProvider.Instance.Post(new FxPlayerStateEvent(FxPlayerStateEvent.State.StartFxAutoPlayer));
+                                if (sensorModel.MotionDetectedAutoPlayOff == true) BusProvider.Instance.Post(new FxPlayerStateEvent(FxPlayerStateEvent.State.StopFxAutoPlayer));
+                                if (sensorModel.MotionDetectedStartMood == true) BusProvider.Instance.Post(new MoodPlayerStateEvent(MoodPlayerStateEvent.State.StartMoodAutoPlayer));
+                                if (sensorModel.MotionDetectedStopMood == true) BusProvider.Instance.Post(new MoodPlayerStateEvent(MoodPlayerStateEvent.State.StopMoodAutoPlayer));
+                            }
+                            else
+                            {
+                                if (sensorModel.NoMotionAutoPlayOn == true) BusProvider.Instance.Post(new FxPlayerStateEvent(FxPlayerStateEvent.State.StartFxAutoPlayer));
+                                if (sensorModel.NoMotionAutoPlayOff == true) BusProvider.Instance.Post(new FxPlayerStateEvent(FxPlayerStateEvent.State.StopFxAutoPlayer));
+                                if (sensorModel.NoMotionStartMood == true) BusProvider.Instance.Post(new MoodPlayerStateEvent(MoodPlayerStateEvent.State.StartMoodAutoPlayer));
+                                if (sensorModel.NoMotionStopMood == true) BusProvider.Instance.Post(new MoodPlayerStateEvent(MoodPlayerStateEvent.State.StopMoodAutoPlayer));
+                            }
+                        }
+
+                    }
+                }
+                catch (System.Exception ex)
+                {
+                    Dlog.v(TAG, ex.Message);
                 }
                 // A Cancel during the wait throws here. The exception is caught so the loop
                 // condition ends the loop and `active` is reset.

@@ -70,6 +70,15 @@ namespace Nodes.Nodes.Audio
         {
         }
 
+        public override void Activate()
+        {
+            base.Activate();
+            if (ChangeWhen == ChangeAtLifeCycle.Activate)
+            {
+                ChangeAttr();
+            }
+        }
+
         public override void Start()
         {
             if (ChangeWhen == ChangeAtLifeCycle.Start)

@@ -59,6 +59,15 @@ namespace Nodes.Nodes.Audio
         {
         }
 
+        public override void Activate()
+        {
+            base.Activate();
+            if (ChangeWhen == ChangeAtLifeCycle.Activate)
+            {
+                ChangeThatFlag();
+            }
+        }
+
         public override void Start()
         {
             if (ChangeWhen == ChangeAtLifeCycle.Start)

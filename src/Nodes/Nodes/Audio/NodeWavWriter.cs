@@ -78,9 +78,9 @@ namespace Nodes.Nodes.Audio
 
 
 			Stop ();
-			// A PCM encoder with 16-bit integer output is started on the same file path as the Ogg
-			// encoder below. Its handle is kept so that Stop ends it too.
-			pcmEncoder = ManagedBass.Enc.BassEnc.EncodeStart(Solution.MainMixerNode.Mixer, filename, EncodeFlags.PCM | EncodeFlags.ConvertFloatTo16BitInt, (ManagedBass.Enc.EncoderProcedure)null, IntPtr.Zero);
+			// A PCM encoder with 16-bit integer output writes a WAV copy under the Ogg file's name
+			// with .wav in place of its extension. Its handle is kept so that Stop ends it too.
+			pcmEncoder = ManagedBass.Enc.BassEnc.EncodeStart(Solution.MainMixerNode.Mixer, System.IO.Path.ChangeExtension(filename, ".wav"), EncodeFlags.PCM | EncodeFlags.ConvertFloatTo16BitInt, (ManagedBass.Enc.EncoderProcedure)null, IntPtr.Zero);
 			// Ogg at a fixed 320 kbps (min and max equal), started paused so that Active decides
 			// whether writing begins.
 			encoder = BassEnc_Ogg.Start(Solution.MainMixerNode.Mixer, "-M 320 -m 320",EncodeFlags.NoHeader | EncodeFlags.Pause | EncodeFlags.Queue,  filename);

@@ -39,8 +39,8 @@ namespace MelnoVex.LibPortable.LightCommands.Data
                 Values.Add(LightState, cmd.On.Value ? 1 : 0);
             }
 
-            // Multiplies the hue value by 300 with no clamp.
-            if (cmd.Hue != null)Values.Add(LightColorHue, (int)(cmd.Hue.Value*300));
+            // Scales the hue in degrees (0 to 360) onto the light's range of 0 to 254.
+            if (cmd.Hue != null)Values.Add(LightColorHue, clamp((int)(cmd.Hue.Value * 254 / 360), 0, 254));
 
             // Clamped to 1-254, so a request of 0 never reaches 0.
             if (cmd.Sat != null) Values.Add(LightColorSaturation, clamp((int)(cmd.Sat.Value * 255), 1, 254));
